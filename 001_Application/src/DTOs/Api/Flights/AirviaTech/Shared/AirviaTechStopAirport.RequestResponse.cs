@@ -1,0 +1,23 @@
+namespace Application.DTOs.Api.Flights.AirviaTech.Shared;
+
+/// <summary>
+/// Airport where a segment stops.
+/// </summary>
+public class AirviaTechStopAirportDTOModel
+{
+    public string? airportCode { get; set; }
+
+    public string? airportName { get; set; }
+
+    public string? cityCode { get; set; }
+
+    public string? cityName { get; set; }
+
+    public string? countryCode { get; set; }
+
+    public string? countryName { get; set; }
+
+    public string? timezoneName { get; set; }
+
+    public AirviaTechGeoLocationDTOModel? geoLocation { get; set; }
+}

@@ -1,0 +1,11 @@
+namespace Application.DTOs.Api.Flights.IATI.Book.Book
+{
+    /// <summary>
+    /// Document number paired with its issuing country.
+    /// </summary>
+    public class IATIFoidDTOModel
+    {
+        public string Citizenship_Country { get; set; }
+        public string No { get; set; }
+    }
+}

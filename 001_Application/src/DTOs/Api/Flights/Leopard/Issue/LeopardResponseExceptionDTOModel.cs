@@ -1,0 +1,14 @@
+namespace Application.DTOs.Api.Flights.Leopard.Issue
+{
+    /// <summary>
+    /// Error block of an issue reply; IsError starts false.
+    /// </summary>
+    public class LeopardResponseExceptionDTOModel
+    {
+        public bool? IsError { get; set; } = false;
+        public string? ExceptionMessage { get; set; } = null!;
+        public object? Details { get; set; }
+        public object? ReferenceErrorCode { get; set; }
+        public object? ValidationErrors { get; set; }
+    }
+}

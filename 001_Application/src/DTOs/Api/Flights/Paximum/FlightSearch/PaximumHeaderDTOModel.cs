@@ -1,0 +1,14 @@
+namespace Application.DTOs.Api.Flights.Paximum.FlightSearch
+{
+    /// <summary>
+    /// Response header for search calls.
+    /// </summary>
+    public class PaximumHeaderDTOModel
+    {
+        public string? RequestId { get; set; }
+        public bool Success { get; set; }
+        public DateTime? ResponseTime { get; set; }
+        public List<PaximumMessageDTOModel>? Messages { get; set; }
+    }
+
+}

@@ -1,0 +1,10 @@
+namespace Application.DTOs.Api.Flights.Paximum.Reserve
+{
+    /// <summary>
+    /// Tells whether the reservation can still be booked.
+    /// </summary>
+    public class PaximumReservableInfoDTOModel
+    {
+        public bool Reservable { get; set; }
+    }
+}

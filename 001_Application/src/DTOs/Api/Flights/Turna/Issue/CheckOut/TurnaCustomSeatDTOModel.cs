@@ -1,0 +1,11 @@
+namespace Application.DTOs.Api.Flights.Turna.Issue.CheckOut
+{
+    /// <summary>
+    /// SeatClass is an int code.
+    /// </summary>
+    public class TurnaCustomSeatDTOModel
+    {
+        public bool IsCustomSeat { get; set; }
+        public int SeatClass { get; set; }
+    }
+}

@@ -1,0 +1,25 @@
+namespace Application.DTOs.Api.Flights.Turna.Issue.CheckOut
+{
+    /// <summary>
+    /// ChargeAmount is in ChargeCurrency; Id and BasketId are strings.
+    /// </summary>
+    public class TurnaPaymentDTOModel
+    {
+        public decimal Amount { get; set; }
+        public int UserId { get; set; }
+        public int PaymentType { get; set; }
+        public string? Id { get; set; }
+        public string? BasketId { get; set; }
+        public string? EntryDate { get; set; }
+        public string? ModifiedDate { get; set; }
+        public int BusinessId { get; set; }
+        public string? ChargeCurrency { get; set; }
+        public decimal ChargeAmount { get; set; }
+        public decimal CustomerAmount { get; set; }
+        public string? LastCommand { get; set; }
+        public string? LastSucceededCommand { get; set; }
+        public bool IsFinalized { get; set; }
+        public decimal TotalChargeAmount { get; set; }
+        public bool IsPaymentCredit { get; set; }
+    }
+}

@@ -1,0 +1,27 @@
+namespace Application.DTOs.Api.Flights.Turna.Issue.CheckOut
+{
+    /// <summary>
+    /// The Sale fields sit beside the base fields, and the nullable amounts are null when omitted.
+    /// </summary>
+    public class TurnaPriceSummaryDTOModel
+    {
+        public decimal BaseFare { get; set; }
+        public decimal Discount { get; set; }
+        public decimal Tax { get; set; }
+        public decimal ServiceCharge { get; set; }
+        public decimal? LoyaltyPoints { get; set; }
+        public decimal TotalFare { get; set; }
+        public string? Currency { get; set; }
+        public decimal? TotalChargeAmount { get; set; }
+        public decimal? RefundInsurancePrice { get; set; }
+        public bool? IsRefundInsuranceSelected { get; set; }
+        public decimal SaleBaseFare { get; set; }
+        public decimal SaleDiscount { get; set; }
+        public decimal SaleTax { get; set; }
+        public decimal SaleServiceCharge { get; set; }
+        public decimal SaleTotalFixFare { get; set; }
+        public decimal? SaleRefundInsurancePrice { get; set; }
+        public decimal? RefundFare { get; set; }
+        public bool? IsPostBooking { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+namespace Application.DTOs.Api.Flights.Turna.Issue.Payment
+{
+    /// <summary>
+    /// The New fields sit next to Unit and Amount, so a reader can keep both pairs.
+    /// </summary>
+    public class TurnaBaggageAllowanceDTOModel
+    {
+        public string? PaxType { get; set; }
+        public string? Unit { get; set; }
+        public string? UnitNew { get; set; }
+        public int Amount { get; set; }
+        public int AmountNew { get; set; }
+        public int PieceCount { get; set; }
+    }
+}

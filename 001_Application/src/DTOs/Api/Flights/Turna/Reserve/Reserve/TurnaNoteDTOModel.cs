@@ -1,0 +1,11 @@
+namespace Application.DTOs.Api.Flights.Turna.Reserve.Reserve
+{
+    /// <summary>
+    /// A titled text block.
+    /// </summary>
+    public class TurnaNoteDTOModel
+    {
+        public string Title { get; set; }
+        public string Content { get; set; }
+    }
+}

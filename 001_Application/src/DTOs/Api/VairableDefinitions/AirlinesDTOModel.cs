@@ -1,0 +1,10 @@
+namespace Application.DTOs.Api.VairableDefinitions
+{
+    /// <summary>
+    /// Airline reference carrying only its code.
+    /// </summary>
+    public class AirlinesDTOModel
+    {
+        public string? Code { get; set; }
+    }
+}

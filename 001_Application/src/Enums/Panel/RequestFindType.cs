@@ -1,0 +1,11 @@
+namespace Application.Enums.Panel;
+
+/// <summary>
+/// Tells why a request is being loaded.
+/// </summary>
+public enum RequestFindType
+{
+    ForEdit,
+    ForView,
+    ForAddBySystem
+}

@@ -1,0 +1,63 @@
+using Application.Contracts.Persistence.Shared;
+using Application.Enums.Panel;
+using Application.Extentions.Static;
+using Application.Objects.Panel;
+using Application.Resources.Panel;
+using Application.UseCases.Panel.Bookings.RequestPassengerCoupons.Commands;
+using Domain.Models.Bookings;
+using MediatR;
+
+namespace Application.UseCases.Panel.Bookings.RequestPassengerCoupons.Handlers.Commands;
+public class UpdateRequestPassengerCouponStatusCommandHandler : IRequestHandler<UpdateRequestPassengerCouponStatusCommand, SysResult>
+{
+    private readonly IRepository<RequestPassengerCouponsModel> _repository;
+    public UpdateRequestPassengerCouponStatusCommandHandler(IRepository<RequestPassengerCouponsModel> repository)
+    {
+        _repository = repository;
+    }
+    public async Task<SysResult> Handle(UpdateRequestPassengerCouponStatusCommand inputParams, CancellationToken cancellationToken)
+    {
+        // All coupons of the booking are loaded first, so each branch below overwrites every
+        // coupon, not just the selected ones.
+        var request = await _repository.GetWhereAsync(c => c.RequestPassenger.RequestId == inputParams.Request.RequestId);
+        // Refunded and Voided both mark every coupon Refunded; only PenaltyVoided maps to Void.
+        if (inputParams.Request.RefundStatusTypeId == (int) RequestStatus.Refunded
+          || inputParams.Request.RefundStatusTypeId == (int) RequestStatus.Voided)
+        {
+            foreach (var item in request)
+            {
+                item.RequestCouponStatusTypeId = (int?) RequestCouponStatusType.Refunded;
+            }
+        }
+        else if (inputParams.Request.RefundStatusTypeId == (int) RequestStatus.PenaltyVoided)
+        {
+            foreach (var item in request)
+            {
+                item.RequestCouponStatusTypeId = (int?)RequestCouponStatusType.Void;
+            }
+        }
+        else
+        {
+            // For any other refund status, coupons are cleared first so a coupon deselected since
+            // the last update drops back to NotRequested.
+            foreach (var item in request)
+            {
+                item.RequestCouponStatusTypeId = (int)RequestCouponStatusType.NotRequested;
+            }
+            // Ids come from the caller's list; selected ids not belonging to this booking are
+            // ignored because only loaded coupons are matched.
+            var Ids = inputParams.Request.RequestPassengerCoupons.Where(c => c.IsSelected).Select(c => c.Id).ToList();
+            foreach (var item in request.Where(c => Ids.Contains(c.Id)))
+            {
+                item.RequestCouponStatusTypeId = (int?)RequestCouponStatusType.Refunded;
+            }
+        }
+        _repository.UpdateRange(request);
+        await _repository.SaveChangesAsync();
+        return new SysResult
+        {
+            IsSuccess = true,
+            Message = SharedResources.OperationDoneSuccessfully
+        };
+    }
+}

@@ -1,0 +1,19 @@
+using Application.Objects.Panel;
+using MediatR;
+
+namespace Application.UseCases.Panel.Bookings.SearchStatistics.Queries;
+
+/// <summary>
+/// Result pairs two lists of per-client, per-provider error counts; both use the same date range
+/// and id filters.
+/// </summary>
+public class GetProviderSearchErrorsCountQuery : IRequest<SysResult<(List<DTOs.Panel.Partners.ClientProviderCountDTOModel>, List<DTOs.Panel.Partners.ClientProviderCountDTOModel>)>>
+{
+    public DateTime FromDateTime { get; set; }
+
+    public DateTime ToDateTime { get; set; }
+
+    public List<int> ClientIds { get; set; }
+
+    public List<int> ProviderIds { get; set; }
+}

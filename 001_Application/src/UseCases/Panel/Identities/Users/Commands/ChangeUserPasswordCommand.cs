@@ -1,0 +1,12 @@
+using Application.DTOs.Panel.Identities;
+using Application.Objects.Panel;
+using MediatR;
+
+namespace Application.UseCases.Panel.Identities.Users.Commands
+{
+    public class ChangeUserPasswordCommand : IRequest<SysResult>
+    {
+        public ChangePasswordDTOModel viewModel { get; set; }
+        public int CurrentUserId { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using MediatR;
+
+namespace Application.UseCases.Panel.Partners.ClientProviders.Events;
+
+public class ClientProviderUpdatedEvent : INotification
+{
+    public int ProviderId { get; set; }
+    public bool IsExecuteUpdateClientParameters { get; set; }
+    public bool IsExecuteProviderTokenUpdater { get; set; }
+}

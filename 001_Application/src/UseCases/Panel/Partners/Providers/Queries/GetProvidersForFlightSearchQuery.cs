@@ -1,0 +1,10 @@
+using MediatR;
+using Application.Objects.Panel;
+
+namespace Application.UseCases.Panel.Partners.Providers.Queries
+{
+    public class GetProvidersForFlightSearchQuery : IRequest<SysResult<List<ComboBoxItems>>>
+    {
+
+    }
+}

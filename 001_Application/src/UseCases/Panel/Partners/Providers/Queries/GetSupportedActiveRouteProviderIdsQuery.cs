@@ -1,0 +1,9 @@
+using MediatR;
+using Domain.Enums;
+
+namespace Application.UseCases.Panel.Partners.Providers.Queries
+{
+    public class GetSupportedActiveRouteProviderIdsQuery : IRequest<List<int>>
+    {
+    }
+}

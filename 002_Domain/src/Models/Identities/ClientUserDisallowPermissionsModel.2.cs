@@ -1,0 +1,23 @@
+using Domain.Models.Base;
+
+namespace Domain.Models.Identities
+{
+    /// <summary>
+    /// Withholds one client permission from one client user.
+    /// </summary>
+    public class ClientUserDisallowPermissionsModel : ModifyDateTimeWithUserModel, Contracts.IEntity
+    {
+
+        /// <summary>
+        /// Kept as a bare id, with no navigation.
+        /// </summary>
+        public int ClientUserId { get; set; }
+
+
+        public int ClientUserPermissionId { get; set; }
+        /// <summary>
+        /// The permission being withheld.
+        /// </summary>
+        public virtual ClientUserPermissionsModel ClientUserPermission { get; set; }
+    }
+}
