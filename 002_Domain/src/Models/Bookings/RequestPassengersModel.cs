@@ -137,5 +137,20 @@ namespace Domain.Models.Bookings
         /// Coupons for this passenger.
         /// </summary>
         public ICollection<RequestPassengerCouponsModel> RequestPassengerCoupons { get; set; }
+
+        public string AgeType { get; set; }
+        public string Gender { get; set; }
+        public string FirstName_EN { get; set; }
+        public string LastName_EN { get; set; }
+        public DateTime? DateOfBirth { get; set; }
+        public string? PlaceOfBirth { get; set; }
+        public int? RequestPassengerDocumentTypeId { get; set; }
+        public virtual ConstDefinitions.RequestPassengerDocumentTypesModel RequestPassengerDocumentType { get; set; }
+        public string? DocumentNumber { get; set; }
+        public DateTime? PassportExpiryDate { get; set; }
+        public string? PlaceOfIssue { get; set; }
+        public string? PNR { get; set; }
+        public string? AlternativePNR { get; set; }
+        public string? TicketNo { get; set; }
     }
 }

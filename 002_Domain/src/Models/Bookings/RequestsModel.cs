@@ -69,5 +69,31 @@ namespace Domain.Models.Bookings
         /// </summary>
         public int? TempRequestId { get; set; }
         public virtual Bookings.TempRequestsModel TempRequest { get; set; }
+
+        public int? ClientCreditId { get; set; }
+        public virtual Partners.ClientCreditsModel ClientCredit { get; set; }
+        public int ReqRouteCount { get; set; }
+        public string MobNo { get; set; }
+        public string TelNo { get; set; }
+        public string EMail { get; set; }
+        public string? ReservationID { get; set; }
+        public string? ReservationIDEx { get; set; }
+        public string? Reference { get; set; }
+        public string? IssueReference { get; set; }
+        public string? AlternativeIssueReference { get; set; }
+        public string? ReservationNo { get; set; }
+        public DateTime? RequestDateTime { get; set; }
+        public DateTime? TimeLimit { get; set; }
+        public string? Description { get; set; }
+        public string? ErrorCode { get; set; }
+        public string? ErrorMessage { get; set; }
+        public string? EndUserMessageCode { get; set; }
+        public string? EndUserMessage { get; set; }
+        public bool? IsFinancialCleared { get; set; }
+        public string? FinancialDescription { get; set; }
+        public int? RegUserId { get; set; }
+        public virtual Identities.UsersModel RegUser { get; set; }
+        public virtual ICollection<RequestPassengersModel> RequestPassengers { get; set; }
+        public virtual ICollection<TempRequestsModel> TempRequests { get; set; }
     }
 }

@@ -43,5 +43,26 @@ namespace Domain.Models.Bookings
         /// </summary>
         public int ClientId { get; set; }
         public virtual Partners.ClientsModel Client { get; set; }
+
+        public int ProviderId { get; set; }
+        public virtual Partners.ProvidersModel Provider { get; set; }
+        public int ProviderCurrencyId { get; set; }
+        public virtual VairableDefinitions.CurrenciesModel ProviderCurrency { get; set; }
+        public decimal? ProviderExchangeRate { get; set; }
+        public int ClientCurrencyId { get; set; }
+        public virtual VairableDefinitions.CurrenciesModel ClientCurrency { get; set; }
+        public decimal? ClientExchangeRate { get; set; }
+        public int OutboundStopCount { get; set; }
+        public int? InboundStopCount { get; set; }
+        public string GeneralInformation_JSON { get; set; }
+        public bool GeneralInformation_IsChanged { get; set; }
+        public string ItineraryInfo_JSON { get; set; }
+        public bool ItineraryInfo_IsChanged { get; set; }
+        public string PriceDetails_JSON { get; set; }
+        public bool PriceDetails_IsChanged { get; set; }
+        public string PassengerInfo_JSON { get; set; }
+        public bool PassengerInfo_IsChanged { get; set; }
+        public int? RequestId { get; set; }
+        public virtual RequestsModel Request { get; set; }
     }
 }

@@ -5,7 +5,7 @@ namespace Domain.Models.Identities
     /// <summary>
     /// Withholds one client permission from one client user.
     /// </summary>
-    public class ClientUserDisallowPermissionsModel : ModifyDateTimeWithUserModel, Contracts.IEntity
+    public partial class ClientUserDisallowPermissionsModel : ModifyDateTimeWithUserModel, Contracts.IEntity
     {
 
         /// <summary>

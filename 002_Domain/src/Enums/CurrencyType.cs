@@ -1,0 +1,9 @@
+namespace Domain.Enums
+{
+    public enum CurrencyType
+    {
+        Lira = 1,
+        TRY = Lira,
+        USD = 2
+    }
+}

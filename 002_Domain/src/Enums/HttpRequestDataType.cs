@@ -1,0 +1,12 @@
+namespace Domain.Enums
+{
+    public enum HttpRequestDataType
+    {
+        JSON = 1,
+        Json = JSON,
+        XML = 2,
+        Xml = XML,
+        QueryParameter = 3,
+        FormData = 4
+    }
+}

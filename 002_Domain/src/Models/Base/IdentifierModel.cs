@@ -1,0 +1,7 @@
+namespace Domain.Models.Base
+{
+    public class IdentifierModel
+    {
+        public int Id { get; set; }
+    }
+}

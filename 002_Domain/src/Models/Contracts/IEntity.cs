@@ -1,0 +1,6 @@
+namespace Domain.Models.Contracts
+{
+    public interface IEntity
+    {
+    }
+}
