@@ -1,4 +1,4 @@
-using Application.Services.Domain.Panel.ProviderActiveRoutes.GetProvidersForActiveRoutes;
+using Application;
 using Infrastructure.HealthChecks;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
@@ -20,6 +20,7 @@ public static class InfrastructureServicesRegistration
 
         // Health registry singleton
         services.AddSingleton<BackgroundServicesHealthRegistry>();
+        services.AddMarkedServices(typeof(InfrastructureServicesRegistration).Assembly);
 
         // Returned so registration calls can be chained.
         return services;

@@ -4,7 +4,7 @@ using System.Text;
 using Application.Objects.Shared;
 using Domain.Enums;
 using Infrastructure;
-using Infrastructure.WebServices;
+using Application.Contracts.Infrastructure.Shared;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Hosting.Server;
@@ -27,7 +27,7 @@ public class HttpRestClientTests : IAsyncLifetime
 
     private WebApplication _app;
     private string _baseUrl;
-    private HttpRestClient _client;
+    private IHttpRestClient _client;
 
     public async Task InitializeAsync()
     {
@@ -55,7 +55,7 @@ public class HttpRestClientTests : IAsyncLifetime
         _baseUrl = _app.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>().Addresses.First();
 
         var services = new ServiceCollection().ConfigureInfrastructureServices(new ConfigurationBuilder().Build());
-        _client = new HttpRestClient(services.BuildServiceProvider().GetRequiredService<IHttpClientFactory>());
+        _client = services.BuildServiceProvider().GetRequiredService<IHttpRestClient>();
     }
 
     public async Task DisposeAsync() => await _app.DisposeAsync();
@@ -81,6 +81,7 @@ public class HttpRestClientTests : IAsyncLifetime
         Assert.Equal(("a", 2, "POST", "Bearer k1"), (post.Response.Name, post.Response.Count, post.Response.Method, post.Response.Token));
         Assert.Contains(post.ResponseHeaders, h => h.Key == "X-Trace" && h.Value == "t1");
         Assert.Contains("\"Name\":\"a\"", post.Content);
+        Assert.Equal(_baseUrl + "/echo", post.RequestUrl);
         Assert.Equal("GET", get.Response.Method);
         Assert.Equal(0, errors);
     }

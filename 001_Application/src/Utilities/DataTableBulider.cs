@@ -119,8 +119,8 @@ namespace Application.Utilities
         {
             // Database mode needs the constructor that takes a query executer; the in-memory mode
             // counts with plain LINQ.
-            int recordTotal = executeType == DataTableBuliderExecuteType.Database ? await _queryExecuter.CountAsync(ItemSoruce) : ItemSoruce.Count();
-            List<TViewModel> model = executeType == DataTableBuliderExecuteType.Database ? await _queryExecuter.ToListAsync(ItemSoruce.Skip(DataTableRequest.Start).Take(DataTableRequest.Length)) : ItemSoruce.Skip(DataTableRequest.Start).Take(DataTableRequest.Length).ToList();
+            int recordTotal = executeType == DataTableBuliderExecuteType.Queryable ? await _queryExecuter.CountAsync(ItemSoruce) : ItemSoruce.Count();
+            List<TViewModel> model = executeType == DataTableBuliderExecuteType.Queryable ? await _queryExecuter.ToListAsync(ItemSoruce.Skip(DataTableRequest.Start).Take(DataTableRequest.Length)) : ItemSoruce.Skip(DataTableRequest.Start).Take(DataTableRequest.Length).ToList();
             List<object> rows = new List<object>();
             foreach (var item in model)
             {
@@ -146,7 +146,7 @@ namespace Application.Utilities
             {
                 draw = DataTableRequest.Draw + 1,
                 recordsTotal = recordTotal,
-                recordsFiltered = executeType == DataTableBuliderExecuteType.Database ? await _queryExecuter.CountAsync(ItemSoruce) : ItemSoruce.Count(),
+                recordsFiltered = executeType == DataTableBuliderExecuteType.Queryable ? await _queryExecuter.CountAsync(ItemSoruce) : ItemSoruce.Count(),
                 data = rows
             };
             return response;

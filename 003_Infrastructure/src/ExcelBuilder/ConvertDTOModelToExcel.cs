@@ -20,7 +20,7 @@ namespace Infrastructure.ExcelBuilder
         /// header row is written.
         /// </summary>
         public ExcelExportResultDTOModel GenerateExcel<T>(LanguageDirection dir, List<T> data,
-            List<(string PropertyName, string HeaderName)> headerMapping = null)
+            List<(string FieldName, string Translation)> headerMapping = null)
         {
             // The name always starts with FlightOrders_, whatever T is, and carries local time as
             // yyyyMMdd_HHmmss.
@@ -32,7 +32,7 @@ namespace Infrastructure.ExcelBuilder
             // The sheet is named after T, and ClosedXML rejects sheet names longer than 31
             // characters.
             var worksheet = workbook.Worksheets.Add(typeof(T).Name);
-            worksheet.RightToLeft = dir == LanguageDirection.rtl;
+            worksheet.RightToLeft = dir == LanguageDirection.RTL;
 
             var properties = typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance)
                 .ToDictionary(p => p.Name, p => p);

@@ -1,4 +1,5 @@
 #pragma warning disable 1591
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCoreGeneratedDocument.Areas_Bookings_Views_TempRequests_PriceDetails), @"mvc.1.0.view", @"/Areas/Bookings/Views/TempRequests/PriceDetails.cshtml")]
 
 namespace AspNetCoreGeneratedDocument
 {
@@ -18,21 +19,18 @@ using Application.Resources.Panel;
 #nullable disable
 #nullable restore
 #line (4,2)-(4,16) 2 "null, _ViewImports.cshtml"
-using Domain.Entities;
 
 #line default
 #line hidden
 #nullable disable
 #nullable restore
 #line (5,2)-(5,20) 3 "null, _ViewImports.cshtml"
-using Domain.Parameters;
 
 #line default
 #line hidden
 #nullable disable
 #nullable restore
 #line (6,2)-(6,22) 4 "null, _ViewImports.cshtml"
-using Domain.Resources.Panel;
 
 #line default
 #line hidden
@@ -166,7 +164,7 @@ Write(Application.Resources.Panel.SharedResources.ProviderCurrencyExchangeRate);
  // span. On a left-to-right page the code comes first. On a right-to-left page the flex row is
  // mirrored, so the two spans swap places in the markup. The pieces then land in the same
  // on-screen positions in both directions.
- if (_currentUserContext.GetLanguageDirection() == Application.Enums.Panel.LanguageDirection.ltr)
+ if (_currentUserContext.GetLanguageDirection() == Application.Enums.Panel.LanguageDirection.LTR)
 {
 
 #line default
@@ -204,7 +202,7 @@ else
 #line (49, 36) - (54, 36) 5 "null, _ViewImports.cshtml"
  // This check must stay the mirror of the one above. The "1 X =" span and the bare code have to
  // end up on opposite sides of the input.
- if (_currentUserContext.GetLanguageDirection() == Application.Enums.Panel.LanguageDirection.ltr)
+ if (_currentUserContext.GetLanguageDirection() == Application.Enums.Panel.LanguageDirection.LTR)
 {
 
 #line default
@@ -242,7 +240,7 @@ Write(Application.Resources.Panel.SharedResources.ClientCurrencyExchangeRate);
 #line (64, 36) - (69, 36) 5 "null, _ViewImports.cshtml"
  // The same branch-swapping rule applies as for the provider rate: left to right puts the bare
  // code first, right to left puts "1 X =" first.
- if (_currentUserContext.GetLanguageDirection() == Application.Enums.Panel.LanguageDirection.ltr)
+ if (_currentUserContext.GetLanguageDirection() == Application.Enums.Panel.LanguageDirection.LTR)
 {
 
 #line default
@@ -272,7 +270,7 @@ else
 #line (71, 36) - (76, 36) 5 "null, _ViewImports.cshtml"
  // This check must stay opposite to the client-side branch above, or both spans would sit on the
  // same side.
- if (_currentUserContext.GetLanguageDirection() == Application.Enums.Panel.LanguageDirection.ltr)
+ if (_currentUserContext.GetLanguageDirection() == Application.Enums.Panel.LanguageDirection.LTR)
 {
 
 #line default

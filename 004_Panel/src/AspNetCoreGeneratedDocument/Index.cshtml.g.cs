@@ -1,4 +1,5 @@
 #pragma warning disable 1591
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCoreGeneratedDocument.Areas_Partners_Views_ClientCreditTransactions_Index), @"mvc.1.0.view", @"/Areas/Partners/Views/ClientCreditTransactions/Index.cshtml")]
 
 namespace AspNetCoreGeneratedDocument
 {

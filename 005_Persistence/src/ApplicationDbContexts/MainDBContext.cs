@@ -1,5 +1,4 @@
 using Domain.Models.Contracts;
-using Domain.Models.Reports;
 using Microsoft.EntityFrameworkCore;
 using Persistence.Contents;
 using Persistence.Extentions;

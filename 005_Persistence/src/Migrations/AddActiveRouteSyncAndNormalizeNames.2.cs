@@ -9,8 +9,6 @@ using Persistence.ApplicationDbContexts;
 
 namespace Persistence.Migrations
 {
-    [DbContext(typeof(MainDBContext))]
-    [Migration("20260616092028_14050326-1250")]
     public partial class AddActiveRouteSyncAndNormalizeNames : Migration
     {
 

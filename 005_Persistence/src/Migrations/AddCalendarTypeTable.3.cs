@@ -8,8 +8,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Persistence.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(MainDBContext))]
-    [Migration("20260331064225_14050111-1012")]
     public partial class AddCalendarTypeTable : Migration
     {
     }

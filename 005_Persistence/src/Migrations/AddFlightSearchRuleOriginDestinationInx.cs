@@ -6,7 +6,6 @@ using Microsoft.EntityFrameworkCore.SqlServer;
 using Microsoft.EntityFrameworkCore;
 using Domain;
 using Domain.Models.Bookings;
-using Domain.Models.Clients;
 using Domain.Models.ConstDefinitions;
 using Domain.Models.Identities;
 using Domain.Models.VairableDefinitions;

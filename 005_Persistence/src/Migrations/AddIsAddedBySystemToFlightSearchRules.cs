@@ -11,6 +11,23 @@ namespace Persistence.Migrations
     [Migration("20260613110106_14050323-1430")]
     public partial class AddIsAddedBySystemToFlightSearchRules : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<bool>(
+                name: "IsAddedBySystem",
+                table: "FlightSearchRules",
+                type: "bit",
+                nullable: false,
+                defaultValue: false);
+        }
 
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "IsAddedBySystem",
+                table: "FlightSearchRules");
+        }
     }
 }

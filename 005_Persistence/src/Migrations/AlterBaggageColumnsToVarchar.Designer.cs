@@ -14,5 +14,84 @@ namespace Persistence.Migrations
     [Migration("20260526110730_14050305-1437")]
     public partial class AlterBaggageColumnsToVarchar : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AlterColumn<string>(
+                name: "PassengerType",
+                table: "RequestFlightProposalGroupDetailBaggages",
+                type: "varchar(10)",
+                nullable: false,
+                defaultValue: "",
+                oldClrType: typeof(string),
+                oldType: "varchar(10)",
+                oldNullable: true);
+
+            migrationBuilder.AlterColumn<string>(
+                name: "BaggageWeightMeasureUnit",
+                table: "RequestFlightProposalGroupDetailBaggages",
+                type: "varchar(50)",
+                nullable: false,
+                defaultValue: "",
+                oldClrType: typeof(string),
+                oldType: "varchar(50)",
+                oldNullable: true);
+
+            migrationBuilder.AlterColumn<string>(
+                name: "BaggageType",
+                table: "RequestFlightProposalGroupDetailBaggages",
+                type: "varchar(10)",
+                nullable: false,
+                defaultValue: "",
+                oldClrType: typeof(string),
+                oldType: "varchar(10)",
+                oldNullable: true);
+
+            migrationBuilder.AlterColumn<string>(
+                name: "BaggageID",
+                table: "RequestFlightProposalGroupDetailBaggages",
+                type: "varchar(100)",
+                nullable: false,
+                defaultValue: "",
+                oldClrType: typeof(string),
+                oldType: "varchar(100)",
+                oldNullable: true);
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AlterColumn<string>(
+                name: "PassengerType",
+                table: "RequestFlightProposalGroupDetailBaggages",
+                type: "varchar(10)",
+                nullable: true,
+                oldClrType: typeof(string),
+                oldType: "varchar(10)");
+
+            migrationBuilder.AlterColumn<string>(
+                name: "BaggageWeightMeasureUnit",
+                table: "RequestFlightProposalGroupDetailBaggages",
+                type: "varchar(50)",
+                nullable: true,
+                oldClrType: typeof(string),
+                oldType: "varchar(50)");
+
+            migrationBuilder.AlterColumn<string>(
+                name: "BaggageType",
+                table: "RequestFlightProposalGroupDetailBaggages",
+                type: "varchar(10)",
+                nullable: true,
+                oldClrType: typeof(string),
+                oldType: "varchar(10)");
+
+            migrationBuilder.AlterColumn<string>(
+                name: "BaggageID",
+                table: "RequestFlightProposalGroupDetailBaggages",
+                type: "varchar(100)",
+                nullable: true,
+                oldClrType: typeof(string),
+                oldType: "varchar(100)");
+        }
     }
 }

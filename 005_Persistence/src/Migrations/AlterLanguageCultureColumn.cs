@@ -10,5 +10,30 @@ namespace Persistence.Migrations
     [Migration("20260331094348_14050111-1313")]
     public partial class AlterLanguageCultureColumn : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AlterColumn<string>(
+                name: "Culture",
+                table: "Languages",
+                type: "nvarchar(200)",
+                nullable: false,
+                defaultValue: "",
+                oldClrType: typeof(string),
+                oldType: "nvarchar(200)",
+                oldNullable: true);
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AlterColumn<string>(
+                name: "Culture",
+                table: "Languages",
+                type: "nvarchar(200)",
+                nullable: true,
+                oldClrType: typeof(string),
+                oldType: "nvarchar(200)");
+        }
     }
 }

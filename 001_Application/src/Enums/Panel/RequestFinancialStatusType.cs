@@ -5,6 +5,8 @@ namespace Application.Enums.Panel;
 /// </summary>
 public enum RequestFinancialStatusType
 {
+    All = -1,
+
     Settlement = 1,
 
     NonSettlement = 0,

@@ -7,5 +7,6 @@ public enum RequestFindType
 {
     ForEdit,
     ForView,
-    ForAddBySystem
+    ForAddBySystem,
+    ForExtraService
 }

@@ -59,8 +59,8 @@ namespace Panel.Controllers
                     }
                 }
 
-                var user = await _mediator.Send(new GetUsersQuery { UserName = login.Username, FindBy = Application.UseCases.Panel.Identities.Users.Queries.GetUserRequestFindBy.UserName });
-                if (user.Value.IsActive == Application.Enums.Panel.ActiveStatus.Inactive)
+                var user = await _mediator.Send(new GetUsersQuery { UserName = login.Username, FindBy = Application.UseCases.Panel.Identities.Users.Queries.GetUserRequestFindBy.Username });
+                if (user.Value.IsActive == Application.Enums.Panel.ActiveStatus.Deactive)
                 {
                     TempData["Message"] = SharedResources.UserInactive;
                     HttpContext.Session.SetString("Captcha", "true");
@@ -91,7 +91,7 @@ namespace Panel.Controllers
         [Authorize]
         public async Task<IActionResult> RefreshLogin()
         {
-            var user = await _mediator.Send(new GetUsersQuery { UserId = _currentUserContext.GetUserId(), FindBy = Application.UseCases.Panel.Identities.Users.Queries.GetUserRequestFindBy.UserId });
+            var user = await _mediator.Send(new GetUsersQuery { UserId = _currentUserContext.GetUserId(), FindBy = Application.UseCases.Panel.Identities.Users.Queries.GetUserRequestFindBy.Id });
             await SignIn(user.Value);
             return Json(new SysResult { IsSuccess = true, Message = SharedResources.OperationDoneSuccessfully });
         }

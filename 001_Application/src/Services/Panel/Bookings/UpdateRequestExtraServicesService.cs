@@ -1,5 +1,4 @@
 using Application.Contracts.Application.Services.Panel.Bookings;
-using Application.Contracts.Application.Services.Panel.Partners;
 using Application.Contracts.Common;
 using Application.DTOs.Panel.Bookings;
 using Application.DTOs.Panel.Partners;

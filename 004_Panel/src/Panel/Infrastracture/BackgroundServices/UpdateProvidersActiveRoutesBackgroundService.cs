@@ -43,7 +43,7 @@ namespace Panel.Infrastracture.BackgroundServices
                         {
                             try
                             {
-                                await _updateActiveRoutesService.Handle(productProviderId: providerId);
+                                await _updateActiveRoutesService.Handle(providerId: providerId, currentUserId: null);
                             }
                             catch (Exception ex)
                             {

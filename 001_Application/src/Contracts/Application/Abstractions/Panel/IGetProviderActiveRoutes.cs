@@ -1,4 +1,5 @@
 using Application.DTOs.Panel.Partners;
+using Application.DTOs.Shared.Flights;
 using Domain.Enums;
 
 namespace Application.Contracts.Application.Abstractions.Panel
@@ -6,7 +7,7 @@ namespace Application.Contracts.Application.Abstractions.Panel
     /// <summary>
     /// Active-route fetcher chosen by provider type; input is set through the property.
     /// </summary>
-    public interface IGetProviderActiveRoutes
+    public interface IGetProviderActiveRoutes : IRequest<List<FlightRouteOriginDestinationDTOModel>>
     {
         ProviderType ProviderType { get; }
         ProviderInfoForActiveRoutesDTOModel ProviderInfoForActiveRoutes { get; set; }

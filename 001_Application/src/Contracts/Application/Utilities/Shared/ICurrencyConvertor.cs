@@ -1,5 +1,3 @@
-using Domain.Entities.Clients.Shared.CurrencyExchange;
-using Domain.Entities.Shared.CurrencyCountry;
 using Domain.Enums;
 
 namespace Application.Contracts.Application.Utilities.Shared;

@@ -1,4 +1,3 @@
-using Application.Contracts.Application.Repositories.Bookings;
 using Application.Contracts.Application.Services.Api.SystemServices;
 using Application.DTOs.Api.Flights.Airtour.Issue;
 using Application.DTOs.Api.Flights.Airtour.Retrieve;
@@ -8,14 +7,12 @@ using Application.DTOs.Api.Flights.System.Issue.Response;
 using Application.DTOs.Api.Flights.System.Retrieve.Request;
 using Application.DTOs.Api.Flights.System.Reserve.Response;
 using Application.DTOs.Api.Partners;
-using Application.Objects.ErrorHandlers.Exceptions;
 using Application.Objects.Shared;
 using Application.UseCases.Api.Flights.AirviaTech.Issue.Commands;
 using Application.UseCases.Api.Flights.Airtour.Issue.Commands;
 using Application.UseCases.Api.Flights.Airtour.Reserve.Commands;
 using Application.UseCases.Api.Flights.System.FlightIssue.Commands;
 using Domain.Enums;
-using Domain.Enums.Providers;
 using Domain.Models.Bookings;
 using MediatR;
 

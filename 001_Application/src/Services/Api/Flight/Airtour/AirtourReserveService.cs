@@ -7,7 +7,6 @@ using Application.Objects.Shared;
 using Application.UseCases.Api.Flights.Airtour.Reserve.Commands;
 using Application.UseCases.Api.Flights.Airtour.Reserve.Queries;
 using Domain.Enums;
-using Domain.Enums.Providers;
 using Domain.MongoModels.Bookings;
 using MediatR;
 

@@ -1,15 +1,10 @@
 using Application.Contracts.Application.Services.Api.SystemServices;
 using Application.DTOs.Api.Flights.Airtour.Retrieve;
 using Application.DTOs.Api.Flights.System.Retrieve.Response;
-using Application.Extensions.Services;
-using Application.Objects.ErrorHandlers.Exceptions;
-using Application.Objects.HttpClients;
 using Application.Objects.Shared;
 using Application.UseCases.Api.Flights.Airtour.Retrieve.Queries;
 using Application.UseCases.Api.Flights.System.FlightRetrieve.Queries;
-using Domain.Entities.Bookings;
 using Domain.Enums;
-using Domain.Enums.Providers;
 using Domain.Models.Bookings;
 using MediatR;
 

@@ -1,17 +1,13 @@
 using Application.Contracts.Application.Services.Api.SystemServices;
 using Application.DTOs.Api.Flights.AirviaTech.FlightSearch;
 using Application.DTOs.Api.Flights.Airtour.Search.Air_Available;
-using Application.DTOs.Api.Flights.Airtour.Shared;
 using Application.DTOs.Api.Flights.System.Search.Request;
 using Application.DTOs.Api.Flights.System.Search.Response;
 using Application.DTOs.Api.Partners;
-using Application.Objects.ErrorHandlers.Exceptions;
-using Application.Objects.HttpClients;
 using Application.UseCases.Api.Flights.AirviaTech.Search.Commands;
 using Application.UseCases.Api.Flights.Airtour.Search.Commands;
 using Application.UseCases.Api.Flights.Airtour.Search.Queries;
 using Domain.Enums;
-using Domain.Enums.Providers;
 using Domain.Models;
 using MediatR;
 

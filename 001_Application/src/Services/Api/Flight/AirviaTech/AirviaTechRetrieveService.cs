@@ -1,12 +1,10 @@
 using Application.Contracts.Application.Services.Api.SystemServices;
 using Application.DTOs.Api.Flights.AirviaTech.Retrieve;
 using Application.DTOs.Api.Flights.System.Retrieve.Response;
-using Application.Objects.ErrorHandlers.Exceptions;
 using Application.Objects.Shared;
 using Application.UseCases.Api.Flights.AirviaTech.Retrieve.Queries;
 using Application.UseCases.Api.Flights.System.FlightRetrieve.Queries;
 using Domain.Enums;
-using Domain.Enums.Providers;
 using Domain.Models.Bookings;
 using MediatR;
 

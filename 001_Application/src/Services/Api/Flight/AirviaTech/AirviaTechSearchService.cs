@@ -4,13 +4,10 @@ using Application.DTOs.Api.Flights.AirviaTech.Shared;
 using Application.DTOs.Api.Flights.System.Search.Request;
 using Application.DTOs.Api.Flights.System.Search.Response;
 using Application.DTOs.Api.Partners;
-using Application.Objects.ErrorHandlers.Exceptions;
-using Application.UseCases.Api.Flight.Facade.Flight.Search;
 using Application.UseCases.Api.Flights.AirviaTech.Search.Commands;
 using Application.UseCases.Api.Flights.AirviaTech.Search.Queries;
 using Application.UseCases.Api.Flights.System.FlightSearch.Commands;
 using Domain.Enums;
-using Domain.Enums.Providers;
 using Domain.Models;
 using MediatR;
 

@@ -51,7 +51,7 @@ namespace Application.Services.Api.Flight.Charter
             // as round trip.
             var tripList = await _mediator.Send(new CharterSplitTripFlightsCommand
             {
-                TripType = flightSearchRequest.OriginDestinations.Count() == 1 ? Application.Enums.Shared.TripType.OneWay : Application.Enums.Shared.TripType.Round,
+                TripType = flightSearchRequest.OriginDestinations.Count() == 1 ? Application.Enums.Shared.TripType.OneWay : Application.Enums.Shared.TripType.RoundTripBundled,
                 CharterFlightSearchResponseTrips = charterSearchResponse.Response.Result.Trips
             });
             // The regrouped trips overwrite the trips inside the same supplier response object

@@ -2,7 +2,6 @@ using Application.Contracts.Application.Services.Api.SystemServices;
 using Application.DTOs.Api.Flights.Leopard.Retrieve;
 using Application.DTOs.Api.Flights.System.Retrieve.Response;
 using Application.Objects.Shared;
-using Application.UseCases.Api.Flights.Leopard.Retrieve.Commands;
 using Application.UseCases.Api.Flights.Leopard.Retrieve.Queries;
 using Domain.Enums;
 using Domain.Models.Bookings;

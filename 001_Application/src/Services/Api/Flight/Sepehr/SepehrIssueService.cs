@@ -1,4 +1,3 @@
-using Application.Contracts.Application.ApplicationSettings;
 using Application.Contracts.Application.Logger.Api;
 using Application.Contracts.Application.MemoryCache.Api;
 using Application.Contracts.Application.Services.Api.SystemServices;
@@ -10,8 +9,6 @@ using Application.DTOs.Api.Partners;
 using Application.Objects.Shared;
 using Application.UseCases.Api.Flights.Sepehr.Issue.Commands;
 using Application.UseCases.Api.Flights.System.FlightIssue.Commands;
-using Application.UseCases.Api.Flights.System.FlightIssue.Queries;
-using Application.UseCases.Api.Flights.System.Providers.Queries;
 using Domain.Enums;
 using Domain.Models.Bookings;
 using MediatR;

@@ -1,16 +1,12 @@
 using Domain.Enums;
 using System.Net;
 using Domain.Models.Partners;
-using Domain.Models.Logger;
 using ClosedXML.Excel;
 using Application.DTOs.Api.Flights.Leopard.Authentication;
 using Application.DTOs.Api.Flights.Leopard.Issue;
 using Application.DTOs.Api.Flights.Leopard.Reserve;
 using Application.DTOs.Api.Flights.Leopard.Retrieve;
 using Application.DTOs.Api.Partners;
-using Application.DTOs.Web.Partners.ProvidersPlugins;
-using Application.DTOs.Common.Paginations.AutoComplete;
-using Application.DTOs.Common.Base;
 using Application.Contracts.Infrastructure.Api.Flights.Leopard;
 using Application.Contracts.Infrastructure.Shared;
 using Application.Objects.Shared;

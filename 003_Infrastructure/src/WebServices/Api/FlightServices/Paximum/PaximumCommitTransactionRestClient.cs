@@ -1,7 +1,6 @@
 using Domain.Enums;
 using System.Net;
 using Domain.Models.Partners;
-using Domain.Models.Logger;
 using ClosedXML.Excel;
 using Application.DTOs.Api.Flights.Paximum;
 using Application.DTOs.Api.Flights.Paximum.FlightSearch;
@@ -9,9 +8,6 @@ using Application.DTOs.Api.Flights.Paximum.Issue;
 using Application.DTOs.Api.Flights.Paximum.Reserve;
 using Application.DTOs.Api.Flights.Paximum.Retrieve;
 using Application.DTOs.Api.Partners;
-using Application.DTOs.Web.Partners.ProvidersPlugins;
-using Application.DTOs.Common.Paginations.AutoComplete;
-using Application.DTOs.Common.Base;
 using Application.Contracts.Infrastructure.Api.Flights.Paximum;
 using Application.Contracts.Infrastructure.Shared;
 using Application.Objects.Shared;

@@ -17,8 +17,8 @@ namespace Panel.Areas.Bookings.Controllers
     /// </summary>
     [Area(nameof(ApplicationArea.Bookings))]
     [Authorize]
-    [UserGroupsPermission(UserGroups = new[] { UserGroup.RootAdmin, UserGroup.SystemAdmin })]
-    [SystemUserPermissions(Permission = SystemUserPermission.RequestExtraServicesOperations)]
+    [UserGroupsPermission(UserGroups = new[] { UserGroup.Admin, UserGroup.Supporter })]
+    [SystemUserPermissions(Permission = SystemUserPermission.RequestExtraServices)]
     [ModelValidatorAsync, ExceptionHandlerAsync]
     public class RequestExtraServicesController : Controller
     {

@@ -21,8 +21,8 @@ namespace Panel.Areas.Bookings.Controllers
     /// </summary>
     [Area("Bookings")]
     [Authorize]
-    [SystemUserPermissions(Permission = SystemUserPermission.BookingRequestFinancials)]
-    [ClientUserPermissions(Permission = ClientUserPermission.ViewRequestFinancial)]
+    [SystemUserPermissions(Permission = SystemUserPermission.RequestFinancials)]
+    [ClientUserPermissions(Permission = ClientUserPermission.RequestFinancials)]
     [ModelValidatorAsync]
     [ExceptionHandlerAsync]
     public class RequestFinancials:Controller

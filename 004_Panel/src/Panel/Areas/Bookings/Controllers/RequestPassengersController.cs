@@ -22,8 +22,8 @@ namespace Panel.Areas.Bookings.Controllers
     /// </summary>
     [Area("Bookings")]
     [Authorize]
-    [SystemUserPermissions(Permission = Application.Enums.Panel.SystemUserPermission.RequestPassengers_Read)]
-    [ClientUserPermissions(Permission = Application.Enums.Panel.ClientUserPermission.RequestPassengers_Read)]
+    [SystemUserPermissions(Permission = Application.Enums.Panel.SystemUserPermission.RequestPassengers)]
+    [ClientUserPermissions(Permission = Application.Enums.Panel.ClientUserPermission.RequestPassengers)]
     [ModelValidatorAsync]
     [ExceptionHandlerAsync]
     public class RequestPassengersController : Controller

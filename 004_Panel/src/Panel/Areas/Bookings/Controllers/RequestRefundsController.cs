@@ -16,7 +16,7 @@ namespace Panel.Areas.Bookings.Controllers
     /// </summary>
     [Area("Bookings")]
     [Authorize]
-    [UserGroupsPermission(UserGroups = new[] { UserGroup.SuperAdmin, UserGroup.Admin })]
+    [UserGroupsPermission(UserGroups = new[] { UserGroup.Admin, UserGroup.Supporter })]
     [SystemUserPermissions(Permission = SystemUserPermission.RequestRefunds)]
     [ModelValidatorAsync]
     [ExceptionHandlerAsync]

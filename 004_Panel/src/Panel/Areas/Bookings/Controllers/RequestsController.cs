@@ -6,7 +6,6 @@ namespace Panel.Areas.Bookings.Controllers
     using Microsoft.AspNetCore.Authorization;
     using Microsoft.AspNetCore.Mvc;
     using Newtonsoft.Json;
-    using Domain.Entities.Panel.Bookings;
     using MediatR;
     using Application.Enums.Panel;
     using Application.Extentions.Shared;
@@ -72,7 +71,7 @@ namespace Panel.Areas.Bookings.Controllers
             ViewBag.Airlines   = (await _mediator.Send(new GetAirlinesForComboBoxQuery())).Value;
             ViewBag.CurrentDate = DateTime.UtcNow.ToLocalDateFormatString(_currentUserContext.GetCalendarType(), _currentUserContext.GetTimeZone(), "/");
 
-            if(_currentUserContext.GetUserGroup() == UserGroup.Client)
+            if(_currentUserContext.GetUserGroup() == UserGroup.ClientUser)
                 return View("ClientIndex");
 
             ViewBag.Countries = (await _mediator.Send(new GetCountriesForComboBoxQuery())).Value;
@@ -94,8 +93,8 @@ namespace Panel.Areas.Bookings.Controllers
             return Json(gridData);
         }
         [HttpPost]
-        public async Task<JsonResult> Find([FromBody] IntegerIdentifierDTOModel viewModel) => Json(await _findRequestsService.Handle(viewModel.Id.Value, RequestFindType.BaseInformation));
-        [UserGroupsPermission(UserGroups = new UserGroup[] { UserGroup.System, UserGroup.SubUser })]
+        public async Task<JsonResult> Find([FromBody] IntegerIdentifierDTOModel viewModel) => Json(await _findRequestsService.Handle(viewModel.Id.Value, RequestFindType.ForView));
+        [UserGroupsPermission(UserGroups = new UserGroup[] { UserGroup.Admin, UserGroup.Supporter })]
         public async Task<JsonResult> AddOrUpdate([FromBody] StringIdentifierDTOModel viewModel)
         {
             var tempRequestId = Convert.ToInt32(viewModel.Id.DecriptWithDESAlgoritm(false));
@@ -104,23 +103,23 @@ namespace Panel.Areas.Bookings.Controllers
                  return Json(await _createRequestsService.Handle(tempRequestId, _currentUserContext.GetUserId()));
             else return Json(await _updateRequestsService.Handle(tempRequestId, _currentUserContext.GetUserId()));
         }
-        [UserGroupsPermission(UserGroups = new UserGroup[] { UserGroup.System, UserGroup.SubUser })]
-        [SystemUserPermissions(Permission = SystemUserPermission.Booking_AddAndUpdateChangeDelete)]
-        public async Task<JsonResult> RequestForSystematicAdd([FromBody] IntegerIdentifierDTOModel viewModel) => Json(await _convertRequestToTempRequestService.Handle(viewModel.Id.Value, _currentUserContext.GetUserId(), RequestFindType.ForSystematicAdd));
-        [UserGroupsPermission(UserGroups = new UserGroup[] { UserGroup.System, UserGroup.SubUser })]
-        [SystemUserPermissions(Permission = SystemUserPermission.Booking_AddAndUpdateChangeDelete)]
-        public async Task<JsonResult> RequestForUpdate([FromBody] IntegerIdentifierDTOModel viewModel) => Json(await _convertRequestToTempRequestService.Handle(viewModel.Id.Value, _currentUserContext.GetUserId(), RequestFindType.ForUpdate));
+        [UserGroupsPermission(UserGroups = new UserGroup[] { UserGroup.Admin, UserGroup.Supporter })]
+        [SystemUserPermissions(Permission = SystemUserPermission.Requests)]
+        public async Task<JsonResult> RequestForSystematicAdd([FromBody] IntegerIdentifierDTOModel viewModel) => Json(await _convertRequestToTempRequestService.Handle(viewModel.Id.Value, _currentUserContext.GetUserId(), RequestFindType.ForAddBySystem));
+        [UserGroupsPermission(UserGroups = new UserGroup[] { UserGroup.Admin, UserGroup.Supporter })]
+        [SystemUserPermissions(Permission = SystemUserPermission.Requests)]
+        public async Task<JsonResult> RequestForUpdate([FromBody] IntegerIdentifierDTOModel viewModel) => Json(await _convertRequestToTempRequestService.Handle(viewModel.Id.Value, _currentUserContext.GetUserId(), RequestFindType.ForEdit));
         [HttpPost]
-        [UserGroupsPermission(UserGroups = new UserGroup[] { UserGroup.System, UserGroup.SubUser })]
-        [SystemUserPermissions(Permission = SystemUserPermission.Booking_AddAndUpdateChangeDelete)]
+        [UserGroupsPermission(UserGroups = new UserGroup[] { UserGroup.Admin, UserGroup.Supporter })]
+        [SystemUserPermissions(Permission = SystemUserPermission.Requests)]
         public async Task<JsonResult> Delete([FromBody] IntegerIdentifierDTOModel viewModel) => Json(await _deleteRequestsService.Handle(viewModel.Id.Value, _currentUserContext.GetUserId()));
         [HttpPost]
-        [UserGroupsPermission(UserGroups = new UserGroup[] { UserGroup.System, UserGroup.SubUser })]
-        [SystemUserPermissions(Permission = SystemUserPermission.Booking_AddAndUpdateChangeDelete)]
+        [UserGroupsPermission(UserGroups = new UserGroup[] { UserGroup.Admin, UserGroup.Supporter })]
+        [SystemUserPermissions(Permission = SystemUserPermission.Requests)]
         public async Task<JsonResult> FindSystematicRequest([FromBody] IntegerIdentifierDTOModel viewModel) => Json(await _mediator.Send(new GetSystematicRequestsQuery { RequestId = viewModel.Id.Value }));
         [HttpPost]
-        [UserGroupsPermission(UserGroups = new UserGroup[] { UserGroup.System, UserGroup.SubUser })]
-        [SystemUserPermissions(Permission = SystemUserPermission.Booking_AddAndUpdateChangeDelete)]
+        [UserGroupsPermission(UserGroups = new UserGroup[] { UserGroup.Admin, UserGroup.Supporter })]
+        [SystemUserPermissions(Permission = SystemUserPermission.Requests)]
         public async Task<JsonResult> UpdateSystematicRequest([FromBody] SystematicRequestsDTOModel viewModel) => Json(await _mediator.Send(new UpdateSystematicRequestsCommand { Request = viewModel }));
         [HttpPost]
         public async Task<IActionResult> ExportData([FromBody] RequestFilterDTOModel request)

@@ -24,8 +24,8 @@ namespace Panel.Areas.Bookings.Controllers
     [Authorize]
     [ModelValidatorAsync]
     [ExceptionHandlerAsync]
-    [UserGroupsPermission(UserGroups = new[] { UserGroup.Administrator, UserGroup.User })]
-    [SystemUserPermissions(Permission = SystemUserPermission.SearchStatistics)]
+    [UserGroupsPermission(UserGroups = new[] { UserGroup.Admin, UserGroup.Supporter })]
+    [SystemUserPermissions(Permission = SystemUserPermission.SearchAndReservationStatistics)]
     public class SearchAndReservationStatisticsController : Controller
     {
         private readonly IMediator _mediator;

@@ -24,8 +24,8 @@ namespace Panel.Areas.Bookings.Controllers
     [Authorize]
     [ModelValidatorAsync]
     [ExceptionHandlerAsync]
-    [UserGroupsPermission(UserGroups = new[] { UserGroup.Administrator, UserGroup.User })]
-    [SystemUserPermissions(Permission = SystemUserPermission.SalesStatistics)]
+    [UserGroupsPermission(UserGroups = new[] { UserGroup.Admin, UserGroup.Supporter })]
+    [SystemUserPermissions(Permission = SystemUserPermission.SearchStatistics)]
     public class SearchStatisticsController : Controller
     {
         private readonly IMediator _mediator;

@@ -12,8 +12,8 @@ namespace Panel.Areas.Bookings.Controllers
 {
     [Area("Bookings")]
     [Authorize]
-    [UserGroupsPermission(UserGroups = [UserGroup.SuperUser, UserGroup.Manager])]
-    [SystemUserPermissions(Permission = SystemUserPermission.Bookings)]
+    [UserGroupsPermission(UserGroups = [UserGroup.Admin, UserGroup.Supporter])]
+    [SystemUserPermissions(Permission = SystemUserPermission.Requests)]
     [ModelValidatorAsync]
     [ExceptionHandlerAsync]
     public class UnCompletedRequestsController : Controller

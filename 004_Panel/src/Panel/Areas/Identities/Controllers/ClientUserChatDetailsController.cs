@@ -17,8 +17,8 @@ namespace Panel.Areas.Identities.Controllers
     /// </summary>
     [Area("Identities")]
     [Authorize]
-    [SystemUserPermissions(Permission = SystemUserPermission.Identities_ClientUsersChat)]
-    [ClientUserPermissions(Permission = ClientUserPermission.Identities_ClientUsersChat_ChatList)]
+    [SystemUserPermissions(Permission = SystemUserPermission.ClientUserChats)]
+    [ClientUserPermissions(Permission = ClientUserPermission.ClientUserChats)]
     [ModelValidatorAsync]
     [ExceptionHandlerAsync]
     public class ClientUserChatDetailsController : Controller

@@ -17,8 +17,8 @@ namespace Panel.Areas.Identities.Controllers
     /// </summary>
     [Area("Identities")]
     [Authorize]
-    [SystemUserPermissions(Permission = SystemUserPermission.Identities_ClientUsersChat)]
-    [ClientUserPermissions(Permission = ClientUserPermission.Identities_ClientUsersChat_ChatList)]
+    [SystemUserPermissions(Permission = SystemUserPermission.ClientUserChats)]
+    [ClientUserPermissions(Permission = ClientUserPermission.ClientUserChats)]
     [ModelValidatorAsync]
     [ExceptionHandlerAsync]
     public class ClientUserChatsController : Controller
@@ -48,7 +48,7 @@ namespace Panel.Areas.Identities.Controllers
             // UserFullName is read.
             var UserProfile = (await _mediator.Send(new GetUsersQuery()
             {
-                FindBy = Application.UseCases.Panel.Identities.Users.Queries.GetUserRequestFindBy.ByUserId,
+                FindBy = Application.UseCases.Panel.Identities.Users.Queries.GetUserRequestFindBy.Id,
                 UserId = _currentUserContext.GetUserId()
             })).Value;
             ViewBag.UserFullName = UserProfile.UserFullName;

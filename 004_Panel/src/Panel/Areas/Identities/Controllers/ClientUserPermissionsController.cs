@@ -15,8 +15,8 @@ namespace Panel.Areas.Identities.Controllers
     /// </summary>
     [Area("Identities")]
     [Authorize]
-    [UserGroupsPermission(UserGroups = [Application.Enums.Panel.UserGroup.Admin, Application.Enums.Panel.UserGroup.Client])]
-    [SystemUserPermissions(Permission = Application.Enums.Panel.SystemUserPermission.Identities_ClientUserPermissions)]
+    [UserGroupsPermission(UserGroups = [Application.Enums.Panel.UserGroup.Admin, Application.Enums.Panel.UserGroup.Supporter])]
+    [SystemUserPermissions(Permission = Application.Enums.Panel.SystemUserPermission.ClientUsers)]
     [ModelValidatorAsync]
     [ExceptionHandlerAsync]
     public class ClientUserPermissionsController : Controller

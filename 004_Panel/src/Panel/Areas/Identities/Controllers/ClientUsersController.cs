@@ -1,4 +1,3 @@
-using Application.DTOs.Exceptions.Panel;
 using Application.DTOs.Panel.Base;
 using Application.DTOs.Panel.Identities;
 using Application.Enums.Panel;
@@ -31,8 +30,8 @@ public class ClientUsersController : Controller
         _dataTableCreator = dataTableCreator;
     }
 
-    [UserGroupsPermission(UserGroups = [UserGroup.PanelUsers, UserGroup.PanelAdmins])]
-    [SystemUserPermissions(Permission = SystemUserPermission.ClientUserRead)]
+    [UserGroupsPermission(UserGroups = [UserGroup.Admin, UserGroup.Supporter])]
+    [SystemUserPermissions(Permission = SystemUserPermission.ClientUsers)]
     [HttpGet]
     public async Task<IActionResult> Index(int Id)
     {
@@ -45,8 +44,8 @@ public class ClientUsersController : Controller
         return View();
     }
 
-    [UserGroupsPermission(UserGroups = [UserGroup.PanelUsers, UserGroup.PanelAdmins])]
-    [SystemUserPermissions(Permission = SystemUserPermission.ClientUserRead)]
+    [UserGroupsPermission(UserGroups = [UserGroup.Admin, UserGroup.Supporter])]
+    [SystemUserPermissions(Permission = SystemUserPermission.ClientUsers)]
     [HttpPost]
     public async Task<IActionResult> Add([FromBody] AddUsersDTOModel viewModel)
     {
@@ -59,15 +58,15 @@ public class ClientUsersController : Controller
         return Json(rtn);
     }
 
-    [UserGroupsPermission(UserGroups = [UserGroup.PanelUsers, UserGroup.PanelAdmins])]
-    [SystemUserPermissions(Permission = SystemUserPermission.ClientUserRead)]
+    [UserGroupsPermission(UserGroups = [UserGroup.Admin, UserGroup.Supporter])]
+    [SystemUserPermissions(Permission = SystemUserPermission.ClientUsers)]
     [HttpPost]
     public async Task<JsonResult> Read([FromForm] DataTableRequest request, int Id)
     {
         var rtn = await _mediator.Send(new GetClientUsersListQuery()
         {
             ClientIds = new List<int>() { Id },
-            ClientUsersReadMode = ClientUsersReadMode.FilterByClient
+            ClientUsersReadMode = ClientUsersReadMode.All
 
         });
 
@@ -76,8 +75,8 @@ public class ClientUsersController : Controller
         return Json(rtnDetailed);
     }
 
-    [UserGroupsPermission(UserGroups = [UserGroup.PanelUsers, UserGroup.PanelAdmins])]
-    [SystemUserPermissions(Permission = SystemUserPermission.ClientUserRead)]
+    [UserGroupsPermission(UserGroups = [UserGroup.Admin, UserGroup.Supporter])]
+    [SystemUserPermissions(Permission = SystemUserPermission.ClientUsers)]
     [HttpPost]
     public async Task<JsonResult> ChangePassword([FromBody] ChangePasswordDTOModel viewModel)
     {
@@ -90,8 +89,8 @@ public class ClientUsersController : Controller
         return Json(rtn);
     }
 
-    [UserGroupsPermission(UserGroups = [UserGroup.PanelUsers, UserGroup.PanelAdmins])]
-    [SystemUserPermissions(Permission = SystemUserPermission.ClientUserRead)]
+    [UserGroupsPermission(UserGroups = [UserGroup.Admin, UserGroup.Supporter])]
+    [SystemUserPermissions(Permission = SystemUserPermission.ClientUsers)]
     [HttpPost]
     public async Task<JsonResult> Delete([FromBody] List<IntegerIdentifierDTOModel> viewModel)
     {
@@ -102,8 +101,8 @@ public class ClientUsersController : Controller
         return Json(rtn);
     }
 
-    [UserGroupsPermission(UserGroups = [UserGroup.PanelUsers, UserGroup.PanelAdmins])]
-    [SystemUserPermissions(Permission = SystemUserPermission.ClientUserRead)]
+    [UserGroupsPermission(UserGroups = [UserGroup.Admin, UserGroup.Supporter])]
+    [SystemUserPermissions(Permission = SystemUserPermission.ClientUsers)]
     [HttpPost]
     public async Task<JsonResult> Find([FromBody] IntegerIdentifierDTOModel viewModel)
     {
@@ -115,8 +114,8 @@ public class ClientUsersController : Controller
         return Json(rtn);
     }
 
-    [UserGroupsPermission(UserGroups = [UserGroup.PanelUsers, UserGroup.PanelAdmins])]
-    [SystemUserPermissions(Permission = SystemUserPermission.ClientUserRead)]
+    [UserGroupsPermission(UserGroups = [UserGroup.Admin, UserGroup.Supporter])]
+    [SystemUserPermissions(Permission = SystemUserPermission.ClientUsers)]
     [HttpPost]
     public async Task<JsonResult> Update([FromBody] UsersDTOModel viewModel)
     {
@@ -134,7 +133,7 @@ public class ClientUsersController : Controller
         var rtn = await _mediator.Send(new GetClientUsersListQuery()
         {
             ClientIds = ClientIds,
-            ClientUsersReadMode = ClientUsersReadMode.ActivedUsers
+            ClientUsersReadMode = ClientUsersReadMode.Actived
 
         });
         return Json(rtn);

@@ -1,4 +1,3 @@
-using Application.DTOs.Exceptions.Panel;
 using Application.DTOs.Panel.Base;
 using Application.DTOs.Panel.Identities;
 using Application.Enums.Panel;
@@ -30,16 +29,16 @@ public class NotificationUsersController: Controller
         _dataTableCreator = dataTableCreator;
     }
 
-    [UserGroupsPermission(UserGroups = [ UserGroup.ClientUsers])]
-    [ClientUserPermissions(Permission = ClientUserPermission.ChangeAlertReadState)]
+    [UserGroupsPermission(UserGroups = [UserGroup.ClientUser])]
+    [ClientUserPermissions(Permission = ClientUserPermission.Notifications)]
     [HttpGet]
     public async Task<IActionResult> Index()
     {
         return View();
     }
 
-    [UserGroupsPermission(UserGroups = [UserGroup.PanelUsers, UserGroup.PanelAdmins])]
-    [SystemUserPermissions(Permission = SystemUserPermission.NotificationUsersRead)]
+    [UserGroupsPermission(UserGroups = [UserGroup.Admin, UserGroup.Supporter])]
+    [SystemUserPermissions(Permission = SystemUserPermission.Notifications)]
     [HttpPost]
     public async Task<IActionResult> Add([FromBody] AddNotificationUsersDTOModel viewModel)
     {
@@ -52,8 +51,8 @@ public class NotificationUsersController: Controller
         return Json(rtn);
     }
 
-    [UserGroupsPermission(UserGroups = [UserGroup.ClientUsers])]
-    [ClientUserPermissions(Permission = ClientUserPermission.ChangeAlertReadState)]
+    [UserGroupsPermission(UserGroups = [UserGroup.ClientUser])]
+    [ClientUserPermissions(Permission = ClientUserPermission.Notifications)]
     [HttpPost]
     public async Task<JsonResult> Read([FromForm] DataTableRequest request)
     {
@@ -66,8 +65,8 @@ public class NotificationUsersController: Controller
         return Json(rtnDetailed);
     }
 
-    [UserGroupsPermission(UserGroups = [UserGroup.PanelUsers, UserGroup.PanelAdmins])]
-    [SystemUserPermissions(Permission = SystemUserPermission.NotificationUsersRead)]
+    [UserGroupsPermission(UserGroups = [UserGroup.Admin, UserGroup.Supporter])]
+    [SystemUserPermissions(Permission = SystemUserPermission.Notifications)]
     [HttpPost]
     public async Task<JsonResult> Delete([FromBody] IntegerIdentifierDTOModel viewModel)
     {
@@ -78,8 +77,8 @@ public class NotificationUsersController: Controller
         return Json(rtn);
     }
 
-    [UserGroupsPermission(UserGroups = [UserGroup.ClientUsers])]
-    [ClientUserPermissions(Permission = ClientUserPermission.ChangeAlertReadState)]
+    [UserGroupsPermission(UserGroups = [UserGroup.ClientUser])]
+    [ClientUserPermissions(Permission = ClientUserPermission.Notifications)]
     [HttpPost]
     public async Task<JsonResult> Find([FromBody] IntegerIdentifierDTOModel viewModel)
     {
@@ -91,8 +90,8 @@ public class NotificationUsersController: Controller
         return Json(rtn);
     }
 
-    [UserGroupsPermission(UserGroups = [UserGroup.ClientUsers])]
-    [ClientUserPermissions(Permission = ClientUserPermission.ChangeAlertReadState)]
+    [UserGroupsPermission(UserGroups = [UserGroup.ClientUser])]
+    [ClientUserPermissions(Permission = ClientUserPermission.Notifications)]
     [HttpPost]
     public async Task<JsonResult> UnReadCount()
     {

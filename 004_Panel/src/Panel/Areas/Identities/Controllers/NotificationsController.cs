@@ -1,4 +1,3 @@
-using Application.DTOs.Exceptions.Panel;
 using Application.DTOs.Panel.Base;
 using Application.DTOs.Panel.Identities;
 using Application.Enums.Panel;
@@ -18,8 +17,8 @@ namespace Panel.Areas.Identities.Controllers;
 [Microsoft.AspNetCore.Authorization.Authorize]
 [ModelValidatorAsync]
 [ExceptionHandlerAsync]
-[UserGroupsPermission(UserGroups = [UserGroup.PanelUsers, UserGroup.PanelAdmins])]
-[SystemUserPermissions(Permission = SystemUserPermission.NotificationUsersRead)]
+[UserGroupsPermission(UserGroups = [UserGroup.Admin, UserGroup.Supporter])]
+[SystemUserPermissions(Permission = SystemUserPermission.Notifications)]
 public class NotificationsController : Controller
 {
     private readonly IMediator _mediator;
@@ -37,7 +36,7 @@ public class NotificationsController : Controller
     public async Task<IActionResult> Index()
     {
         ViewBag.Clients = (await _mediator.Send(new GetClientsForComboBoxQuery()
-        { userGroup = UserGroup.PanelUsers }
+        { userGroup = UserGroup.Admin }
         )).Value;
 
 

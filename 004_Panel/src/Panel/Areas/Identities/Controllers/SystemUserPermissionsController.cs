@@ -18,8 +18,8 @@ namespace Panel.Areas.Identities.Controllers
     [Area(nameof(ApplicationArea.Identities))]
     [Authorize]
     [ModelValidatorAsync, ExceptionHandlerAsync]
-    [UserGroupsPermission(UserGroups = new[] { UserGroup.RootAdmin, UserGroup.SystemAdmin })]
-    [SystemUserPermissions(Permission = SystemUserPermission.UsersOperations)]
+    [UserGroupsPermission(UserGroups = new[] { UserGroup.Admin, UserGroup.Supporter })]
+    [SystemUserPermissions(Permission = SystemUserPermission.SystemUsers)]
     public class SystemUserPermissionsController : Controller
     {
         private readonly IMediator _mediator;

@@ -20,8 +20,8 @@ namespace Panel.Areas.Identities.Controllers
     [Area(nameof(ApplicationArea.Identities))]
     [Authorize]
     [ModelValidatorAsync, ExceptionHandlerAsync]
-    [UserGroupsPermission(UserGroups = new[] { UserGroup.RootAdmin, UserGroup.SystemAdmin })]
-    [SystemUserPermissions(Permission = SystemUserPermission.UsersOperations)]
+    [UserGroupsPermission(UserGroups = new[] { UserGroup.Admin, UserGroup.Supporter })]
+    [SystemUserPermissions(Permission = SystemUserPermission.SystemUsers)]
     public class SystemUsersController : Controller
     {
         private readonly IMediator _mediator;
@@ -106,7 +106,7 @@ namespace Panel.Areas.Identities.Controllers
             return Json(await _mediator.Send(new GetUsersQuery()
             {
                 UserId = viewModel.Id.Value,
-                FindBy = GetUserRequestFindBy.UserId
+                FindBy = GetUserRequestFindBy.Id
             }));
         }
 

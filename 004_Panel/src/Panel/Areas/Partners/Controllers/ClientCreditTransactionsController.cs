@@ -15,7 +15,7 @@ namespace Panel.Areas.Partners.Controllers
 {
     [Area("Partners")]
     [Authorize]
-    [SystemUserPermissions(Permission = SystemUserPermission.TransactionsView | SystemUserPermission.TransactionsEdit)]
+    [SystemUserPermissions(Permission = SystemUserPermission.ClientCreditTransactions)]
     [ModelValidatorAsync]
     [ExceptionHandlerAsync]
     public class ClientCreditTransactionsController : Controller

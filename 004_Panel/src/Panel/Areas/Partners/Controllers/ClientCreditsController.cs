@@ -22,8 +22,8 @@ namespace Panel.Areas.Partners.Controllers
 
     /* Built-in attributes available for controllers */
     /* ----------------------------------------------------------------------*/
-    [UserGroupsPermission(UserGroups = new UserGroup[] { UserGroup.Admin, UserGroup.Partner })]
-    [SystemUserPermissions(Permission = SystemUserPermission.Partners_ClientCredits_View)]
+    [UserGroupsPermission(UserGroups = new UserGroup[] { UserGroup.Admin, UserGroup.Supporter })]
+    [SystemUserPermissions(Permission = SystemUserPermission.ClientCredits)]
     [ModelValidatorAsync]
     [ExceptionHandlerAsync]
 
@@ -74,7 +74,7 @@ namespace Panel.Areas.Partners.Controllers
             var data = await _mediator.Send(new CreateClientCreditsCommand
             {
                 CurrentUserId = _currentUserContext.GetUserId(),
-                ClientCreditType = ClientCreditTypes.AddClientCredit,
+                ClientCreditType = ClientCreditTypes.Manual,
                 ClientCredit = viewModel,
             });
 

@@ -14,8 +14,8 @@ namespace Panel.Areas.Partners.Controllers
 {
     [Area("Partners")]
     [Authorize]
-    [SystemUserPermissions(Permission = SystemUserPermission.ClientsView | SystemUserPermission.ClientsEdit)]
-    [UserGroupsPermission(UserGroups = new UserGroup[] { UserGroup.Client, UserGroup.ClientUsers })]
+    [SystemUserPermissions(Permission = SystemUserPermission.ClientProviders)]
+    [UserGroupsPermission(UserGroups = new UserGroup[] { UserGroup.Admin, UserGroup.Supporter })]
     [ModelValidatorAsync]
     [ExceptionHandlerAsync]
     public class ClientProvidersController : Controller
@@ -31,13 +31,13 @@ namespace Panel.Areas.Partners.Controllers
 
         public async Task<JsonResult> ReadByClient(int Id)
         {
-            var response = await _mediator.Send(new GetClientProvidersListQuery() { Id = Id, ClientProviderFindBy = ClientProviderFindBy.ByClientId });
+            var response = await _mediator.Send(new GetClientProvidersListQuery() { Id = Id, ClientProviderFindBy = ClientProviderFindBy.ClientId });
            return Json(response);
         }
 
         public async Task<JsonResult> ReadByProvider(int Id)
         {
-            var response = await _mediator.Send(new GetClientProvidersListQuery() { Id =Id, ClientProviderFindBy = ClientProviderFindBy.ByProviderId });
+            var response = await _mediator.Send(new GetClientProvidersListQuery() { Id =Id, ClientProviderFindBy = ClientProviderFindBy.ProviderId });
             return Json(response);
         }
 

@@ -21,8 +21,8 @@ namespace Panel.Areas.Partners.Controllers
     /// </summary>
     [Area("Partners")]
     [Authorize]
-    [UserGroupsPermission(UserGroups = new[] { UserGroup.Admin, UserGroup.AffiliateSupervisor })]
-    [SystemUserPermissions(Permission = SystemUserPermission.Partners_Clients)]
+    [UserGroupsPermission(UserGroups = new[] { UserGroup.Admin, UserGroup.Supporter })]
+    [SystemUserPermissions(Permission = SystemUserPermission.Clients)]
     [ModelValidatorAsync]
     [ExceptionHandlerAsync]
     public class ClientsController : Controller

@@ -20,8 +20,8 @@ namespace Panel.Areas.Partners.Controllers
     /// </summary>
     [Area("Partners")]
     [Authorize]
-    [UserGroupsPermission(UserGroups = new[] { UserGroup.Admin, UserGroup.AffiliateSupervisor })]
-    [SystemUserPermissions(Permission = SystemUserPermission.Partners_Providers_Transactions)]
+    [UserGroupsPermission(UserGroups = new[] { UserGroup.Admin, UserGroup.Supporter })]
+    [SystemUserPermissions(Permission = SystemUserPermission.ProviderCredits)]
     [ModelValidatorAsync]
     [ExceptionHandlerAsync]
     public class ProviderCreditsController : Controller
@@ -47,7 +47,7 @@ namespace Panel.Areas.Partners.Controllers
             ViewBag.ProviderName = provider.Name;
             // Only the label follows the UI language. Amounts are always in the same currency,
             // shown as the Persian label for Persian users and IRR for everyone else.
-            ViewBag.ClientCurrencyName = (ViewBag.CurrentUserLanguage == Language.Persian) ? "ريال" : "IRR";
+            ViewBag.ClientCurrencyName = (ViewBag.CurrentUserLanguage == Language.Farsi) ? "ريال" : "IRR";
 
             return View();
         }

@@ -25,8 +25,8 @@ namespace Panel.Areas.Partners.Controllers
     /// </summary>
     [Area("Partners")]
     [Authorize]
-    [UserGroupsPermission(UserGroups = new UserGroup[] { UserGroup.Admin, UserGroup.Client })]
-    [SystemUserPermissions(Permission = SystemUserPermission.Partners_Providers)]
+    [UserGroupsPermission(UserGroups = new UserGroup[] { UserGroup.Admin, UserGroup.Supporter })]
+    [SystemUserPermissions(Permission = SystemUserPermission.Providers)]
     [ModelValidatorAsync]
     [ExceptionHandlerAsync]
     public class ProvidersController : Controller

@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using Application.Contracts.Application.Identities.Panel;
 using Application.Enums.Panel;
-using Application.UseCases.Panel.Base.Queries;
 using Application.UseCases.Panel.System.Dashboard.Queries;
 using MediatR;
 using Microsoft.AspNetCore.Authorization;

@@ -15,10 +15,10 @@ namespace Panel.Areas.VairableDefinitions.Controllers
     /// Every action requires a signed-in user in the central or airlines panel group who also holds
     /// the airport right; validation and exception filters wrap each action.
     /// </summary>
-    [Area(nameof(Area.VairableDefinitions))]
+    [Area(nameof(ApplicationArea.VairableDefinitions))]
     [Authorize]
-    [UserGroupsPermission(UserGroups = new[] { UserGroup.CentralPanel, UserGroup.AirlinesPanel })]
-    [SystemUserPermissions(Permission = SystemUserPermission.Airport)]
+    [UserGroupsPermission(UserGroups = new[] { UserGroup.Admin, UserGroup.Supporter })]
+    [SystemUserPermissions(Permission = SystemUserPermission.Airports)]
     [ModelValidatorAsync]
     [ExceptionHandlerAsync]
     public class AirportsController : Controller

@@ -17,10 +17,10 @@ namespace Panel.Areas.VairableDefinitions.Controllers
     /// Same group, validation and exception filters as the other reference-data pages, gated here
     /// by the currency right.
     /// </summary>
-    [Area(nameof(Area.VairableDefinitions))]
+    [Area(nameof(ApplicationArea.VairableDefinitions))]
     [Authorize]
-    [UserGroupsPermission(UserGroups = new[] { UserGroup.CentralPanel, UserGroup.AirlinesPanel })]
-    [SystemUserPermissions(Permission = SystemUserPermission.Currency)]
+    [UserGroupsPermission(UserGroups = new[] { UserGroup.Admin, UserGroup.Supporter })]
+    [SystemUserPermissions(Permission = SystemUserPermission.Currencies)]
     [ModelValidatorAsync]
     [ExceptionHandlerAsync]
     public class CurrenciesController : Controller

@@ -14,10 +14,10 @@ namespace Panel.Areas.VairableDefinitions.Controllers
     /// <summary>
     /// Reading a currency's history needs its own history right, separate from the currency right.
     /// </summary>
-    [Area(nameof(Area.VairableDefinitions))]
+    [Area(nameof(ApplicationArea.VairableDefinitions))]
     [Authorize]
-    [UserGroupsPermission(UserGroups = new[] { UserGroup.CentralPanel, UserGroup.AirlinesPanel })]
-    [SystemUserPermissions(Permission = SystemUserPermission.CurrencyChangeHistory)]
+    [UserGroupsPermission(UserGroups = new[] { UserGroup.Admin, UserGroup.Supporter })]
+    [SystemUserPermissions(Permission = SystemUserPermission.CurrencyChangeHistories)]
     [ModelValidatorAsync]
     [ExceptionHandlerAsync]
     public class CurrencyChangeHistoriesController : Controller

@@ -13,10 +13,10 @@ namespace Panel.Areas.VairableDefinitions.Controllers
     /// <summary>
     /// Reading exchange-rate rule history needs its own history right.
     /// </summary>
-    [Area(nameof(Area.VairableDefinitions))]
+    [Area(nameof(ApplicationArea.VairableDefinitions))]
     [Authorize]
-    [UserGroupsPermission(UserGroups = new[] { UserGroup.CentralPanel, UserGroup.AirlinesPanel })]
-    [SystemUserPermissions(Permission = SystemUserPermission.CurrencyExchangeRateRuleChangeHistory)]
+    [UserGroupsPermission(UserGroups = new[] { UserGroup.Admin, UserGroup.Supporter })]
+    [SystemUserPermissions(Permission = SystemUserPermission.CurrencyExchangeRateRuleChangeHistories)]
     [ModelValidatorAsync]
     [ExceptionHandlerAsync]
     public class CurrencyExchangeRateRuleChangeHistoriesController : Controller

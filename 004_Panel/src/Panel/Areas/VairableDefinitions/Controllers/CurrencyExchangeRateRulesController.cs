@@ -12,7 +12,6 @@ using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Newtonsoft.Json;
 using Panel.Infrastracture.ActionFilters;
-using Panel.Utilities.AppBase;
 using Application.Contracts.Application.Identities.Panel;
 using Application.Contracts.Application.Utilities.Panel;
 
@@ -25,8 +24,8 @@ namespace Panel.Areas.VairableDefinitions.Controllers
     /// </summary>
     [Area("VairableDefinitions")]
     [Authorize]
-    [UserGroupsPermission(UserGroups = [UserGroup.SuperAdmin, UserGroup.System])]
-    [SystemUserPermissions(Permission = SystemUserPermission.Details)]
+    [UserGroupsPermission(UserGroups = [UserGroup.Admin, UserGroup.Supporter])]
+    [SystemUserPermissions(Permission = SystemUserPermission.CurrencyExchangeRateRules)]
     [ModelValidatorAsync]
     [ExceptionHandlerAsync]
     public class CurrencyExchangeRateRulesController : Controller
@@ -48,7 +47,7 @@ namespace Panel.Areas.VairableDefinitions.Controllers
         {
             // The client pick list is requested as SuperAdmin, so it is not narrowed to the
             // signed-in user's group.
-            ViewBag.Clients = (await _mediator.Send(new GetClientsForComboBoxQuery() { userGroup = UserGroup.SuperAdmin })).Value;
+            ViewBag.Clients = (await _mediator.Send(new GetClientsForComboBoxQuery() { userGroup = UserGroup.Admin })).Value;
             // The provider pick list leaves out multi-currency providers, unlike the fare rules
             // screen, so a rate rule can only be scoped to a single-currency provider.
             ViewBag.Providers = (await _mediator.Send(new GetProvidersForComboBoxQuery() { IsExcludeMultiCurrencyProvider = true })).Value;

@@ -13,7 +13,6 @@ using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Newtonsoft.Json;
 using Panel.Infrastracture.ActionFilters;
-using Panel.Utilities.AppBase;
 using Application.Contracts.Application.Identities.Panel;
 using Application.Contracts.Application.Utilities.Panel;
 
@@ -25,8 +24,8 @@ namespace Panel.Areas.VairableDefinitions.Controllers
     /// </summary>
     [Area("VairableDefinitions")]
     [Authorize]
-    [UserGroupsPermission(UserGroups = [UserGroup.SuperAdmin, UserGroup.System])]
-    [SystemUserPermissions(Permission = SystemUserPermission.Insert)]
+    [UserGroupsPermission(UserGroups = [UserGroup.Admin, UserGroup.Supporter])]
+    [SystemUserPermissions(Permission = SystemUserPermission.FlightFareRules)]
     [ModelValidatorAsync]
     [ExceptionHandlerAsync]
     public class FlightFareRulesController : Controller
@@ -48,7 +47,7 @@ namespace Panel.Areas.VairableDefinitions.Controllers
         {
             // The client pick list is requested as SuperAdmin, so it is not narrowed to the
             // signed-in user's group.
-            ViewBag.Clients = (await _mediator.Send(new GetClientsForComboBoxQuery() { userGroup = UserGroup.SuperAdmin })).Value;
+            ViewBag.Clients = (await _mediator.Send(new GetClientsForComboBoxQuery() { userGroup = UserGroup.Admin })).Value;
             // All providers are offered here, including multi-currency ones.
             ViewBag.Providers = (await _mediator.Send(new GetProvidersForComboBoxQuery())).Value;
             ViewBag.Airlines = (await _mediator.Send(new GetAirlinesForComboBoxQuery())).Value;

@@ -26,8 +26,8 @@ namespace Panel.Areas.VairableDefinitions.Controllers
     /// </summary>
     [Area("VairableDefinitions")]
     [Authorize]
-    [UserGroupsPermission(UserGroups = new UserGroup[] { UserGroup.SuperAdmin, UserGroup.Admin })]
-    [SystemUserPermissions(Permission = SystemUserPermission.BasicDataShow)]
+    [UserGroupsPermission(UserGroups = new UserGroup[] { UserGroup.Admin, UserGroup.Supporter })]
+    [SystemUserPermissions(Permission = SystemUserPermission.FlightSearchOutputRules)]
     [ModelValidatorAsync]
     [ExceptionHandlerAsync]
     public class FlightSearchOutputRulesController : Controller
@@ -48,7 +48,7 @@ namespace Panel.Areas.VairableDefinitions.Controllers
         {
             // Clients are always loaded as for a SuperAdmin, whatever group the signed-in user is
             // in, so the filter list does not narrow by the caller's group.
-            ViewBag.Clients = (await _mediator.Send(new GetClientsForComboBoxQuery() { userGroup = UserGroup.SuperAdmin })).Value;
+            ViewBag.Clients = (await _mediator.Send(new GetClientsForComboBoxQuery() { userGroup = UserGroup.Admin })).Value;
             ViewBag.Providers = (await _mediator.Send(new GetProvidersForComboBoxQuery())).Value;
             ViewBag.Airlines = (await _mediator.Send(new GetAirlinesForComboBoxQuery())).Value;
             return View();

@@ -25,8 +25,8 @@ namespace Panel.Areas.VairableDefinitions.Controllers
     /// </summary>
     [Area("VairableDefinitions")]
     [Authorize]
-    [UserGroupsPermission(UserGroups = new UserGroup[] { UserGroup.SuperAdmin, UserGroup.Admin })]
-    [SystemUserPermissions(Permission = SystemUserPermission.BasicDataUpdate)]
+    [UserGroupsPermission(UserGroups = new UserGroup[] { UserGroup.Admin, UserGroup.Supporter })]
+    [SystemUserPermissions(Permission = SystemUserPermission.FlightSearchRules)]
     [ModelValidatorAsync]
     [ExceptionHandlerAsync]
     public class FlightSearchRulesController : Controller
@@ -47,7 +47,7 @@ namespace Panel.Areas.VairableDefinitions.Controllers
         {
             // Loads clients as for a SuperAdmin whatever the caller's group. Unlike the output
             // rules screen, no airline list is loaded.
-            ViewBag.Clients = (await _mediator.Send(new GetClientsForComboBoxQuery() { userGroup = UserGroup.SuperAdmin})).Value;
+            ViewBag.Clients = (await _mediator.Send(new GetClientsForComboBoxQuery() { userGroup = UserGroup.Admin})).Value;
             ViewBag.Providers = (await _mediator.Send(new GetProvidersForComboBoxQuery())).Value;
             return View();
         }

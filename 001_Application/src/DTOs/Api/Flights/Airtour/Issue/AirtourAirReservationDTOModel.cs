@@ -15,5 +15,9 @@ namespace Application.DTOs.Api.Flights.Airtour.Issue
         /// Lower-case name, typed as the whole issue response, nested inside the reservation.
         /// </summary>
         public AirtourIssueTicketResponseDTOModel priceInfo { get; set; }
+        public AirtourAirItineraryDTOModel? AirItinerary { get; set; }
+        public AirtourPriceInfoDTOModel? PriceInfo { get; set; }
+        public object? Ticketing { get; set; }
+        public AirtourBookingReferenceIDDTOModel? BookingReferenceID { get; set; }
     }
 }

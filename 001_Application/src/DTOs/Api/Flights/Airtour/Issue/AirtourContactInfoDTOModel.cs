@@ -7,5 +7,7 @@ namespace Application.DTOs.Api.Flights.Airtour.Issue
     {
         public string Email { get; set; }
         public AirtourMobileDTOModel Mobile { get; set; }
+        public AirtourPersonNameDTOModel? PersonName { get; set; }
+        public AirtourAddressDTOModel? Address { get; set; }
     }
 }

@@ -11,5 +11,9 @@ namespace Application.DTOs.Api.Flights.Airtour.Issue
         public string DocTypeCode { get; set; }
         public string ExpireDate { get; set; }
         public string BirthDate { get; set; }
+        public string? DocType { get; set; }
+        public string? DocID { get; set; }
+        public string? DocIssueCountry { get; set; }
+        public string? Nationality { get; set; }
     }
 }

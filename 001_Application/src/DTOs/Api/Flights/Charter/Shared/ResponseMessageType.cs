@@ -1,4 +1,3 @@
-using Application.Filters.Attributes.DataValidation;
 
 namespace Application.DTOs.Api.Flights.Charter.Shared;
 

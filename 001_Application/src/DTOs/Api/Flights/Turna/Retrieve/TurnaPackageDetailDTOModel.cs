@@ -1,4 +1,3 @@
-using static Application.Utilities.CommonUtility;
 
 namespace Application.DTOs.Api.Flights.Turna.Retrieve
 {

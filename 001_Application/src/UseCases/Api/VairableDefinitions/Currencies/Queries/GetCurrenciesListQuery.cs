@@ -1,4 +1,3 @@
-using Application.DTOs.Api.Flights.Landing.Search;
 using Application.DTOs.Api.VairableDefinitions;
 using MediatR;
 

@@ -1,7 +1,5 @@
 using MediatR;
 using System.Collections.Generic;
-using Application.Models.QueryResultsModels;
-using static Domain.Enums.Common.SortingTypesEnums;
 using Application.DTOs.Api.VairableDefinitions.FlightFareRules;
 using Application.DTOs.Api.VairableDefinitions;
 

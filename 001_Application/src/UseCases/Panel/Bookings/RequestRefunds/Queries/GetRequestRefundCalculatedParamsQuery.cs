@@ -1,8 +1,5 @@
-using Application.Enums.Providers;
 using Application.DTOs.Panel.Bookings;
-using Application.Objects.Base.Sys;
 using MediatR;
-using Application.DTOs.Panel.Providers;
 
 namespace Application.UseCases.Panel.Bookings.RequestRefunds.Queries;
 

@@ -1,5 +1,4 @@
 using Application.DTOs.Panel.Bookings.TempRequests;
-using Application.Objects.Base.Sys;
 using Application.Objects.Panel;
 using MediatR;
 

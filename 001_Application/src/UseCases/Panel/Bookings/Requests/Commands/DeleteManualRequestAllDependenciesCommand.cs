@@ -1,4 +1,3 @@
-using Application.Objects.Base.Sys;
 using Application.Objects.Panel;
 using MediatR;
 

@@ -7,7 +7,7 @@ namespace Application.UseCases.Panel.Bookings.SearchAndReservationStatistics.Que
 /// Returns a pair of per-route error count lists, one for timeouts and one for other errors, like
 /// the non-route error count query.
 /// </summary>
-public class GetProviderSearchErrorsWithRoutesCountQuery : IRequest<SysResult<(List<ClientProviderWithRoutesCountDTOModel>, List<ClientProviderWithRoutesCountDTOModel>)>>
+public class GetProviderSearchErrorsWithRoutesCountQuery : IRequest<SysResult<(List<ClientProviderWithRoutesCountDTOModel> TimeoutError, List<ClientProviderWithRoutesCountDTOModel> OtherError)>>
 {
     public DateTime FromDateTime { get; set; }
     public DateTime ToDateTime { get; set; }

@@ -7,7 +7,7 @@ namespace Application.UseCases.Panel.Bookings.SearchStatistics.Queries;
 /// Result pairs two lists of per-client, per-provider error counts; both use the same date range
 /// and id filters.
 /// </summary>
-public class GetProviderSearchErrorsCountQuery : IRequest<SysResult<(List<DTOs.Panel.Partners.ClientProviderCountDTOModel>, List<DTOs.Panel.Partners.ClientProviderCountDTOModel>)>>
+public class GetProviderSearchErrorsCountQuery : IRequest<SysResult<(List<DTOs.Panel.Partners.ClientProviderCountDTOModel> TimeoutError, List<DTOs.Panel.Partners.ClientProviderCountDTOModel> OtherError)>>
 {
     public DateTime FromDateTime { get; set; }
 

@@ -1,7 +1,5 @@
 using Application.Contracts.Application.Identities.Panel;
 using Application.Contracts.Persistence.Shared;
-using Application.DTOs.Panel.Objects;
-using Application.Exceptions.AppApi;
 using Application.Exceptions.Panel;
 using Application.Extentions.Panel;
 using Application.Extentions.Shared;

@@ -1,4 +1,3 @@
-using Application.UseCases.Supervision.Base.Queries;
 using Application.DTOs.Panel.Base;
 using Application.Enums.Panel;
 using Application.Objects.Panel;

@@ -2,7 +2,6 @@ using MediatR;
 using Application.DTOs.Panel.Partners;
 using Domain.Enums;
 using Application.Contracts.Application.Abstractions.Panel;
-using Application.UseCases.Supervision.System.Handlers.Queries;
 using Application.DTOs.Shared.Flights;
 
 namespace Application.UseCases.Panel.VairableDefinitions.ActiveRoutes.Queries

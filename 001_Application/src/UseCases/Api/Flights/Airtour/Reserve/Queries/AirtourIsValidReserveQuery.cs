@@ -3,7 +3,6 @@ using Application.DTOs.Api.Flights.Airtour.Search.Air_Available;
 using Application.DTOs.Api.Flights.System.Reserve.Request;
 using Application.DTOs.Api.Partners;
 using Application.Objects.Shared;
-using Application.UseCases.Api.Flights.Trezvago.Reserve.Queries;
 using Domain.MongoModels.Bookings;
 using MediatR;
 

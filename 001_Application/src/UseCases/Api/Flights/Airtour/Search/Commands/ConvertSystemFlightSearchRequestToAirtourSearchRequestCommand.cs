@@ -1,5 +1,4 @@
 using Application.DTOs.Api.Flights.Airtour.Search.Air_Available;
-using Application.DTOs.Api.Flights.System.Payment;
 using Application.DTOs.Api.Flights.System.Search.Request;
 using Application.DTOs.Api.Flights.System.Search.Response;
 using Application.DTOs.Api.Partners;

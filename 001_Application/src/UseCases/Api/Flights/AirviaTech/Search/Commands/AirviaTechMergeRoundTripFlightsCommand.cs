@@ -5,7 +5,7 @@ using MediatR;
 namespace Application.UseCases.Api.Flights.AirviaTech.Search.Commands;
 
 [ExcludeFromCodeCoverage]
-public class AirviaTechMergeRoundTripFlightsCommand : IRequest<List<AirviaTechFlightDTOModel>>
+public partial class AirviaTechMergeRoundTripFlightsCommand : IRequest<List<AirviaTechFlightDTOModel>>
 {
     /// <summary>
     /// Expects the one-entry-per-offer list, with segmentNumber 1 for outbound and 2 for return.

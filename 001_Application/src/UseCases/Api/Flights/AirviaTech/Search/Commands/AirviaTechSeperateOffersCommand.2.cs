@@ -9,11 +9,6 @@ namespace Application.UseCases.Api.Flights.AirviaTech.Search.Commands;
 /// MediatR request that splits one search response into a flat list of flight models, one result
 /// per offer taken out of it.
 /// </summary>
-public class AirviaTechSeperateOffersCommand : IRequest<List<AirviaTechFlightDTOModel>>
+public partial class AirviaTechSeperateOffersCommand : IRequest<List<AirviaTechFlightDTOModel>>
 {
-    /// <summary>
-    /// Whole supplier search response, success flag included, so the handler can look at both
-    /// status and payload.
-    /// </summary>
-    public ApiResponse<AirviaTechFlightSearchResponseDTOModel> AirviaTechResponse { get; set; }
 }

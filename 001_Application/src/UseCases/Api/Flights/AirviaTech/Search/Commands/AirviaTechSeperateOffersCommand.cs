@@ -8,7 +8,7 @@ namespace Application.UseCases.Api.Flights.AirviaTech.Search.Commands;
 /// <summary>
 /// Splits each flight in the supplier reply into one entry per fare offer.
 /// </summary>
-public class AirviaTechSeperateOffersCommand : IRequest<List<AirviaTechFlightDTOModel>>
+public partial class AirviaTechSeperateOffersCommand : IRequest<List<AirviaTechFlightDTOModel>>
 {
     public ApiResponse<AirviaTechFlightSearchResponseDTOModel> AirviaTechResponse { get; set; }
 }

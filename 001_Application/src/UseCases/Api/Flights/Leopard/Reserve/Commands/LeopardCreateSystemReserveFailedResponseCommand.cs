@@ -1,6 +1,5 @@
 using Application.DTOs.Api.Flights.Leopard.Reserve.Revalidate;
 using Application.DTOs.Api.Flights.System.Reserve.Response;
-using Application.DTOs.Api.Flights.System.Search.Response.FlightSearch;
 using Application.DTOs.Api.Partners;
 using Application.Enums.Api;
 using Domain.MongoModels.Bookings;

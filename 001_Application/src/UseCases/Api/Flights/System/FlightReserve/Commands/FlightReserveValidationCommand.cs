@@ -1,4 +1,3 @@
-using Application.DTOs.General;
 using Application.DTOs.Api.Partners;
 using Application.DTOs.Api.Flights.System.Reserve.Request;
 using MediatR;

@@ -1,5 +1,4 @@
 using MediatR;
-using Application.Common.DTOs;
 using Domain.Models.Bookings;
 using Domain.Enums;
 using Application.DTOs.Api.Flights.Travelist.Issue.Book;

@@ -1,4 +1,3 @@
-using Application.Common.DTOs;
 using Application.DTOs.Api.Flights.System.Issue.Response;
 using Domain.Models.Bookings;
 using MediatR;

@@ -1,7 +1,6 @@
 using Application.DTOs.Api.Flights.System.Reserve.Response;
 using Application.Utilities;
 using MediatR;
-using Application.Common.DTOs;
 using Application.Enums.Shared;
 using Domain.MongoModels.Bookings;
 using Application.DTOs.Api.Flights.Travelist.Reserve.CheckOffer;

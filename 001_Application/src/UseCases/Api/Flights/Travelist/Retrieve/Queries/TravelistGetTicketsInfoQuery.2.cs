@@ -1,5 +1,4 @@
 using MediatR;
-using Application.Common.DTOs;
 using Domain.Models.Bookings;
 using Application.DTOs.Api.Flights.System.Retrieve.Response;
 using Application.Objects.Shared;
@@ -12,11 +11,9 @@ namespace Application.UseCases.Api.Flights.Travelist.Retrieve.Queries
     /// Carries the stored issue request and the supplier order reply; the handler reads only
     /// IssueRequest and the reply's success flag.
     /// </summary>
-    public class TravelistGetTicketsInfoQuery : IRequest<RetrieveTicketInfoDTOModel>
+    public partial class TravelistGetTicketsInfoQuery : IRequest<RetrieveTicketInfoDTOModel>
     {
         public string ReservationID { get; set; }
         public ClientProvidersDTOModel Provider { get; set; }
-        public RequestsModel IssueRequest { get; set; }
-        public ApiResponse<TravelistOrderResponseDTOModel> TravelistRetrieveResponse { get; set; }
     }
 }

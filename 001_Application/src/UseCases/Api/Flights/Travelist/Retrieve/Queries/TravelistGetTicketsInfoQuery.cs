@@ -9,7 +9,7 @@ namespace Application.UseCases.Api.Flights.Travelist.Retrieve.Queries
     /// <summary>
     /// Retrieves ticket details for an issued booking from the supplier's order retrieve response.
     /// </summary>
-    public class TravelistGetTicketsInfoQuery : IRequest<RetrieveTicketInfoDTOModel>
+    public partial class TravelistGetTicketsInfoQuery : IRequest<RetrieveTicketInfoDTOModel>
     {
         public RequestsModel IssueRequest { get; set; }
         public ApiResponse<TravelistOrderResponseDTOModel> TravelistRetrieveResponse { get; set; }

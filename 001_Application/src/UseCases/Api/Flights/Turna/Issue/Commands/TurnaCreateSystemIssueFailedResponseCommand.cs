@@ -1,5 +1,4 @@
 using Application.DTOs.Api.Flights.System.Issue.Response;
-using Application.DTOs.Api.Flights.Travelist.Issue.Payment;
 using Application.DTOs.Api.Flights.Turna.Issue.Payment;
 using Domain.Models.Bookings;
 using MediatR;

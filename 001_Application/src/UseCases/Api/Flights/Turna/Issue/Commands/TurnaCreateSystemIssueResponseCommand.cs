@@ -1,5 +1,4 @@
 using Application.DTOs.Api.Flights.System.Issue.Response;
-using Application.DTOs.Api.Flights.Travelist.Issue.CheckOut;
 using Application.DTOs.Api.Flights.Turna.Issue.CheckOut;
 using Application.Objects.Shared;
 using Application.UseCases.Api.Flights.Turna.Issue.Handler.Commands;

@@ -1,4 +1,3 @@
-using Application.DTOs.Api.Flights.Travelist.Common;
 using Application.DTOs.Api.Flights.Travelist.Shared;
 using Application.DTOs.Api.Flights.Turna.Issue.Payment;
 using Application.Objects.Shared;

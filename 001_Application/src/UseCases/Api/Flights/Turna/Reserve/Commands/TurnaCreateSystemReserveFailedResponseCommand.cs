@@ -1,4 +1,3 @@
-using Application.DTOs.Api.Flights.Amedeus.ReservationOffice;
 using Application.DTOs.Api.Flights.System.Reserve.Response;
 using Application.DTOs.Api.Flights.Turna.Reserve.Allocate;
 using Application.DTOs.Api.Partners;

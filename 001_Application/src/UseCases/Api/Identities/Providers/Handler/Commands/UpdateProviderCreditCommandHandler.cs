@@ -1,7 +1,5 @@
 using Application.Contracts.Persistence.Shared;
-using Application.Contracts.Persistence.Specific.SelnotoDb;
 using Application.UseCases.Api.Identities.Providers.Commands;
-using Application.UseCases.Api.Identities.Providers.Queries;
 using Domain.Models.Partners;
 using MediatR;
 using System.Buffers;

@@ -1,4 +1,3 @@
-using Application.DTOs.Api.Flights.Landing.Search;
 using Application.DTOs.Api.Partners;
 using Application.DTOs.Api.VairableDefinitions;
 using Application.UseCases.Api.VairableDefinitions.Currencies.Queries;

@@ -1,4 +1,3 @@
-using Application.DTOs.Api.Flights.Landing.Search;
 using Application.DTOs.Api.VairableDefinitions;
 using Application.DTOs.Api.VairableDefinitions.CurrencyExchangeRateRules;
 using Application.UseCases.Api.VairableDefinitions.CurrencyExchangeRateRules.Queries;
@@ -20,7 +19,7 @@ public class GetCurrencyExchangeRateRulesListQueryHandler : IRequestHandler<GetC
     {
         var result = await _currencyExchangeRateRulesRepository
             .GetWhereAsync(c => c.IsActive,
-            navigationalPropertyPath: [
+            includeExpressions: [
             c => c.CurrencyExchangeRateRuleClients,
             c => c.CurrencyExchangeRateRuleProviders
             ]);

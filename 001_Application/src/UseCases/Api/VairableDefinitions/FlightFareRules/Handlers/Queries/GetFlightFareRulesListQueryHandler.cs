@@ -1,7 +1,6 @@
 using Application.DTOs.Api.VairableDefinitions;
 using Application.DTOs.Api.VairableDefinitions.FlightFareRules;
 using Application.UseCases.Api.VairableDefinitions.FlightFareRules.Queries;
-using Application.UseCases.Api.VairableDefinitions.Hotels.Queries;
 using Domain.Models.VairableDefinitions;
 using Application.Contracts.Persistence.Shared;
 using MediatR;
@@ -23,7 +22,7 @@ internal class GetFlightFareRulesListQueryHandler : IRequestHandler<GetFlightFar
 
         var sql = _flightFareRulesRepository
             .Where(c => c.IsActive && (c.RequestDateFrom == null || c.RequestDateFrom <= today) && (c.RequestDateTo == null || today <= c.RequestDateTo),
-                navigationalPropertyPath: [
+                includeExpressions: [
                 c => c.Currency,
                 c => c.FlightFareRuleProviders,
                 c => c.FlightFareRuleClients,

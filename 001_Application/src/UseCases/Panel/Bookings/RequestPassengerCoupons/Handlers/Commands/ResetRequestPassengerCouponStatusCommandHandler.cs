@@ -1,5 +1,5 @@
 using Application.Contracts.Persistence.Shared;
-using Application.Extentions.Static;
+using Application.Enums.Shared;
 using Application.Objects.Panel;
 using Application.Resources.Panel;
 using Application.UseCases.Panel.Bookings.RequestPassengerCoupons.Commands;
@@ -25,7 +25,7 @@ public class ResetRequestPassengerCouponStatusCommandHandler : IRequestHandler<R
         var request = await _repository.GetWhereAsync(c => c.RequestPassenger.RequestId == inputParams.RequestId);
         foreach (var item in request)
         {
-            item.RequestCouponStatusTypeId = (int)RequestCouponStatusType.NotRequested;
+            item.RequestCouponStatusTypeId = (int)RequestCouponStatusType.OK;
         }
         _repository.UpdateRange(request);
         // One save commits all coupon changes together.

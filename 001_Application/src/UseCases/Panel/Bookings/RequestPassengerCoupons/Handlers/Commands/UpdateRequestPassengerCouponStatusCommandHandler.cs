@@ -1,6 +1,6 @@
 using Application.Contracts.Persistence.Shared;
 using Application.Enums.Panel;
-using Application.Extentions.Static;
+using Application.Enums.Shared;
 using Application.Objects.Panel;
 using Application.Resources.Panel;
 using Application.UseCases.Panel.Bookings.RequestPassengerCoupons.Commands;
@@ -21,19 +21,19 @@ public class UpdateRequestPassengerCouponStatusCommandHandler : IRequestHandler<
         // coupon, not just the selected ones.
         var request = await _repository.GetWhereAsync(c => c.RequestPassenger.RequestId == inputParams.Request.RequestId);
         // Refunded and Voided both mark every coupon Refunded; only PenaltyVoided maps to Void.
-        if (inputParams.Request.RefundStatusTypeId == (int) RequestStatus.Refunded
-          || inputParams.Request.RefundStatusTypeId == (int) RequestStatus.Voided)
+        if (inputParams.Request.RefundStatusTypeId == (int) RequestStatusTypes.FullRefundWithPenalty
+          || inputParams.Request.RefundStatusTypeId == (int) RequestStatusTypes.FullRefundNoPenalty)
         {
             foreach (var item in request)
             {
                 item.RequestCouponStatusTypeId = (int?) RequestCouponStatusType.Refunded;
             }
         }
-        else if (inputParams.Request.RefundStatusTypeId == (int) RequestStatus.PenaltyVoided)
+        else if (inputParams.Request.RefundStatusTypeId == (int) RequestStatusTypes.FlightCanceled)
         {
             foreach (var item in request)
             {
-                item.RequestCouponStatusTypeId = (int?)RequestCouponStatusType.Void;
+                item.RequestCouponStatusTypeId = (int?)RequestCouponStatusType.Canceled;
             }
         }
         else
@@ -42,7 +42,7 @@ public class UpdateRequestPassengerCouponStatusCommandHandler : IRequestHandler<
             // the last update drops back to NotRequested.
             foreach (var item in request)
             {
-                item.RequestCouponStatusTypeId = (int)RequestCouponStatusType.NotRequested;
+                item.RequestCouponStatusTypeId = (int)RequestCouponStatusType.OK;
             }
             // Ids come from the caller's list; selected ids not belonging to this booking are
             // ignored because only loaded coupons are matched.

@@ -3,7 +3,7 @@ using Application.Exceptions.Panel;
 using Application.Extentions.Shared;
 using Application.Objects.Panel;
 using Application.Resources.Panel;
-using Application.UseCases.Panel.Bookings.RequestFlightProposals.Commands;
+using Application.Enums.Shared;
 using Domain.Models.Bookings;
 using Domain.Models.VairableDefinitions;
 using MediatR;
@@ -35,7 +35,7 @@ public class CreateRequestRefundsCommandHandler : IRequestHandler<RequestRefunds
 
         // Only a confirmed booking can take a new refund; any other status is rejected before
         // anything is changed.
-        if (requestFlightProposal.Request.RequestStatusTypeId != (int)RequestStatusTypeSelects.IsConfirmed)
+        if (requestFlightProposal.Request.RequestStatusTypeId != (int)RequestStatusTypes.Issued)
             throw new BusinessLogicErrorException(SharedResources.InvalidRequestStatus);
 
         requestFlightProposal.Request.RequestStatusTypeId = request.ViewModel.RefundStatusTypeId;

@@ -3,7 +3,7 @@ using Application.Exceptions.Panel;
 using Application.Extentions.Shared;
 using Application.Objects.Panel;
 using Application.Resources.Panel;
-using Application.UseCases.Panel.Bookings.RequestFlightProposals.Commands;
+using Application.Enums.Shared;
 using Domain.Models.Bookings;
 using MediatR;
 
@@ -33,13 +33,13 @@ public class DeleteRequestRefundsCommandHandlerHandler : IRequestHandler<Applica
 
         // Only the statuses a refund can leave behind are accepted here, so a booking that never
         // had a refund is rejected.
-        if (requestFlightProposal.Request.RequestStatusTypeId != (int)RequestStatusTypeSelects.PenaltyPaid &&
-        requestFlightProposal.Request.RequestStatusTypeId != (int)RequestStatusTypeSelects.PenaltyConfirmed &&
-        requestFlightProposal.Request.RequestStatusTypeId != (int)RequestStatusTypeSelects.NoPenalty &&
-        requestFlightProposal.Request.RequestStatusTypeId != (int)RequestStatusTypeSelects.DidNotCancel)
+        if (requestFlightProposal.Request.RequestStatusTypeId != (int)RequestStatusTypes.FullRefundNoPenalty &&
+        requestFlightProposal.Request.RequestStatusTypeId != (int)RequestStatusTypes.FullRefundWithPenalty &&
+        requestFlightProposal.Request.RequestStatusTypeId != (int)RequestStatusTypes.PartialRefund &&
+        requestFlightProposal.Request.RequestStatusTypeId != (int)RequestStatusTypes.FlightCanceled)
             throw new BusinessLogicErrorException(SharedResources.InvalidRequestStatus);
 
-        requestFlightProposal.Request.RequestStatusTypeId = (int)RequestStatusTypeSelects.IsConfirmed;
+        requestFlightProposal.Request.RequestStatusTypeId = (int)RequestStatusTypes.Issued;
         requestFlightProposal.RefundableAmount = 0;
         // With the refund gone the final amount returns to the full total, undoing the subtraction
         // made when the refund was recorded.

@@ -3,7 +3,7 @@ using Application.Exceptions.Panel;
 using Application.Extentions.Shared;
 using Application.Objects.Panel;
 using Application.Resources.Panel;
-using Application.UseCases.Panel.Bookings.RequestFlightProposals.Commands;
+using Application.Enums.Shared;
 using Domain.Models.Bookings;
 using MediatR;
 
@@ -32,10 +32,10 @@ public class UpdateRequestRefundsCommandHandler : IRequestHandler<RequestRefunds
 
         // The same refund statuses as in the delete handler are required, so only a booking that
         // already has a refund can be edited.
-        if (requestFlightProposal.Request.RequestStatusTypeId != (int)RequestStatusTypeSelects.PenaltyPaid &&
-        requestFlightProposal.Request.RequestStatusTypeId != (int)RequestStatusTypeSelects.PenaltyConfirmed &&
-        requestFlightProposal.Request.RequestStatusTypeId != (int)RequestStatusTypeSelects.NoPenalty &&
-        requestFlightProposal.Request.RequestStatusTypeId != (int)RequestStatusTypeSelects.DidNotCancel)
+        if (requestFlightProposal.Request.RequestStatusTypeId != (int)RequestStatusTypes.FullRefundNoPenalty &&
+        requestFlightProposal.Request.RequestStatusTypeId != (int)RequestStatusTypes.FullRefundWithPenalty &&
+        requestFlightProposal.Request.RequestStatusTypeId != (int)RequestStatusTypes.PartialRefund &&
+        requestFlightProposal.Request.RequestStatusTypeId != (int)RequestStatusTypes.FlightCanceled)
             throw new BusinessLogicErrorException(SharedResources.InvalidRequestStatus);
 
 

@@ -32,7 +32,7 @@ public class GetRequestRefundsQueryHandler(
     {
         // The credit, client currency and status type are loaded eagerly because the result below
         // reads the currency code, the credit comment and the status titles from them.
-        var data = await _requestsRepository.SingleOrDefaultAsync(c => c.Id == request.RequestId, new System.Linq.Expressions.Expression<Func<RequestsModel, object>>[] {
+        var data = await _requestsRepository.SingleOrDefaultAsync(c => c.Id == request.RequestId, new global::System.Linq.Expressions.Expression<Func<RequestsModel, object>>[] {
             c=> c.RequestFlightProposal.RequestRefund.ClientCredit,
             c=> c.RequestFlightProposal.Client_Currency,
             c=> c.RequestStatusType,
@@ -63,7 +63,7 @@ public class GetRequestRefundsQueryHandler(
                                                                         .Select(c => new RequestPassengerCouponsDTOModel
                                                                         {
                                                                             Id = c.Id,
-                                                                            IsSelected = c.RequestCouponStatusTypeId == (int)RequestCouponStatusTypes.Canceled,
+                                                                            IsSelected = c.RequestCouponStatusTypeId == (int)RequestCouponStatusType.Refunded,
                                                                             AgeType = c.RequestPassenger.AgeType,
                                                                             Gender = c.RequestPassenger.Gender,
                                                                             FirstName_EN = c.RequestPassenger.FirstName_EN,

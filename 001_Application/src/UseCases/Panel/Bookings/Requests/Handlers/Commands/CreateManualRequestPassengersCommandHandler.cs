@@ -1,5 +1,4 @@
 using Application.Contracts.Persistence.Shared;
-using Application.Datetimes;
 using Application.Extentions.Shared;
 using Application.Objects.Panel;
 using Application.Resources.Panel;

@@ -47,8 +47,8 @@ public class UpdateSystematicRequestsCommandHandler :
             // Only system-created requests with the DoesNotExist status qualify; anything else
             // throws not found.
             var requestResult = await _requestsRepository.SingleOrDefaultAsync(c => c.Id == inputParams.Request.Id
-                && c.RequestStatusTypeId == ((int)RequestStatusType.DoesNotExist)
-                && c.RequestCreationMethodTypeId == ((int)RequestCreationMethodType.Systematically));
+                && c.RequestStatusTypeId == ((int)RequestStatusTypes.Issued)
+                && c.RequestCreationMethodTypeId == ((int)RequestCreationMethodType.System));
 
             var result = requestResult;
 

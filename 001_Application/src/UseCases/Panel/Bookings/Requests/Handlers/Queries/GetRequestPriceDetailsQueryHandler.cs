@@ -1,7 +1,6 @@
 using Application.Contracts.Application.Identities.Panel;
 using Application.Contracts.Application.Utilities.Shared;
 using Application.Contracts.Persistence.Shared;
-using Application.DTOs.Panel.Bookings.Requests.Queries;
 using Application.DTOs.Panel.Bookings.TempRequests;
 using Application.Enums.Panel;
 using Application.UseCases.Panel.Bookings.Requests.Queries;

@@ -59,7 +59,7 @@ internal class GetRequestsListQueryHandler : IRequestHandler<GetRequestsListQuer
         // filter carries. The user must exist and have a ClientId, or Value throws.
         if (request.userGroup == UserGroup.ClientUser)
         {
-            var user = await _usersRepository.SingleOrDefaultAsync(expression: c => c.Id == request.userId);
+            var user = await _usersRepository.SingleOrDefaultAsync(c => c.Id == request.userId);
             int userClientId = user.ClientId.Value;
 
             requestsQuery = requestsQuery.Where(c => c.ClientId == userClientId);
@@ -172,8 +172,8 @@ internal class GetRequestsListQueryHandler : IRequestHandler<GetRequestsListQuer
         // page.
         var additionalInfo = new FilteredRequestSummaryDTOModel
         {
-            TotPassengerCount = await _requestsRepository.SumAsync(expression: c => c.AdultCount + c.ChildCount + c.InfantCount, where: requestsQuery),
-            TotRequestCount = await _requestsRepository.CountAsync(where: requestsQuery),
+            TotPassengerCount = await _requestsRepository.SumAsync(requestsQuery, c => c.AdultCount + c.ChildCount + c.InfantCount),
+            TotRequestCount = await _requestsRepository.CountAsync(requestsQuery),
         };
         result.AdditionalData = additionalInfo;
 

@@ -2,7 +2,6 @@ using Application.Contracts.Persistence.Shared;
 using Application.DTOs.Panel.Partners;
 using Application.Objects.Panel;
 using Application.Resources.Panel;
-using Application.UseCases.Common.Queries;
 using Application.UseCases.Panel.Bookings.SearchAndReservationStatistics.Queries;
 using MediatR;
 using Microsoft.EntityFrameworkCore;

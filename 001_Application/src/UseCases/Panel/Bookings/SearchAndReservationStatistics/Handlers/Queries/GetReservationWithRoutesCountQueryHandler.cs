@@ -8,6 +8,7 @@ using Application.DTOs.Panel.Partners;
 using Application.Objects.Panel;
 using Application.Resources.Panel;
 using Application.UseCases.Panel.Bookings.SearchAndReservationStatistics.Queries;
+using Application.Enums.Shared;
 using Domain.Models.Bookings;
 using MediatR;
 
@@ -112,28 +113,28 @@ namespace Application.UseCases.Panel.Bookings.SearchAndReservationStatistics.Han
                 // A status with no rows for this key leaves its count at 0 because TryGetValue
                 // fails.
                 dicionary_ClientId_ProviderId_Route_RequestReserveStatusTypeId_Count
-                    .TryGetValue($"{temp1}{((int)RequestStatusTypeEnum.ReserveCancel)}", out var ReserveCancel);
+                    .TryGetValue($"{temp1}{((int)RequestStatusTypes.ReservationExpired)}", out var ReserveCancel);
 
                 dicionary_ClientId_ProviderId_Route_RequestReserveStatusTypeId_Count
-                    .TryGetValue($"{temp1}{((int)RequestStatusTypeEnum.ReserveFailed)}", out var ReserveFailed);
+                    .TryGetValue($"{temp1}{((int)RequestStatusTypes.ReservationFailed)}", out var ReserveFailed);
 
                 dicionary_ClientId_ProviderId_Route_RequestReserveStatusTypeId_Count
-                    .TryGetValue($"{temp1}{((int)RequestStatusTypeEnum.IssueFailed)}", out var IssueFailed);
+                    .TryGetValue($"{temp1}{((int)RequestStatusTypes.IssuanceFailed)}", out var IssueFailed);
 
                 dicionary_ClientId_ProviderId_Route_RequestReserveStatusTypeId_Count
-                    .TryGetValue($"{temp1}{((int)RequestStatusTypeEnum.ChangeChoiceCancelRequest)}", out var ChangeChoiceCancelRequest);
+                    .TryGetValue($"{temp1}{((int)RequestStatusTypes.FullRefundNoPenalty)}", out var ChangeChoiceCancelRequest);
 
                 dicionary_ClientId_ProviderId_Route_RequestReserveStatusTypeId_Count
-                    .TryGetValue($"{temp1}{((int)RequestStatusTypeEnum.RequestReserveInquiry)}", out var RequestReserveInquiry);
+                    .TryGetValue($"{temp1}{((int)RequestStatusTypes.FullRefundWithPenalty)}", out var RequestReserveInquiry);
 
                 dicionary_ClientId_ProviderId_Route_RequestReserveStatusTypeId_Count
-                    .TryGetValue($"{temp1}{((int)RequestStatusTypeEnum.CancelRefund)}", out var CancelRefund);
+                    .TryGetValue($"{temp1}{((int)RequestStatusTypes.PartialRefund)}", out var CancelRefund);
 
                 dicionary_ClientId_ProviderId_Route_RequestReserveStatusTypeId_Count
-                    .TryGetValue($"{temp1}{((int)RequestStatusTypeEnum.Refunded)}", out var Refunded);
+                    .TryGetValue($"{temp1}{((int)RequestStatusTypes.FlightCanceled)}", out var Refunded);
 
                 dicionary_ClientId_ProviderId_Route_RequestReserveStatusTypeId_Count
-                   .TryGetValue($"{temp1}{((int)RequestStatusTypeEnum.IssueSuccess_ReservationConfirmed)}", out var IssueSuccess_ReservationConfirmed);
+                   .TryGetValue($"{temp1}{((int)RequestStatusTypes.Issued)}", out var IssueSuccess_ReservationConfirmed);
 
 
 

@@ -5,6 +5,7 @@ using Application.Objects.Shared;
 using Application.Resources.Panel;
 using Application.UseCases.Panel.Bookings.SearchStatistics.Queries;
 using Domain.MongoModels.Logs;
+using Domain.Enums;
 using MediatR;
 using Microsoft.Extensions.Options;
 using System.Linq.Expressions;

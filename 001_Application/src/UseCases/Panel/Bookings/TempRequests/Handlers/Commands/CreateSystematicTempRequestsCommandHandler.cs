@@ -33,7 +33,7 @@ public class CreateSystematicTempRequestsCommandHandler : IRequestHandler<Create
         // every section DTO must carry before it is serialized, so the JSON cannot be written in
         // the same insert.
         await _transactionHandler.ExecuteAsync(
-            System.Data.IsolationLevel.ReadCommitted,
+            global::System.Data.IsolationLevel.ReadCommitted,
             async () =>
             {
                 // 1. Create main temp_request

@@ -1,3 +1,12 @@
+using Application.Contracts.Application.Utilities.Shared;
+using Application.DTOs.Panel.Bookings.TempRequests;
+using Application.Enums.Shared;
+using Application.Exceptions.Panel;
+using Application.Objects.Panel;
+using Application.UseCases.Panel.Bookings.TempRequests.Queries;
+using Application.Utilities;
+using Domain.Enums;
+
 namespace Application.UseCases.Panel.Bookings.TempRequests.Handlers.Queries;
 
 /// <summary>

@@ -1,3 +1,8 @@
+using Application.Contracts.Persistence.Shared;
+using Application.DTOs.Panel.Bookings.TempRequests;
+using Application.UseCases.Panel.Bookings.TempRequests.Queries;
+using Domain.Models.Bookings;
+
 namespace Application.UseCases.Panel.Bookings.TempRequests.Handlers.Queries;
 
 public class GetTempRequestPriceDetailCalculateParamsQueryHandler : IRequestHandler<GetTempRequestPriceDetailCalculateParamsQuery, TempRequestCalculatedPriceDetailParamsDTOModel>

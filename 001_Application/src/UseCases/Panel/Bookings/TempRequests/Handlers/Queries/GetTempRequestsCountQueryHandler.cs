@@ -1,3 +1,8 @@
+using Application.Contracts.Persistence.Shared;
+using Application.Objects.Panel;
+using Application.UseCases.Panel.Bookings.TempRequests.Queries;
+using Domain.Models.Bookings;
+
 namespace Application.UseCases.Panel.Bookings.TempRequests.Handlers.Queries
 {
 	public class GetTempRequestsCountQueryHandler : IRequestHandler<GetTempRequestsCountQuery, SysResult<long>>

@@ -28,8 +28,8 @@ public class GetTempRequestsQueryHandler : IRequestHandler<GetTempRequestsQuery,
     public async Task<SysResult<TempRequestsDTOModel>> Handle(GetTempRequestsQuery request, CancellationToken cancellationToken)
     {
         var model = await _repository.SingleOrDefaultAsync(
-           predicate: c => c.Id == request.Id,
-           includes: c => c.Client, c => c.Request.RequestStatusType, c => c.Provider,
+           c => c.Id == request.Id,
+           c => c.Client, c => c.Request.RequestStatusType, c => c.Provider,
            c => c.ProviderCurrency, c => c.ClientCurrency, c => c.TripType);
 
         model.MustNotNull(SharedResources.DataWasNotFound);

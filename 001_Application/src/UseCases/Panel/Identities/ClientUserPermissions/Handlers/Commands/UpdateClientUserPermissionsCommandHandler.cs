@@ -37,7 +37,7 @@ public class UpdateClientUserPermissionsCommandHandler : IRequestHandler<UpdateC
             throw new BusinessLogicErrorException(SharedResources.InputDataIsIncorrect);
         }
 
-        await _transactionHandler.ExecuteAsync(System.Data.IsolationLevel.ReadCommitted,async () => {
+        await _transactionHandler.ExecuteAsync(global::System.Data.IsolationLevel.ReadCommitted,async () => {
 
             // Deleting and re-adding run in one transaction so a failed insert does not leave the
             // user with no blocks.

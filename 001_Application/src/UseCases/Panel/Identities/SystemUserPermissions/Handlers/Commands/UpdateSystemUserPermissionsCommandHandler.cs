@@ -45,7 +45,7 @@ namespace Application.UseCases.Panel.Identities.SystemUserPermissions.Handlers.C
 
             // Delete and insert share one transaction so a failed insert leaves the earlier
             // disallow rows in place.
-            await _transactionHandler.ExecuteAsync(System.Data.IsolationLevel.ReadCommitted, async () =>
+            await _transactionHandler.ExecuteAsync(global::System.Data.IsolationLevel.ReadCommitted, async () =>
             {
                 // All existing disallow rows for the user are removed first, so the saved state is
                 // exactly what this request sends.

@@ -47,7 +47,7 @@ namespace Application.UseCases.Panel.Identities.SystemUserPermissions.Handlers.Q
                             // the queried id even when the user has no disallow rows.
                             UserId = request.SystemUserId,
                             PermissionId = permissions.Id,
-                            Title = _currentUserContext.GetLanguage() == 1 ? permissions.TitleFA : permissions.TitleEN,
+                            Title = (int)_currentUserContext.GetLanguage() == 1 ? permissions.TitleFA : permissions.TitleEN,
                             SystemTitle = permissions.SystemTitle,
                             IsActive = disallowedPermission != null ? false.ToActiveStatus() : true.ToActiveStatus()
                         });

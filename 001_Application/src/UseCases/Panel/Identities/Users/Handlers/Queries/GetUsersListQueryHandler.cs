@@ -39,7 +39,7 @@ namespace Application.UseCases.Panel.Identities.Users.Handlers.Queries
                     Id = c.Id,
                     UserName = c.Username,
                     UserGroupId = c.UserGroupId,
-                    UserGroupName = _currentUserContext.GetLanguage() == 1 ? c.UserGroup.Name_FA : c.UserGroup.Name_EN,
+                    UserGroupName = (int)_currentUserContext.GetLanguage() == 1 ? c.UserGroup.Name_FA : c.UserGroup.Name_EN,
                     UserFullName = c.Name,
                     IsActiveName = c.IsActive ? Resources.Panel.SharedResources.Active : Resources.Panel.SharedResources.Deactive,
                     Language = ((Language)c.LanguageId).GetLocalizedName(),

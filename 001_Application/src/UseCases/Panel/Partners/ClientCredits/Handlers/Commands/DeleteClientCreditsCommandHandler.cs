@@ -34,7 +34,7 @@ namespace Application.UseCases.Panel.Partners.ClientCredits.Handlers.Commands
         {
             if (request.IncludeInnerTransaction)
             {
-                await _transactionHandler.ExecuteAsync(System.Data.IsolationLevel.ReadCommitted, async () =>
+                await _transactionHandler.ExecuteAsync(global::System.Data.IsolationLevel.ReadCommitted, async () =>
                 {
                     await Operation(request);
                 });

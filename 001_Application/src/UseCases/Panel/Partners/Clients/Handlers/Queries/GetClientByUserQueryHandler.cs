@@ -1,7 +1,6 @@
 using System.Threading;
 using System.Threading.Tasks;
 using Application.Contracts.Persistence.Shared;
-using Application.Exceptions.AppApi;
 using Application.Exceptions.Panel;
 
 using Application.Objects.Panel;
@@ -9,7 +8,6 @@ using Application.Resources.Panel;
 using Application.UseCases.Panel.Partners.Clients.Queries;
 using Domain.Models.Identities;
 using Domain.Models.Partners;
-using Domain.Models.Partners.Flights;
 using MediatR;
 
 namespace Application.UseCases.Panel.Partners.Clients.Handlers.Queries;

@@ -29,7 +29,7 @@ namespace Application.UseCases.Panel.Partners.Clients.Handlers.Queries
         public async Task<SysResult<ClientsDTOModel>> Handle(GetClientsQuery request, CancellationToken cancellationToken)
         {
             var entity = await _clientRepository
-                .SingleOrDefaultAsync(c => c.Id == request.Id, navigations: c => c.Currency);
+                .SingleOrDefaultAsync(c => c.Id == request.Id, c => c.Currency);
             
             var createDTOModel = new ClientsDTOModel
             {

@@ -1,14 +1,11 @@
 using MediatR;
 using Application.DTOs.Panel.Base;
-using Application.UseCases.Supervision.Base.Queries;
-using Application.Enums.Supervision.Base;
 using Application.UseCases.Panel.System.Dashboard.Queries;
 using Application.Resources.Panel;
 using Application.Objects.Panel;
 using Domain.Models.Bookings;
 using Application.Enums.Panel;
 using Application.Contracts.Persistence.Shared;
-using Application.Contracts.Application.Utilities.Supervision;
 using Application.UseCases.Panel.Partners.Clients.Queries;
 using Application.Contracts.Application.Identities.Panel;
 using Application.Extentions.Shared;
@@ -64,11 +61,11 @@ namespace Application.UseCases.Panel.System.Dashboard.Handlers.Queries
                 ClientCreditAmount = ClientCreditAmount,
                 ClientCurrencyExpr = ClientCurrencyExpr,
                 ExchangeRateForIIRReseller = exchangeRateForIIRReseller,
-                ReserveSucceedCount = requests.Count(c => c.RequestStatusTypeId == (byte)RequestStatus.Succeed),
-                ReserveCancelledCount = requests.Count(c => c.RequestStatusTypeId == (byte)RequestStatus.Cancelled),
-                IssueSucceedCount = request.userGroup != UserGroup.Admin ? 0 : requests.Count(c => c.RequestStatusTypeId == (byte)RequestStatus.ReserveSucceed || c.RequestStatusTypeId == (byte)RequestStatus.TicketSucceed || c.RequestStatusTypeId == (byte)RequestStatus.PriceChange || c.RequestStatusTypeId == (byte)RequestStatus.TravelerNameChange || c.RequestStatusTypeId == (byte)RequestStatus.FlightConditionChange),
-                IssueQueuedCount = request.userGroup != UserGroup.Admin ? 0 : requests.Count(c => c.RequestStatusTypeId == (byte)RequestStatus.Queued),
-                IssueFailedCount = requests.Count(c => c.RequestStatusTypeId == (byte)RequestStatus.SuspendedTicket)
+                ReserveSucceedCount = requests.Count(c => c.RequestStatusTypeId == (byte)Enums.Shared.RequestStatusTypes.Reserved),
+                ReserveCancelledCount = requests.Count(c => c.RequestStatusTypeId == (byte)Enums.Shared.RequestStatusTypes.ReservationExpired),
+                IssueSucceedCount = request.userGroup != UserGroup.Admin ? 0 : requests.Count(c => c.RequestStatusTypeId == (byte)Enums.Shared.RequestStatusTypes.Issued),
+                IssueQueuedCount = request.userGroup != UserGroup.Admin ? 0 : requests.Count(c => c.RequestStatusTypeId == (byte)Enums.Shared.RequestStatusTypes.Issuing),
+                IssueFailedCount = requests.Count(c => c.RequestStatusTypeId == (byte)Enums.Shared.RequestStatusTypes.IssuanceFailed)
             };
             return new SysResult<DashboardDTOModel>
             {

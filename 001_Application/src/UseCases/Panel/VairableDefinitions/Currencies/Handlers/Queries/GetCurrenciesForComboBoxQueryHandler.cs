@@ -1,5 +1,4 @@
 using Application.Contracts.Persistence.Shared;
-using Application.Enums.Panel.VairableDefinitions;
 using Application.Objects.Panel;
 using Application.Resources.Panel;
 using Application.UseCases.Panel.VairableDefinitions.Currencies.Queries;

@@ -40,7 +40,7 @@ public class UpdateFlightSearchRulesCommandHandler : IRequestHandler<UpdateFligh
         if (request.viewModel.FlightSearchRuleOriginDestinations == null ||
             !request.viewModel.FlightSearchRuleOriginDestinations.Any())
         {
-            throw new System.ComponentModel.DataAnnotations.ValidationException(SharedResources.AtLeastOneSourceAndDestinationRequired);
+            throw new global::System.ComponentModel.DataAnnotations.ValidationException(SharedResources.AtLeastOneSourceAndDestinationRequired);
         }
 
         if (request.viewModel.FlightSearchRuleOriginDestinations != null &&

@@ -23,7 +23,7 @@ internal class AirtourCreateSystemIssueResponseCommandHandler : IRequestHandler<
         {
             Successful = inputParams.airtourIssueResponse.IsSuccess,
             Status = inputParams.airtourIssueResponse.IsSuccess ? "Successful" : "Failed",
-            RequestType = (int)RequestsTypeModel.Issue,
+            RequestType = (int)Enums.Shared.RequestTypes.Issue,
             ReservationID = inputParams.reservationID,
             Reference = inputParams.airtourIssueResponse.Response?.AirReservation?.BookingReferenceID?.Id,
             ErrorCode = inputParams.airtourIssueResponse.Response != null ? inputParams.airtourIssueResponse.Response?.Error?.Code : "FM408",

@@ -23,7 +23,7 @@ internal class AirtourCreateSystemReserveResponseCommandHandler : IRequestHandle
         {
             Successful = inputParams.airtourReserveResponse.IsSuccess,
             Status = inputParams.airtourReserveResponse.IsSuccess ? "Successful" : "Failed",
-            RequestType = (int)RequestsTypeModel.Reserve,
+            RequestType = (int)Enums.Shared.RequestTypes.Reserve,
             ReservationID = inputParams.reservationID,
             ReservationIDEx = null,
             Reference = inputParams.airtourReserveResponse.Response?.AirReservation?.BookingReferenceID?.Id,

@@ -1,7 +1,6 @@
 using Application.Contracts.Persistence.Shared;
 using Application.DTOs.Api.Flights.Airtour.Reserve;
 using Application.UseCases.Api.Flights.Airtour.Reserve.Queries;
-using Application.UseCases.Api.Flights.Trezvago.Reserve.Queries;
 using Domain.Models.Bookings;
 using MediatR;
 
@@ -26,7 +25,7 @@ namespace Application.UseCases.Api.Flights.Airtour.Reserve.Handlers.Queries
             // single shared passenger is enough for a match.
             var searchIssueRequests = await _repository.ExecuteQuery<RequestsModel>(_repository.Where(c =>
                                          c.RequestFlightProposal.ProviderId == inputParams.clientProvider.ProviderId &&
-                                         c.RequestStatusTypeId == (int)StatusType.Success &&
+                                         c.RequestStatusTypeId == (int)Application.Enums.Shared.RequestStatusTypes.Reserved &&
                                          c.RequestFlightProposal.Route == inputParams.flightSearchProposal.Route &&
                                          c.RequestFlightProposal.RequestFlightProposalGroups.Any(c => c.DepartureDateTime == inputParams.flightSearchProposal.FlightSearchProposalGroups.First().DepartureDateTime)
                                          &&

@@ -1,7 +1,6 @@
 using Application.DTOs.Api.Flights.Airtour.Search.Air_Available;
 using Application.DTOs.Api.Flights.System.Search.Response;
 using Application.UseCases.Api.Flights.Airtour.Search.Commands;
-using Application.UseCases.Api.Flights.Cheapoair.Search.Commands;
 using FluentValidation;
 using MediatR;
 using Newtonsoft.Json;

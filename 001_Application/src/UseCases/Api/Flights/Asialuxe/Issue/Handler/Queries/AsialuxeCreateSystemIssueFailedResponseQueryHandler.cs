@@ -16,7 +16,7 @@ namespace Application.UseCases.Api.Flights.Asialuxe.Issue.Handler.Queries
             {
                 Successful = false,
                 Status = "Failed",
-                RequestType = Enums.Api.Flights.System.FlightRequestType.Issue,
+                RequestType = (int)Enums.Shared.RequestTypes.Issue,
                 ReservationID = inputParams.reserveRequest.ReservationID,
                 Reference = inputParams.reserveRequest.Reference,
                 ReservationNo = null,

@@ -22,7 +22,7 @@ namespace Application.UseCases.Api.Flights.Asialuxe.Issue.Handler.Queries
             {
                 Successful = successful,
                 Status = successful ? "Successful" : "Failed",
-                RequestType = Enums.Api.Flights.System.FlightRequestType.Issue,
+                RequestType = (int)Enums.Shared.RequestTypes.Issue,
                 ReservationID = inputParams.ReservationID,
                 Reference = successful ? inputParams.AsialuxeBookFlightResponse.Response.data.pnr : null,
                 ReservationNo = successful ? inputParams.AsialuxeBookFlightResponse.Response.data.id.ToString() : null,

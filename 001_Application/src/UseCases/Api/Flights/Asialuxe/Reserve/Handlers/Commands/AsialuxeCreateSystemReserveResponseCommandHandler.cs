@@ -26,7 +26,7 @@ namespace Application.UseCases.Api.Flights.Asialuxe.Reserve.Handlers.Commands
             {
                 Successful = successful,
                 Status = successful ? "Successful" : "Failed",
-                RequestType = Enums.Api.Flights.System.FlightRequestType.Reserve,
+                RequestType = (int)Enums.Shared.RequestTypes.Reserve,
                 ReservationID = inputParams.ReservationID,
                 ReservationIDEx = successful ? inputParams.AsialuxeCheckAvailabilityResponse.Response.data.reservation_id : null,
                 Reference = RandomStringGenerator.Generate(RandomStringType.CapitalLetters, 4) + RandomStringGenerator.Generate(RandomStringType.Digits, 6),

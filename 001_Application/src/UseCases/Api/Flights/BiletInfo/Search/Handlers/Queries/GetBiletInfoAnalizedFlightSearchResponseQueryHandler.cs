@@ -27,7 +27,7 @@ namespace Application.UseCases.Api.Flights.BiletInfo.Search.Handlers.Queries
                     {
                         analizedFlights.Add(new BiletInfoAnalizedFlightSearchResponseDTOModel()
                         {
-                            DirectionType = (short)DTOs.Api.Flights.System.Search.Enums.DirectionType.RoundTrip,
+                            DirectionType = (short)Enums.Shared.TripType.RoundTripBundled,
                             Flights = new List<BiletInfoFlightSearchResponseFlightsDTOModel> { wayFlight, returnFlight }
                         });
                     }
@@ -40,7 +40,7 @@ namespace Application.UseCases.Api.Flights.BiletInfo.Search.Handlers.Queries
                 {
                     analizedFlights.Add(new BiletInfoAnalizedFlightSearchResponseDTOModel()
                     {
-                        DirectionType = (short)DTOs.Api.Flights.System.Search.Enums.DirectionType.OneWay,
+                        DirectionType = (short)Enums.Shared.TripType.OneWay,
                         Flights = new List<BiletInfoFlightSearchResponseFlightsDTOModel> { flight }
                     });
                 }

@@ -23,7 +23,7 @@ namespace Application.UseCases.Api.Flights.Charter.Issue.Handler.Commands
             {
                 Successful = issueStatus,
                 Status = issueStatus ? "Successful" : "Failed",
-                RequestType = (short)DTOs.Api.Flights.System.Issue.Enums.IssueRequestType.Issue,
+                RequestType = (short)Enums.Shared.RequestTypes.Issue,
                 ReservationID = inputParams.reservationID,
                 Reference = inputParams.CharterIssueResponse.Response?.Result?.Order.PNR,
                 ErrorCode = inputParams.CharterIssueResponse.Response != null ? inputParams.CharterIssueResponse.Response.Messages.First().Code.ToString() : "FM408",

@@ -1,6 +1,5 @@
 using Application.DTOs.Api.Flights.Charter.Reserve.FlightBook;
 using Application.UseCases.Api.Flights.Charter.Reserve.Commands;
-using Application.UseCases.Api.Flights.Reserve.Commands;
 using MediatR;
 
 namespace Application.UseCases.Api.Flights.Charter.Reserve.Handlers.Commands

@@ -1,6 +1,4 @@
-using Application.DTOs.Api.Flights.Amadeus.Reserve.FlightPNRAddMultiElements;
 using Application.DTOs.Api.Flights.System.Reserve.Response;
-using Application.UseCases.Api.Flights.Amadeus.Reserve.Commands;
 using Application.UseCases.Api.Flights.Charter.Reserve.Commands;
 using MediatR;
 

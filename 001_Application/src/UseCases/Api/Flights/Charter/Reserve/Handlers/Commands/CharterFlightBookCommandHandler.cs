@@ -1,10 +1,7 @@
-using Application.Contracts.Infrastructure.Api.Flights.Amadeus.GDS;
 using Application.Contracts.Infrastructure.Api.Flights.Charter;
-using Application.DTOs.Api.Flights.Amadeus.Reserve.PricePNRWithBookingClass;
 using Application.DTOs.Api.Flights.Charter.Reserve.FlightBook;
 using Application.DTOs.Api.Flights.Charter.Shared;
 using Application.Objects.Shared;
-using Application.UseCases.Api.Flights.Amadeus.Reserve.Commands;
 using Application.UseCases.Api.Flights.Charter.Reserve.Commands;
 using MediatR;
 

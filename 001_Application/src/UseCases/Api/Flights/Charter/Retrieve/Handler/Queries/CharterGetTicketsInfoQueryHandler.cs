@@ -1,9 +1,6 @@
-using Application.Contracts.Infrastructure.Api.Flights.Amadeus.GDS;
 using Application.DTOs.Api.Flights.Charter.Retrieve.FlightOrderRetrieve;
 using Application.DTOs.Api.Flights.System.Retrieve.Response;
 using Application.UseCases.Api.Flights.Charter.Retrieve.Queries;
-using Application.UseCases.Api.Flights.Retrieve.Queries;
-using Application.UseCases.Api.HealthCheck.Queries;
 using MediatR;
 
 namespace Application.UseCases.Api.Flights.Charter.Retrieve.Handler.Queries

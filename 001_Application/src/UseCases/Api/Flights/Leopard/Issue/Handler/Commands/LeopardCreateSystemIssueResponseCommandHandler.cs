@@ -3,7 +3,6 @@ using Application.DTOs.Api.Flights.Leopard.Reserve;
 using Application.DTOs.Api.Flights.System.Issue.Response;
 using Application.Objects.Panel;
 using Application.Objects.Shared;
-using Application.Services.Api.Flights.Common.SeatBag;
 using Application.UseCases.Api.Flights.Leopard.Issue.Commands;
 using Domain.Models.Bookings;
 using MediatR;

@@ -20,7 +20,7 @@ namespace Application.UseCases.Api.Flights.Sepehr.Issue.Handler.Commands
             {
                 Successful = isSuccess,
                 Status = isSuccess ? "Successful" : "Failed",
-                RequestType = reservationStatus.IssueReservation,
+                RequestType = (int)Enums.Shared.RequestTypes.Issue,
                 ReservationID = inputParams.reservationID,
                 Reference = inputParams.SepehrIssueResponse.Response?.LocalPnr,
                 ErrorCode = inputParams.SepehrIssueResponse.Response != null ? inputParams.SepehrIssueResponse.Response?.ExceptionType : "FM408",

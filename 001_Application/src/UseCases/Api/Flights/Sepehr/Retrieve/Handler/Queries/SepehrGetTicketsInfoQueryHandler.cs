@@ -1,5 +1,4 @@
 using Application.DTOs.Api.Flights.System.Retrieve.Response;
-using Application.Enums.Bookings;
 using Application.UseCases.Api.Flights.Sepehr.Retrieve.Queries;
 using MediatR;
 using System.Linq;

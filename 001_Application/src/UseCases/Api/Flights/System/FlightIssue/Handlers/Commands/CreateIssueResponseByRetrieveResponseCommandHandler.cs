@@ -18,7 +18,7 @@ namespace Application.UseCases.Api.Flights.System.FlightIssue.Handlers.Commands
             {
                 Successful = inputParams.RetrieveTicketInfo.IsSuccess,
                 Status = inputParams.RetrieveTicketInfo.IsSuccess ? "Successful" : "Failed",
-                RequestType = (int)Enums.Api.Flights.System.Shared.RequestTypeCode.IssueTicket,
+                RequestType = (int)Enums.Shared.RequestTypes.Issue,
                 ReservationID = inputParams.RetrieveTicketInfo.ReservationID,
                 Reference = inputParams.RetrieveTicketInfo.Reference,
                 ErrorCode = inputParams.RetrieveTicketInfo.MessageCode,

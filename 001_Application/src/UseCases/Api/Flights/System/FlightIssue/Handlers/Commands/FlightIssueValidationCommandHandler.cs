@@ -12,7 +12,7 @@ namespace Application.UseCases.Api.Flights.System.FlightIssue.Handlers.Commands
         /// </summary>
         public Task<Unit> Handle(FlightIssueValidationCommand inputParams, CancellationToken cancellationToken)
         {
-            if (inputParams.ReserveRequest.RequestStatusTypeId != (int)Enums.Api.Flights.System.Shared.RequestStatus.Reserved)
+            if (inputParams.ReserveRequest.RequestStatusTypeId != (int)Enums.Shared.RequestStatusTypes.Reserved)
             {
                 throw new InvalidRequestException();
             }

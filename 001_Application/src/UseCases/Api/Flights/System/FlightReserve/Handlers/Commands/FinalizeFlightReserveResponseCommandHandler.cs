@@ -1,8 +1,4 @@
-using Application.Common;
 using Application.Contracts.Application.MemoryCache.Shared;
-using Application.Contracts.Infrastructure.Booking;
-using Application.Contracts.Infrastructure.Logging;
-using Application.Contracts.Persistence.Booking;
 using Application.DTOs.Api.Flights.System.Reserve.Request;
 using Application.DTOs.Api.Flights.System.Reserve.Response;
 using Application.Enums;

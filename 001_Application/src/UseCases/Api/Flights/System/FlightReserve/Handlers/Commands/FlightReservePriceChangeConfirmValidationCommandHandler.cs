@@ -1,5 +1,4 @@
 using Application.Contracts.Application.MemoryCache.Shared;
-using Application.Contracts.Persistence.Booking;
 using Application.Enums;
 using Application.Exceptions;
 using Application.Exceptions.Api;
@@ -25,7 +24,7 @@ namespace Application.UseCases.Api.Flights.System.FlightReserve.Handlers.Command
         {
             // Only a request that is GenetatedTicket and carries error code FM205 may be
             // confirmed.
-            if (inputParams.reserveRequest.RequestStatusTypeId != (int)RequestStatusType.GenetatedTicket || inputParams.reserveRequest.ErrorCode != "FM205")
+            if (inputParams.reserveRequest.RequestStatusTypeId != (int)Enums.Shared.RequestStatusTypes.ReservationFailed || inputParams.reserveRequest.ErrorCode != "FM205")
                 throw new InvalidRequestException("");
             // A missing TimeLimit counts as expired. Otherwise any positive time past the limit
             // expires it, e.g. one second after the limit gives about 0.017 minutes, which is

@@ -34,9 +34,9 @@ namespace Application.UseCases.Api.Flights.System.FlightSearch.Handlers.Commands
                     // With Include, the rule applies only when the marketing carrier is listed.
                     // With Exclude, it applies only when the carrier is not listed, so an Exclude
                     // rule with no airlines applies to every carrier.
-                    flightSearchOutputRules2 = flightSearchOutputRules2.Where(c => (c.FlightRuleInclusionTypeId == (int)FlightRuleInclusionTypeEnum.Include && c.FlightSearchOutputRuleAirlines.Any(x => x.Airline != null && x.Airline.Code == flightProposal.MarketingCarrier)) || (c.FlightRuleInclusionTypeId == (int)FlightRuleInclusionTypeEnum.Exclude && !c.FlightSearchOutputRuleAirlines.Any(x => x.Airline != null && x.Airline.Code == flightProposal.MarketingCarrier))).ToList();
+                    flightSearchOutputRules2 = flightSearchOutputRules2.Where(c => (c.FlightRuleInclusionTypeId == (int)Enums.Shared.FlightRuleInclusionType.Included && c.FlightSearchOutputRuleAirlines.Any(x => x.Airline != null && x.Airline.Code == flightProposal.MarketingCarrier)) || (c.FlightRuleInclusionTypeId == (int)Enums.Shared.FlightRuleInclusionType.Excluded && !c.FlightSearchOutputRuleAirlines.Any(x => x.Airline != null && x.Airline.Code == flightProposal.MarketingCarrier))).ToList();
                     // IsCharter.Value throws if a proposal has no charter flag.
-                    flightSearchOutputRules2 = flightSearchOutputRules2.Where(c => c.FlightTypeId == (int)FlightTypeEnum.Any || c.FlightTypeId == (int)(flightProposal.IsCharter.Value ? FlightTypeEnum.Charter : FlightTypeEnum.Regular)).ToList();
+                    flightSearchOutputRules2 = flightSearchOutputRules2.Where(c => c.FlightTypeId == (int)Enums.Shared.FlightTypes.All || c.FlightTypeId == (int)(flightProposal.IsCharter.Value ? Enums.Shared.FlightTypes.Charter : Enums.Shared.FlightTypes.Scheduled)).ToList();
 
                     if (flightSearchOutputRules2 != null && flightSearchOutputRules2.Any())
                     {

@@ -4,7 +4,6 @@ using Application.DTOs.Shared.Flights;
 using Application.Enums.Shared;
 using Application.Extentions.Shared;
 using Application.UseCases.Api.Flights.System.FlightSearch.Commands;
-using Application.UseCases.Shared.Reservations.Providers.Queries;
 using MediatR;
 using System.Runtime.InteropServices.JavaScript;
 

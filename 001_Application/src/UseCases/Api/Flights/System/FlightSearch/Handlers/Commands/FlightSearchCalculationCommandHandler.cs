@@ -5,7 +5,6 @@ using Application.DTOs.Api.Flights.System.Search.Response;
 using Application.DTOs.Api.VairableDefinitions.FlightFareRules;
 using Application.DTOs.Shared.VairableDefinitions;
 using Application.Enums.Shared;
-using Application.Repositories.Api.VariableDefinitions;
 using Application.UseCases.Api.Flights.System.FlightSearch.Commands;
 using Application.Utilities;
 using Domain.Enums;
@@ -228,8 +227,8 @@ namespace Application.UseCases.Api.Flights.System.FlightSearch.Handlers.Commands
                             TotalAmount = (paxCount * _fareRuleAmount),
                             Amount = _fareRuleAmount,
                             RefAmount = fareRuleValue,
-                            RefCurrencyId = (flightFareRule != null && (int)flightFareRule.FlightFareRuleCalculationMethodTypeId == (int)FlightFareRuleCalculationMethodType.Fixed) ? (int?)flightFareRule.CurrencyId : default,
-                            RefCurrencyExchangeRate = (flightFareRule != null && (int)flightFareRule.FlightFareRuleCalculationMethodTypeId == (int)FlightFareRuleCalculationMethodType.Fixed ? (decimal?)flightFareRuleCurrencyExchangeRate.Value : default)
+                            RefCurrencyId = (flightFareRule != null && (int)flightFareRule.FlightFareRuleCalculationMethodTypeId == (int)FlightFareRuleCalculationMethodType.Amount) ? (int?)flightFareRule.CurrencyId : default,
+                            RefCurrencyExchangeRate = (flightFareRule != null && (int)flightFareRule.FlightFareRuleCalculationMethodTypeId == (int)FlightFareRuleCalculationMethodType.Amount ? (decimal?)flightFareRuleCurrencyExchangeRate.Value : default)
                         });
                     }
                 }

@@ -58,13 +58,13 @@ namespace Application.UseCases.Api.Flights.System.FlightSearch.Handlers.Queries
 
                     // The lowest PriorityLevel among matching legs wins, so a smaller number means
                     // a stronger rule.
-                    var topInclusionsRule = flightSearchRulesPerClientPerProvider.Where(c => c.FlightRuleInclusionTypeId == (int)FlightRuleInclusionType.Inclusion)
+                    var topInclusionsRule = flightSearchRulesPerClientPerProvider.Where(c => c.FlightRuleInclusionTypeId == (int)Enums.Shared.FlightRuleInclusionType.Included)
                                   .SelectMany(c => c.FlightSearchRuleOriginDestinations)
                                   .Where(predicateForOriginDestinationMatch)
                                   .OrderBy(c => c.PriorityLevel)
                                   .FirstOrDefault();
 
-                    var topExclusionsRule = flightSearchRulesPerClientPerProvider.Where(c => c.FlightRuleInclusionTypeId == (int)FlightRuleInclusionType.Exclusion)
+                    var topExclusionsRule = flightSearchRulesPerClientPerProvider.Where(c => c.FlightRuleInclusionTypeId == (int)Enums.Shared.FlightRuleInclusionType.Excluded)
                                   .SelectMany(c => c.FlightSearchRuleOriginDestinations)
                                   .Where(predicateForOriginDestinationMatch).
                                   OrderBy(c => c.PriorityLevel)
@@ -73,7 +73,7 @@ namespace Application.UseCases.Api.Flights.System.FlightSearch.Handlers.Queries
 
                     // With no matching rule, a provider is allowed only if none of its rules is an
                     // inclusion; once any inclusion exists, routes it does not match are barred.
-                    if ((topInclusionsRule == null && topExclusionsRule == null) && !flightSearchRulesPerClientPerProvider.Any(c => c.FlightRuleInclusionTypeId == (int)FlightRuleInclusionType.Inclusion))
+                    if ((topInclusionsRule == null && topExclusionsRule == null) && !flightSearchRulesPerClientPerProvider.Any(c => c.FlightRuleInclusionTypeId == (int)Enums.Shared.FlightRuleInclusionType.Included))
                     {
                         result.Add(new ExecutableProviderForClientSearchDTOModel
                         {

@@ -1,5 +1,4 @@
 using Application.Contracts.Persistence.Shared;
-using Application.Models.Api.Requests;
 using Application.UseCases.Api.Flights.System.Requests.Commands;
 using MediatR;
 using Application.Exceptions.Api;

@@ -22,7 +22,7 @@ namespace Application.UseCases.Api.Flights.System.Requests.Handlers.Queries
         {
             // Client and proposal are included because issuing reads the client currency and
             // proposal price.
-            return await _requestsRepository.GetWhereAsync(c => c.RequestStatusTypeId == (int)TransactionRequestStatusType.IssueStarted, c=>c.Client, c=>c.RequestFlightProposal);
+            return await _requestsRepository.GetWhereAsync(c => c.RequestStatusTypeId == (int)RequestStatusTypes.Issuing, c=>c.Client, c=>c.RequestFlightProposal);
         }
     }
 }

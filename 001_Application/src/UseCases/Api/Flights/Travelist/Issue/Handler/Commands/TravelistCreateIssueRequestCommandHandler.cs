@@ -1,9 +1,7 @@
 using Application.DTOs.Api.Flights.Travelist.Issue.Book;
 using Application.UseCases.Api.Flights.Travelist.Issue.Commands;
 using MediatR;
-using Application.Common.DTOs;
 using Domain.Models.Bookings;
-using Domain.Models.RequestFlightProposal;
 using Application.Utilities;
 using Application.Contracts.Persistence.Shared;
 using Domain.Models.VairableDefinitions;

@@ -1,4 +1,3 @@
-using Application.Common.DTOs;
 using Application.DTOs.Api.Flights.System.Issue.Response;
 using Application.Objects.Shared;
 using Application.UseCases.Api.Flights.Travelist.Issue.Commands;
@@ -26,7 +25,7 @@ namespace Application.UseCases.Api.Flights.Travelist.Issue.Handler.Commands
             {
                 Successful = isSuccess,
                 Status = isSuccess ? "Successful" : "Failed",
-                RequestType = (int)TransactionRequstType.Issue,
+                RequestType = (int)Enums.Shared.RequestTypes.Issue,
                 ReservationID = inputParams.ReservationID,
                 Reference = isSuccess ? inputParams.TravelistBookingResponse.Response.data.pnr : null,
                 ReservationNo = inputParams.TravelistBookingResponse.Response?.data?.id?.ToString(),

@@ -1,4 +1,3 @@
-using Application.Common.DTOs;
 using Application.Contracts.Infrastructure.Api.Flights.Travelist;
 using Application.DTOs.Api.Flights.Travelist.Reserve.CheckOffer;
 using Application.DTOs.Api.Partners;

@@ -3,7 +3,6 @@ using Application.Objects.Shared;
 using Application.UseCases.Api.Flights.Travelist.Reserve.Commands;
 using Application.Utilities;
 using MediatR;
-using Application.Common.DTOs;
 using Application.Enums.Shared;
 using Application.Objects.Panel;
 
@@ -24,7 +23,7 @@ namespace Application.UseCases.Api.Flights.Travelist.Reserve.Handlers.Commands
             {
                 Successful = isSuccess,
                 Status = isSuccess ? "Successful" : "Failed",
-                RequestType = (int)TransactionRequstType.Reserve,
+                RequestType = (int)Enums.Shared.RequestTypes.Reserve,
                 ReservationID = inputParams.ReservationID,
                 ReservationIDEx = isSuccess ? inputParams.TravelistCheckOfferResponse.Response.data.reservation_id : null,
                 //Travelist'de özel bir reference değeri yoktur, üretilen random bir değer kullanılır.

@@ -1,7 +1,6 @@
 using Application.Contracts.Application.Utilities.Api;
 using Application.DTOs.Api.Flights.System.Search.Response;
 using Application.UseCases.Api.Flights.Travelist.Search.Commands;
-using Application.UseCases.Api.Flights.Travelist.Search.Constants;
 using Application.UseCases.Api.Flights.Travelist.Search.Queries;
 using MediatR;
 

@@ -1,6 +1,5 @@
 using Application.Contracts.Infrastructure.Api.Flights.Travelist;
 using Application.DTOs.Api.Flights.System.Search.Response;
-using Application.DTOs.Api.Flights.Travelist.Common;
 using Application.DTOs.Api.Flights.Travelist.FlightSearch.GetOffer;
 using Application.Objects.Shared;
 using Application.UseCases.Api.Flights.Travelist.Search.Queries;

@@ -1,13 +1,9 @@
-using Application.Contracts.Infrastructure.Api.Common;
-using Application.Contracts.Infrastructure.Api.Flights.Amedeus.ReservationOffice;
 using Application.Contracts.Infrastructure.Api.Flights.Turna;
 using Application.DTOs.Api.Flights.Turna.Issue.CheckOut;
 using Application.DTOs.Api.Flights.Turna.Reserve.Reserve;
 using Application.Objects.Shared;
 using Application.UseCases.Api.Flights.Turna.Issue.Commands;
 using Application.UseCases.Api.Flights.Turna.Reserve.Commands;
-using Application.Utilities.Api;
-using Domain.RestModels.Api.Flights.Amedeus.GetReservation;
 using MediatR;
 using Microsoft.Extensions.Options;
 

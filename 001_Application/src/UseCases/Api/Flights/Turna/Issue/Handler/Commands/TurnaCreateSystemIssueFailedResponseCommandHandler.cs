@@ -1,6 +1,5 @@
 using Application.DTOs.Api.Flights.System.Issue.Request;
 using Application.DTOs.Api.Flights.System.Issue.Response;
-using Application.DTOs.Api.Flights.System.Search.Common;
 using Application.Objects.Shared;
 using Application.UseCases.Api.Flights.Turna.Issue.Commands;
 using MediatR;
@@ -33,7 +32,7 @@ internal class TurnaCreateSystemIssueFailedResponseCommandHandler : IRequestHand
                 {
                     Successful = false,
                     Status = "Failed",
-                    RequestType = (int)RequestType.RESERVE,
+                    RequestType = (int)Enums.Shared.RequestTypes.Reserve,
                     ReservationID = inputParams.reserveRequest.ReservationID,
                     Reference = inputParams.turnaPaymentResponse.Products?.First().BookingCode + (inputParams.turnaPaymentResponse.Products?.Count > 1 ? " - " + inputParams.turnaPaymentResponse.Products?.Last().BookingCode : ""),
                     ErrorCode = "FM205",
@@ -55,7 +54,7 @@ internal class TurnaCreateSystemIssueFailedResponseCommandHandler : IRequestHand
         {
             Successful = false,
             Status = "Failed",
-            RequestType = (int)RequestType.RESERVE,
+            RequestType = (int)Enums.Shared.RequestTypes.Reserve,
             ReservationID = inputParams.reserveRequest.ReservationID,
             Reference = inputParams.turnaPaymentResponse?.Products!=null && inputParams.turnaPaymentResponse?.Products?.Count > 0 ? inputParams.turnaPaymentResponse?.Products?.First().BookingCode+ (inputParams.turnaPaymentResponse?.Products?.Count > 1 ? " - " + inputParams.turnaPaymentResponse?.Products?.Last().BookingCode:"") : null,
             ReservationNo = inputParams.turnaPaymentResponse?.BasketId != null ? inputParams.turnaPaymentResponse?.BasketId.ToString() : null,

@@ -1,6 +1,5 @@
 using Application.DTOs.Api.Flights.System.Issue.Request;
 using Application.DTOs.Api.Flights.System.Issue.Response;
-using Application.DTOs.Api.Flights.System.Search.Common;
 using Application.Objects.Panel;
 using Application.Objects.Shared;
 using Application.UseCases.Api.Flights.Travelist.Issue.Commands;
@@ -29,7 +28,7 @@ internal class TurnaCreateSystemIssueResponseCommandHandler : IRequestHandler<Us
         {
             Successful = isSuccess,
             Status = isSuccess ? "Successful" : "Failed",
-            RequestType = (int)RequestType.RESERVE,
+            RequestType = (int)Enums.Shared.RequestTypes.Reserve,
             ReservationID = inputParams.reserveRequest.ReservationID,
             Reference = isSuccess ? string.Join(" - ", response?.Products?.Select(c => c.BookingCode) ?? Enumerable.Empty<string>()) : null,
             ReservationNo = isSuccess ? response != null ? response.BasketId.ToString() : null : null,

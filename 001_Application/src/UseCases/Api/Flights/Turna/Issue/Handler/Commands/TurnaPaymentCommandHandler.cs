@@ -1,8 +1,5 @@
-using Application.Contracts.Application.Services.Api.Flights.Issue;
 using Application.Contracts.Infrastructure.Api.Flights.Travelist;
-using Application.DTOs.Api.Flights.Common;
 using Application.DTOs.Api.Flights.System.Search.Response;
-using Application.DTOs.Api.Flights.Travelist.Common;
 using Application.DTOs.Api.Flights.Travelist.Shared;
 using Application.DTOs.Api.Flights.Turna.Issue.Payment;
 using Application.Objects.Shared;

@@ -1,10 +1,8 @@
-using Application.DTOs.Api.Flights.Amedeus.Issue.Books;
 using Application.DTOs.Api.Flights.System.Shared;
 using Application.Enums.Api;
 using Application.Extentions.Shared;
 using Application.UseCases.Api.Flights.Turna.Issue.Queries;
 using Application.Objects.Shared;
-using Application.Shared.Panel;
 using Application.Contracts.Application.Utilities.Api;
 using Application.Utilities.Shared;
 using MediatR;

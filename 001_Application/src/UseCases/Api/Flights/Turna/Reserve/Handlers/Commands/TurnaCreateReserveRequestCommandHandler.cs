@@ -1,7 +1,6 @@
 using Application.DTOs.Api.Flights.System.Reserve.Request;
 using Application.DTOs.Api.Flights.Turna.Reserve.Reserve;
 using Application.UseCases.Api.Flights.Turna.Reserve.Commands;
-using Application.Utilities.Api;
 using MediatR;
 
 namespace Application.UseCases.Api.Flights.Turna.Reserve.Handlers.Commands
@@ -56,7 +55,7 @@ namespace Application.UseCases.Api.Flights.Turna.Reserve.Handlers.Commands
                             {
                                 ProductId = d.Id,
                                 TicketId = t.Id,
-                                WhellChairAssistance  = (short?)0
+                                WhellChairAssistance  = 0
                             })).ToList()
                         };
                         // Only the first passenger (index 0) is the contact. The post-increment

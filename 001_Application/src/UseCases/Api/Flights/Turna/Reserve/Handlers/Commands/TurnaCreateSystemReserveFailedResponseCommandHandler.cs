@@ -1,8 +1,6 @@
 using Application.DTOs.Api.Flights.System.Reserve.Response;
 using Application.Extentions.Shared;
-using Application.UseCases.Api.Flights.System.Reserve.Commands;
 using Application.UseCases.Api.Flights.Turna.Reserve.Commands;
-using Domain.MongoModels.Contents;
 using MediatR;
 
 namespace Application.UseCases.Api.Flights.Turna.Reserve.Handlers.Commands

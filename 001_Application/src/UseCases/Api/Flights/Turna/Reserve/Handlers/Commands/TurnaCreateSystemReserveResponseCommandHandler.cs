@@ -2,8 +2,6 @@ using Application.DTOs.Api.Flights.System.Reserve.Response;
 using Application.Extentions.Shared;
 using Application.Objects.Panel;
 using Application.Objects.Shared;
-using Application.Shared.Panel;
-using Application.UseCases.Api.Flights.Amedeus.Reserve.Commands;
 using Application.UseCases.Api.Flights.Turna.Reserve.Commands;
 using MediatR;
 using Microsoft.Extensions.Options;

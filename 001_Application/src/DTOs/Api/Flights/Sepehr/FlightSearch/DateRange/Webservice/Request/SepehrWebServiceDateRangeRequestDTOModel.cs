@@ -7,6 +7,6 @@ public class SepehrWebServiceDateRangeRequestDTOModel
 {
     public string UserName { set; get; } = null!;
     public string Password { set; get; } = null!;
-    public SepehrWebServiceDateRangeFlightTypeRequestDTOModel FlightType { set; get; } = null!;
+    public SepehrWebServiceDateRangeFlightTypeRequestDTOModel FlightType { set; get; }
     public string Language { set; get; } = null!;
 }

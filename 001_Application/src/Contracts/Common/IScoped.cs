@@ -1,0 +1,5 @@
+namespace Application.Contracts.Common;
+
+public interface IScoped
+{
+}

@@ -1,0 +1,5 @@
+namespace Application.Contracts.Persistence.Shared;
+
+public interface IRepository<T> : IBaseRepository<T> where T : class
+{
+}

@@ -1,0 +1,5 @@
+namespace Application.DTOs.Api.Flights.Airtour.Issue;
+
+public class AirtourOtherServiceInformationsDTOModel
+{
+}

@@ -1,0 +1,5 @@
+namespace Application.DTOs.Api.Flights.Paximum.Reserve;
+
+public class PaximumAdditionalFieldDTOModel
+{
+}

@@ -1,0 +1,7 @@
+namespace Application.DTOs.Api.Flights.Paximum.Reserve
+{
+    public enum PaximumTravellerStatus
+    {
+        SuccessReservation = 1
+    }
+}

@@ -1,0 +1,5 @@
+namespace Application.DTOs.Api.Flights.Paximum.Retrieve;
+
+public class PaximumAdditionalFieldDTOModel
+{
+}

@@ -1,0 +1,7 @@
+namespace Application.DTOs.Api.Flights.System.Authentication;
+
+public enum AuthenticationStatusEnum
+{
+    Successful,
+    Error
+}

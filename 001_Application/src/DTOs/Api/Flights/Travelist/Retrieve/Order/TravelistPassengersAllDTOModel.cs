@@ -1,0 +1,5 @@
+namespace Application.DTOs.Api.Flights.Travelist.Retrieve.Order;
+
+public class TravelistPassengersAllDTOModel
+{
+}

@@ -1,0 +1,10 @@
+namespace Application.Exceptions.Api
+{
+    public class InvalidInputParametersException : Exception
+    {
+        public InvalidInputParametersException(string message = null) : base(message)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Application.Exceptions.Api
+{
+    public class MismatchInfantCountException : Exception
+    {
+        public MismatchInfantCountException(string message = null) : base(message)
+        {
+
+        }
+    }
+}

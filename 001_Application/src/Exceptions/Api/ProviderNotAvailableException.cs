@@ -1,0 +1,10 @@
+namespace Application.Exceptions.Api
+{
+    public class ProviderNotAvailableException : Exception
+    {
+        public ProviderNotAvailableException(string message = null) : base(message)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Application.Exceptions.Api
+{
+    public class SearchExpiredException : Exception
+    {
+        public SearchExpiredException(string message = null) : base(message)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Panel.Areas
+{
+    public enum ApplicationArea
+    {
+        Bookings,
+        Identities,
+        VairableDefinitions
+    }
+}

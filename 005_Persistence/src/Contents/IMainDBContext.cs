@@ -1,0 +1,5 @@
+namespace Persistence.Contents;
+
+public interface IMainDBContext
+{
+}
