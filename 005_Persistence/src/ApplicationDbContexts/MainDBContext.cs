@@ -25,5 +25,6 @@ public class MainDBContext : DbContext, IMainDBContext
         // Entities come from the domain assembly that defines IEntity, not from this one.
         modelBuilder.RegisterAllEntities<IEntity>(domainAssembly);
         modelBuilder.RegisterEntityTypeConfiguration(domainAssembly);
+        modelBuilder.Ignore<Domain.Models.ConstDefinitions.ClientUserDisallowPermissionsModel>();
     }
 }

@@ -82,6 +82,7 @@ namespace Persistence.EntityMaps.Bookings
                 .WithMany(c => c.RequestPassengers)
                 .HasForeignKey(c => c.RequestPassengerDocumentTypeId)
                 .OnDelete(DeleteBehavior.Restrict);
+            entity.Ignore(c => c.MobNoCountry).Ignore(c => c.Passenger_GenderType).Ignore(c => c.Passenger_PassengerType).Ignore(c => c.Passenger_DocumentType).Ignore(c => c.MaritalStatusType);
         }
     }
 }

@@ -83,6 +83,8 @@ namespace Persistence.EntityMaps.Bookings
             // A separate relationship on the same user type; EF Core keeps it apart from RegUser
             // because each has its own foreign key.
             entity.HasOne(c => c.ModUser).WithMany().HasForeignKey(c => c.ModUserId).OnDelete(DeleteBehavior.Restrict);
+
+            entity.Ignore(c => c.FlightType).Ignore(c => c.Provider).Ignore(c => c.ProviderPnrStatusType).Ignore(c => c.ClientUser).Ignore(c => c.RequestFlightBooking).Ignore(c => c.RequestForcedPurchase).Ignore(c => c.TempRequest);
         }
     }
 }

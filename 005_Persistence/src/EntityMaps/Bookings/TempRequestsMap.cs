@@ -90,5 +90,6 @@ public class TempRequestsMap : IEntityTypeConfiguration<Domain.Models.Bookings.T
         entity.HasOne(c => c.TripType).WithMany(c => c.TempRequests).HasForeignKey(c => c.TripTypeId).OnDelete(DeleteBehavior.Restrict);
         entity.HasOne(c => c.Client).WithMany(c => c.TempRequests).HasForeignKey(c => c.ClientId).OnDelete(DeleteBehavior.Restrict);
         entity.HasOne(c => c.Provider).WithMany(c => c.TempRequests).HasForeignKey(c => c.ProviderId).OnDelete(DeleteBehavior.Restrict);
+        entity.Ignore(c => c.ClientUser).Ignore(c => c.RequestType).Ignore(c => c.RequestCreationMethodType).Ignore(c => c.FlightType);
     }
 }

@@ -74,6 +74,7 @@ namespace Application.UseCases.Panel.Partners.Clients.Handlers.Commands
                     {
                        ModUserId = _currentUserContext.GetUserId(),
                        LanguageId = inputParams.Request.User.LanguageId,
+                       CalendarTypeId = inputParams.Request.User.CalendarTypeId,
                        IsActive = inputParams.Request.User.IsActive!.ToBoolean(),
                        EMail = inputParams.Request.User.EMail,
                        Address = inputParams.Request.User.Address,

@@ -1,0 +1,70 @@
+using System.Net.Http.Headers;
+using System.Text;
+using Application.DTOs.Api.Flights.System.Authentication;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Newtonsoft.Json;
+using Npgsql;
+using StackExchange.Redis;
+
+namespace Api.Tests;
+
+[CollectionDefinition("Api")]
+public class ApiCollection : ICollectionFixture<ApiFactory>
+{
+}
+
+/// <summary>
+/// One Api host for the "Api" collection in Development on the stand-ins, with its own PostgreSQL database and Redis db index 2.
+/// The suppliers stand-in (stubs/Suppliers) must run on 127.0.0.1:5090.
+/// Database and Redis db start empty on each run; the host's seed fills them.
+/// </summary>
+public class ApiFactory : WebApplicationFactory<Program>
+{
+    public const string Username = "democlient";
+    public const string Password = "admin123";
+    public const string ConnectionString = "Host=127.0.0.1;Database=backend_api_tests;Username=postgres;Password=postgres";
+    public const string RedisConnectionString = "127.0.0.1:6379,defaultDatabase=2,allowAdmin=true";
+
+    public ApiFactory()
+    {
+        using (var connection = new NpgsqlConnection("Host=127.0.0.1;Database=postgres;Username=postgres;Password=postgres"))
+        {
+            connection.Open();
+            using var command = new NpgsqlCommand("DROP DATABASE IF EXISTS backend_api_tests WITH (FORCE)", connection);
+            command.ExecuteNonQuery();
+        }
+        using var redis = ConnectionMultiplexer.Connect(RedisConnectionString);
+        redis.GetServers()[0].FlushDatabase(2);
+    }
+
+    protected override void ConfigureWebHost(IWebHostBuilder builder)
+    {
+        builder.UseEnvironment("Development");
+        builder.UseSetting("UseStandIns", "true");
+        builder.UseSetting("StandIns:PostgresConnectionString", ConnectionString);
+        builder.UseSetting("AppConfig:redisConnectionString", "127.0.0.1:6379,defaultDatabase=2");
+    }
+
+    public async Task<AuthenticationResponseDTOModel> SignIn(string username = Username, string password = Password)
+    {
+        var (_, body) = await Post<AuthenticationResponseDTOModel>(CreateClient(), "/Authentication", new AuthenticationRequestDTOModel { Username = username, Password = password });
+        return body;
+    }
+
+    /// <summary>An HttpClient carrying the demo client's bearer token.</summary>
+    public async Task<HttpClient> SignedInClient()
+    {
+        var client = CreateClient();
+        client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", (await SignIn()).Token);
+        return client;
+    }
+
+    /// <summary>Posts a body as JSON (Newtonsoft, as the host) and reads the answer as T.</summary>
+    public static async Task<(HttpResponseMessage Response, T Body)> Post<T>(HttpClient client, string url, object request)
+    {
+        var response = await client.PostAsync(url, new StringContent(JsonConvert.SerializeObject(request), Encoding.UTF8, "application/json"));
+        var text = await response.Content.ReadAsStringAsync();
+        return (response, string.IsNullOrEmpty(text) ? default : JsonConvert.DeserializeObject<T>(text));
+    }
+}
