@@ -1,4 +1,5 @@
 using Application.Contracts.Application.Logger.Api;
+using Application.Contracts.Application.MemoryCache.Api;
 using Application.Contracts.Application.Services.Api.SystemServices;
 using Application.Objects.Shared;
 using Domain.Enums;
@@ -17,5 +18,10 @@ public class UpdateProvidersApiKeyBackgroundService : PeriodicBackgroundService
 
     protected override TimeSpan Interval => TimeSpan.FromHours(1);
 
-    protected override Task Run(IServiceProvider services) => services.GetRequiredService<IUpdateProvidersApiKeyService>().ExecuteAsync(new List<ProviderType>());
+    // The searches read the providers' keys from the clients cache, so it is reloaded with the new keys.
+    protected override async Task Run(IServiceProvider services)
+    {
+        await services.GetRequiredService<IUpdateProvidersApiKeyService>().ExecuteAsync(new List<ProviderType>());
+        await services.GetRequiredService<IClientsMemoryCache>().Update();
+    }
 }

@@ -1,5 +1,4 @@
 // Stands in for the BiletInfo web service: provider/api1.modulex search (XML request, JSON reply) and book (type=book).
-using System.Collections.Concurrent;
 using Newtonsoft.Json.Linq;
 
 namespace Suppliers;
@@ -7,8 +6,6 @@ namespace Suppliers;
 public static class BiletInfo
 {
     const string Sup = "biletinfo";
-    // The book call names no flight, so the stand-in books from the last search made with the same token.
-    static readonly ConcurrentDictionary<string, List<Offer>> LastSearch = new();
 
     static string Age(DateTime birth, DateTime at) => birth.AddYears(2) > at ? "INF" : birth.AddYears(12) > at ? "CHD" : "ADT";
 
@@ -19,17 +16,16 @@ public static class BiletInfo
             var r = await Http.Body(c);
             var token = r.S("token") ?? r.S("Token");
             if (!Store.ValidToken(Sup, token)) return Http.Json(new { Successful = false, Status = "Failed", ErrorCode = "401", ErrorMessage = "Invalid token" }, 401);
-            return r.S("type") == "book" ? Book(r, token) : Search(r, token);
+            return r.S("type") == "book" ? Book(r) : Search(r);
         });
     }
 
-    static IResult Search(JObject r, string token)
+    static IResult Search(JObject r)
     {
         int adt = r.I("Adult"), chd = r.I("Child"), inf = r.I("Infant");
         var dirs = new List<(string, string, DateTime)> { (r.S("Source"), r.S("Target"), Store.Date(r.S("CheckIn")).Date) };
         if (r.S("OneWay") == "0" && !string.IsNullOrEmpty(r.S("Return_CheckIn"))) dirs.Add((r.S("Target"), r.S("Source"), Store.Date(r.S("Return_CheckIn")).Date));
         var offers = dirs.SelectMany((d, i) => Store.Search(Sup, new[] { d }, adt, chd, inf).Select(o => (o, i))).ToList();
-        LastSearch[token] = offers.Select(x => x.o).ToList();
         return Http.Json(new
         {
             Flights = offers.Select(x =>
@@ -45,19 +41,13 @@ public static class BiletInfo
         });
     }
 
-    static IResult Book(JObject r, string token)
+    static IResult Book(JObject r)
     {
         var pax = r["Passengers"]?.Select(p => new Pax
         {
             First = p.S("FirstName"), Last = p.S("LastName"), Gender = p.S("Gender"), Birth = p.S("DateOfBirth"), Passport = p.S("PassportNumber"), Nationality = p.S("PlaceOfIssue")
         }).ToList() ?? new();
-        List<Offer> parts;
-        if (!string.IsNullOrEmpty(r.S("FlightProposalID"))) parts = r.S("FlightProposalID").Split('|').Select(id => Store.Offer(Sup, id)).ToList();
-        else
-        {
-            var last = LastSearch.GetValueOrDefault(token) ?? new();
-            parts = last.GroupBy(o => o.Legs[0].From).Select(gr => gr.FirstOrDefault(o => o.Legs.All(l => l.Free >= pax.Count))).ToList();
-        }
+        var parts = (r.S("FlightProposalID") ?? "").Split('|').Select(id => Store.Offer(Sup, id)).ToList();
         if (parts.Count == 0 || parts.Any(p => p == null)) return Http.Json(new { Successful = false, Status = "Failed", ErrorCode = "404", ErrorMessage = "Flight not found" });
         var first = parts[0];
         foreach (var p in pax) p.Type = Age(Store.Date(p.Birth), first.Legs[0].Dep);

@@ -15,7 +15,7 @@ public class ApiCollection : ICollectionFixture<ApiFactory>
 }
 
 /// <summary>
-/// One Api host for the "Api" collection in Development on the stand-ins, with its own PostgreSQL database and Redis db index 2.
+/// One Api host for the "Api" collection in Development on the stand-ins, with its own PostgreSQL database and Redis db index (2 unless overridden).
 /// The suppliers stand-in (stubs/Suppliers) must run on 127.0.0.1:5090.
 /// Database and Redis db start empty on each run; the host's seed fills them.
 /// </summary>
@@ -23,19 +23,23 @@ public class ApiFactory : WebApplicationFactory<Program>
 {
     public const string Username = "democlient";
     public const string Password = "admin123";
-    public const string ConnectionString = "Host=127.0.0.1;Database=backend_api_tests;Username=postgres;Password=postgres";
-    public const string RedisConnectionString = "127.0.0.1:6379,defaultDatabase=2,allowAdmin=true";
+    // Overridable so that two runs at once (e.g. while developing) don't share a database.
+    private static readonly string Database = Environment.GetEnvironmentVariable("API_TESTS_DATABASE") ?? "backend_api_tests";
+    private static readonly int RedisDatabase = int.Parse(Environment.GetEnvironmentVariable("API_TESTS_REDIS_DB") ?? "2");
+    public static readonly string ConnectionString = $"Host=127.0.0.1;Database={Database};Username=postgres;Password=postgres";
 
     public ApiFactory()
     {
+        // Npgsql reads this switch once, at its first use, which is here rather than in the host's UseStandIns.
+        AppContext.SetSwitch("Npgsql.EnableLegacyTimestampBehavior", true);
         using (var connection = new NpgsqlConnection("Host=127.0.0.1;Database=postgres;Username=postgres;Password=postgres"))
         {
             connection.Open();
-            using var command = new NpgsqlCommand("DROP DATABASE IF EXISTS backend_api_tests WITH (FORCE)", connection);
+            using var command = new NpgsqlCommand($"DROP DATABASE IF EXISTS \"{Database}\" WITH (FORCE)", connection);
             command.ExecuteNonQuery();
         }
-        using var redis = ConnectionMultiplexer.Connect(RedisConnectionString);
-        redis.GetServers()[0].FlushDatabase(2);
+        using var redis = ConnectionMultiplexer.Connect("127.0.0.1:6379,allowAdmin=true");
+        redis.GetServers()[0].FlushDatabase(RedisDatabase);
     }
 
     protected override void ConfigureWebHost(IWebHostBuilder builder)
@@ -43,7 +47,7 @@ public class ApiFactory : WebApplicationFactory<Program>
         builder.UseEnvironment("Development");
         builder.UseSetting("UseStandIns", "true");
         builder.UseSetting("StandIns:PostgresConnectionString", ConnectionString);
-        builder.UseSetting("AppConfig:redisConnectionString", "127.0.0.1:6379,defaultDatabase=2");
+        builder.UseSetting("AppConfig:redisConnectionString", $"127.0.0.1:6379,defaultDatabase={RedisDatabase}");
     }
 
     public async Task<AuthenticationResponseDTOModel> SignIn(string username = Username, string password = Password)

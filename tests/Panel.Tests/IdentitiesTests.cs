@@ -94,6 +94,7 @@ public class IdentitiesTests(PanelFactory factory)
     public async Task System_users_add_read_find_update_password_permissions_delete()
     {
         var admin = await factory.SignIn();
+        Assert.Equal(HttpStatusCode.OK, (await admin.GetAsync("/Identities/SystemUsers")).StatusCode);
         var id = await AddSystemUser(admin, "supporter1", 2);
         Assert.Contains(await Grid(admin, "/Identities/SystemUsers/ReadWithoutAdmin", UserColumns), r => (int)r["Id"] == id);
 
@@ -112,8 +113,89 @@ public class IdentitiesTests(PanelFactory factory)
         Refused(await Post(supporter, "/Identities/SystemUsers/Find", new { Id = id }));
         Ok(await Post(supporter, "/Partners/Providers/Find", new { Id = 1 }));
 
+        // its disallowed permissions hold the user: the exception filter answers for Delete
+        Assert.Equal("Cannot delete due to dependencies", (string)(await Post(admin, "/Identities/SystemUsers/Delete", new[] { new { Id = id } }))["Message"]);
+        await SetPermissions(admin, id, _ => true);
         Ok(await Post(admin, "/Identities/SystemUsers/Delete", new[] { new { Id = id } }));
         Assert.DoesNotContain(await Grid(admin, "/Identities/SystemUsers/Read", UserColumns), r => (int)r["Id"] == id);
+    }
+
+    [Fact] // job 5
+    public async Task Client_users_add_read_find_update_password_permissions_delete()
+    {
+        var admin = await factory.SignIn();
+        Assert.Equal(HttpStatusCode.OK, (await admin.GetAsync("/Identities/ClientUsers/Index/1")).StatusCode);
+        Ok(await Post(admin, "/Identities/ClientUsers/Add", NewUser("agent1", 4, 1)));
+        string[] columns = ["UserFullName", "UserName", "EMail", "IsActiveName", "Id"];
+        var id = (int)(await Grid(admin, "/Identities/ClientUsers/Read/1", columns)).Single(r => (string)r["UserName"] == "agent1")["Id"];
+
+        var user = Ok(await Post(admin, "/Identities/ClientUsers/Find", new { Id = id }));
+        Assert.Equal(1, (int)user["ClientId"]);
+        user["UserFullName"] = "Agent Renamed";
+        Ok(await Post(admin, "/Identities/ClientUsers/Update", user));
+        Assert.Contains((JArray)Ok(await Post(admin, "/Identities/ClientUsers/ReadActived", new[] { 1 })), u => (string)u["UserFullName"] == "Agent Renamed");
+        Assert.Contains((JArray)Ok(await Post(admin, "/Identities/ClientUsers/ReadForComboBox/1")), u => (string)u["Value"] == id.ToString());
+
+        Ok(await Post(admin, "/Identities/ClientUsers/ChangePassword", new { UserOrClientId = id, Username = "agent1", Password = "secret8", RePassword = "secret8" }));
+        var agent = await factory.SignIn("agent1", "secret8");
+        Ok(await Post(agent, "/Identities/NotificationUsers/UnReadCount"));
+
+        // switched off through ClientUserPermissions, the client-user filter refuses it
+        var permissions = (JArray)Ok(await Get(admin, $"/Identities/ClientUserPermissions/Read?ClientUserId={id}"));
+        Assert.NotEmpty(permissions);
+        foreach (var p in permissions) p["IsActive"] = (int)p["PermissionId"] == 3 ? 0 : 1;
+        Ok(await Post(admin, "/Identities/ClientUserPermissions/Update", permissions));
+        Refused(await Post(agent, "/Identities/NotificationUsers/UnReadCount"));
+
+        foreach (var p in permissions) p["IsActive"] = 1;
+        Ok(await Post(admin, "/Identities/ClientUserPermissions/Update", permissions));
+        Ok(await Post(admin, "/Identities/ClientUsers/Delete", new[] { new { Id = id } }));
+        Assert.DoesNotContain(await Grid(admin, "/Identities/ClientUsers/Read/1", columns), r => (int)r["Id"] == id);
+    }
+
+    [Fact] // job 6
+    public async Task Client_user_and_support_chat()
+    {
+        var admin = await factory.SignIn();
+        var client = await factory.SignIn("clientuser", "admin123");
+        Assert.Equal(HttpStatusCode.OK, (await admin.GetAsync("/Identities/ClientUserChats")).StatusCode);
+        Ok(await Post(client, "/Identities/ClientUserChatDetails/Add", new { Text = "Where is my ticket?", IsFileMessage = false }));
+        var chat = ((JArray)Ok(await Get(admin, "/Identities/ClientUserChats/Read"))).Single(c => (string)c["LastMessage"] == "Where is my ticket?");
+        var clientUserId = (int)chat["ClientUserId"];
+        Ok(await Post(admin, "/Identities/ClientUserChatDetails/Add", new { Text = "Sent by mail.", IsFileMessage = false, ClientUserId = clientUserId }));
+
+        var messages = (JArray)Ok(await Get(admin, $"/Identities/ClientUserChatDetails/Read?Id={clientUserId}"));
+        Assert.Equal(["Where is my ticket?", "Sent by mail."], messages.TakeLast(2).Select(m => (string)m["Text"]));
+        Assert.True((bool)((JArray)Ok(await Get(client, "/Identities/ClientUserChats/Read"))).Single()["HasUnanwerdChat"]);
+        Refused(await Post(client, "/Identities/ClientUserChatDetails/Add", new { Text = " ", IsFileMessage = false }));
+    }
+
+    [Fact] // job 7
+    public async Task Notifications_sent_read_and_deleted()
+    {
+        var admin = await factory.SignIn();
+        var client = await factory.SignIn("clientuser", "admin123");
+        Assert.Equal(HttpStatusCode.OK, (await admin.GetAsync("/Identities/Notifications")).StatusCode);
+        Assert.Equal(HttpStatusCode.OK, (await client.GetAsync("/Identities/NotificationUsers")).StatusCode);
+        var unread = (int)Ok(await Post(client, "/Identities/NotificationUsers/UnReadCount"));
+
+        Ok(await Post(admin, "/Identities/Notifications/Add", new { Title = "Maintenance", Text = "Tonight 2am", IsPublicNotification = 1, ClientIds = new int[0] }));
+        var sent = (await Grid(admin, "/Identities/Notifications/Read", ["Title", "Text", "SentDateTime", "CreatorUserFullName", "Id"])).First(n => (string)n["Title"] == "Maintenance");
+        var receivers = (JArray)Ok(await Post(admin, "/Identities/Notifications/Find", new { Id = (int)sent["Id"] }))["NotificationUsers"];
+        Assert.Contains(receivers, r => (string)r["ReceiverUserFullName"] == "Demo Client User");
+        Assert.Equal(unread + 1, (int)Ok(await Post(client, "/Identities/NotificationUsers/UnReadCount")));
+
+        var mine = (await Grid(client, "/Identities/NotificationUsers/Read", ["Title", "ReceiveDateTime", "SeenDateTime", "Status", "Id"])).First(n => (string)n["Title"] == "Maintenance");
+        Assert.Equal("Tonight 2am", (string)Ok(await Post(client, "/Identities/NotificationUsers/Find", new { Id = (int)mine["Id"] }))["Text"]);
+        Assert.Equal(unread, (int)Ok(await Post(client, "/Identities/NotificationUsers/UnReadCount")));
+
+        // sent again to one user, then withdrawn from them and deleted
+        Ok(await Post(admin, "/Identities/NotificationUsers/Delete", new { Id = (int)mine["Id"] }));
+        Ok(await Post(admin, "/Identities/NotificationUsers/Add", new { ReceiverUserId = 2, NotificationId = (int)sent["Id"] }));
+        Assert.Equal(unread + 1, (int)Ok(await Post(client, "/Identities/NotificationUsers/UnReadCount")));
+        Ok(await Post(admin, "/Identities/Notifications/Delete", new[] { new { Id = (int)sent["Id"] } }));
+        Assert.DoesNotContain(await Grid(admin, "/Identities/Notifications/Read", ["Title", "Id"]), n => (int)n["Id"] == (int)sent["Id"]);
+        Assert.Equal(unread, (int)Ok(await Post(client, "/Identities/NotificationUsers/UnReadCount")));
     }
 
     [Fact] // job 4: the group and permission filters

@@ -2,6 +2,7 @@ using System.Net;
 using System.Text;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.DependencyInjection;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Npgsql;
@@ -11,11 +12,17 @@ namespace Panel.Tests;
 
 /// <summary>
 /// The Panel host in Development on the stand-ins, with a fresh PostgreSQL database (seeded on start) and Redis db index 1.
-/// Job 25 needs the suppliers stand-in (stubs/Suppliers) on 127.0.0.1:5090.
+/// Jobs 11 and 25 need the suppliers stand-in (stubs/Suppliers) on 127.0.0.1:5090. webServiceUrl points at a listener
+/// here that records what the Panel sends to the Api web service.
 /// </summary>
 public class PanelFactory : WebApplicationFactory<Program>
 {
     private const string Pg = "Host=127.0.0.1;Username=postgres;Password=postgres;";
+    private readonly HttpListener _webService = new();
+    public readonly List<string> WebServiceCalls = [];
+
+    /// <summary>Today as the seeded users (Gregorian, UTC) enter dates.</summary>
+    public static string Today => DateTime.UtcNow.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
 
     public PanelFactory()
     {
@@ -28,6 +35,40 @@ public class PanelFactory : WebApplicationFactory<Program>
         }
         using var redis = ConnectionMultiplexer.Connect("127.0.0.1:6379,allowAdmin=true");
         redis.GetServer("127.0.0.1", 6379).FlushDatabase(1);
+
+        var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        _webService.Prefixes.Add($"http://127.0.0.1:{port}/");
+        _webService.Start();
+        WebServiceUrl = $"http://127.0.0.1:{port}";
+        _ = Task.Run(async () =>
+        {
+            while (_webService.IsListening)
+            {
+                var context = await _webService.GetContextAsync();
+                var body = await new StreamReader(context.Request.InputStream).ReadToEndAsync();
+                lock (WebServiceCalls) WebServiceCalls.Add($"{context.Request.HttpMethod} {context.Request.Url!.AbsolutePath} {body}");
+                await context.Response.OutputStream.WriteAsync("{}"u8.ToArray());
+                context.Response.Close();
+            }
+        });
+    }
+
+    private string WebServiceUrl { get; }
+
+    protected override void Dispose(bool disposing)
+    {
+        base.Dispose(disposing);
+        if (_webService.IsListening) _webService.Stop();
+    }
+
+    /// <summary>Runs work against the host's own container (stored documents, direct reads of what was saved).</summary>
+    public async Task InScope(Func<IServiceProvider, Task> work)
+    {
+        using var scope = Services.CreateScope();
+        await work(scope.ServiceProvider);
     }
 
     protected override void ConfigureWebHost(IWebHostBuilder builder)
@@ -36,6 +77,10 @@ public class PanelFactory : WebApplicationFactory<Program>
         builder.UseSetting("UseStandIns", "true");
         builder.UseSetting("StandIns:PostgresConnectionString", Pg + "Database=backend_panel_tests");
         builder.UseSetting("AppConfig:redisConnectionString", "127.0.0.1:6379,defaultDatabase=1");
+        builder.UseSetting("AppConfig:webServiceUrl", WebServiceUrl);
+        var documentation = Path.Combine(Path.GetTempPath(), "panel-tests-documentation.pdf");
+        File.WriteAllText(documentation, "%PDF-1.4\n%%EOF\n");
+        builder.UseSetting("AppConfig:documentationPath", documentation);
     }
 
     public HttpClient Client() => CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false });

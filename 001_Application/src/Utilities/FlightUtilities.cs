@@ -110,7 +110,7 @@ namespace Application.Utilities
         /// </summary>
         public string GetAirlineName(string airlineCode)
         {
-            return airlineCode.ToUpper() switch
+            return airlineCode?.ToUpper() switch
             {
                 "IR" => "Iran Air",
                 "B9" => "Iran Airtour",

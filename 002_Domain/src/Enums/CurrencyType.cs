@@ -2,8 +2,8 @@ namespace Domain.Enums
 {
     public enum CurrencyType
     {
-        Lira = 1,
-        TRY = Lira,
-        USD = 2
+        USD = 1,
+        Lira = 2,
+        TRY = Lira
     }
 }

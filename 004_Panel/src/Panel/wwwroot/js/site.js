@@ -5,9 +5,10 @@ function ShowMessage(text, ok) {
     if (!text) return;
     var box = $('#pageMessage');
     if (!box.length) { alert(text); return; }
-    box.attr('class', 'alert alert-' + (ok ? 'success' : 'danger')).text(text).show();
+    box.attr('class', 'alert alert-' + (ok ? 'success' : 'danger')).css('white-space', 'pre-line').text(String(text).split('<br>').join('\n').trim()).show();
     clearTimeout(box.data('t')); box.data('t', setTimeout(function () { box.fadeOut(); }, 6000));
 }
+function FormatNumber(v) { return (v === '' || v == null || isNaN(v)) ? v : Number(v).toLocaleString('en-US'); }
 function ShowResult(r) { ShowMessage(r ? (r.Message !== undefined ? r.Message : r.message) : '', SysOk(r)); }
 function PostJson(url, body) {
     return $.ajax({ url: url, type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json', data: JSON.stringify(body) })

@@ -7,6 +7,7 @@ using Application.DTOs.Api.Flights.Charter118.FlightSearch.Response;
 using Application.UseCases.Api.Flights.Charter118.Search.Queries;
 using Application.DTOs.Api.Flights.System.Search.Response;
 using Application.Contracts.Application.Services.Api.SystemServices;
+using Application.UseCases.Api.Flights.System.FlightSearch.Commands;
 
 namespace Application.Services.Api.Flight.Charter118
 {
@@ -45,16 +46,18 @@ namespace Application.Services.Api.Flight.Charter118
                 return null;
 
             //کوئری تبدیل پاسخ چارتر118 به پاسخ استاندارد شده سامانه
-            await _mediator.Send(new Charter118CreateSystemBaseFlightSearchResponseQuery
+            var response = await _mediator.Send(new Charter118CreateSystemBaseFlightSearchResponseQuery
             {
                 ClientProvider = clientProvider,
                 Charter118SearchRequest = Charter118SearchRequest,
                 Charter118SearchResponse = Charter118SearchResponse
             });;
 
-            // The mapping result is discarded, so this method returns null on every path,
-            // including a successful search.
-            return null;
+            return await _mediator.Send(new ConvertFlightSearchBaseResponseToFlightSearchResponseCommand
+            {
+                ClientProvider = clientProvider,
+                FlightSearchBaseResponse = response
+            });
         }
     }
 }

@@ -2,13 +2,13 @@ using Application.Contracts.Persistence.Shared;
 using Application.DTOs.Panel.Identities;
 using Application.Objects.Panel;
 using Application.Resources.Panel;
-using Application.UseCases.Panel.Identities.Users.Commands;
+using Application.UseCases.Panel.Identities.ClientUsers.Commands;
 using Domain.Models.Identities;
 using MediatR;
 
 namespace Application.UseCases.Panel.Identities.ClientUsers.Handlers.Commands
 {
-    public class DeleteClientUsersCommandHandler : IRequestHandler<DeleteUsersCommand, SysResult>
+    public class DeleteClientUsersCommandHandler : IRequestHandler<DeleteClientUsersCommand, SysResult>
     {
         private readonly IRepository<UsersModel> _userRepository;
 
@@ -17,7 +17,7 @@ namespace Application.UseCases.Panel.Identities.ClientUsers.Handlers.Commands
             _userRepository = repository;
         }
 
-        public async Task<SysResult> Handle(DeleteUsersCommand request, CancellationToken cancellationToken)
+        public async Task<SysResult> Handle(DeleteClientUsersCommand request, CancellationToken cancellationToken)
         {
             List<int> UserIds = request.Request.Select(r => r.Id.Value).ToList();
             _userRepository.Delete(c => UserIds.Contains(c.Id) &&  c.UserGroupId == 4);

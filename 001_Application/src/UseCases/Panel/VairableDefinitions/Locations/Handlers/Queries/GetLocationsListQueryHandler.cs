@@ -37,7 +37,7 @@ internal class GetLocationsListQueryHandler : IRequestHandler<GetLocationsListQu
             {
                 Id = "Airport_" + c.Id.ToString(),
                 Name = c.Code + ", " + c.Name,
-                Code = $"{"Airport_"}{c.Code}",
+                Code = "Airport_" + c.Code,
                 LocationTypeName = LocationType.Airport.ToString()
             });
 
@@ -47,7 +47,7 @@ internal class GetLocationsListQueryHandler : IRequestHandler<GetLocationsListQu
             {
                 Id = "Country_" + c.Id.ToString(),
                 Name = c.Code + ", " + c.Name,
-                Code = $"{"Country_"}{c.Code}",
+                Code = "Country_" + c.Code,
                 LocationTypeName = LocationType.Country.ToString()
             });
 
@@ -56,7 +56,7 @@ internal class GetLocationsListQueryHandler : IRequestHandler<GetLocationsListQu
             {
                 Id = "City_" + c.Id.ToString(),
                 Name = c.Code + ", " + c.Name,
-                Code = $"{"City_"}{c.Code}",
+                Code = "City_" + c.Code,
                 LocationTypeName = LocationType.City.ToString()
             });
 

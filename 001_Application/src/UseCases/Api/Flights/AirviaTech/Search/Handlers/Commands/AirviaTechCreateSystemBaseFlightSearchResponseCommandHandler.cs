@@ -280,6 +280,7 @@ public class AirviaTechCreateSystemBaseFlightSearchResponseCommandHandler : IReq
         {
             foreach (var fp in result.FlightProposals)
             {
+                fp.ProviderReferenceId += "|" + fp.FareType;
                 foreach (var item in fp.FlightGroups)
                 {
                     foreach (var item_fd in item.FlightDetails)

@@ -27,6 +27,7 @@ namespace Application.UseCases.Api.Flights.BiletInfo.Issue.Handler.Commands
         {
             return new BiletInfoIssueRequestDTOModel
             {
+                FlightProposalID = inputParams.ReserveRequest.RequestFlightProposal.FlightProposalReferenceEx,
                 Passengers = inputParams.ReserveRequest.RequestPassengers.Select(passenger => new BiletInfoIssueRequestPassengersDTOModel
                 {
                     Gender = (passenger.Gender.ToUpper() == "FEMALE") ? "Female" : "Male",

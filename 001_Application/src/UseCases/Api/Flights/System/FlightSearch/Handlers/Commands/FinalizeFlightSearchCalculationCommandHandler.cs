@@ -33,12 +33,12 @@ namespace Application.UseCases.Api.Flights.System.FlightSearch.Handlers.Commands
                     // count on the proposal must be set or .Value throws.
                     int paxCount = pricePax.PaxType.ToLower() == "infant" ? flightProposal.InfantCount.Value : pricePax.PaxType.ToLower() == "child" ? flightProposal.ChildCount.Value : flightProposal.AdultCount.Value;
 
-                    // Prices are first brought to USD using the provider's rate, because fare rule
-                    // amounts are added in USD before the final conversion.
+                    // Prices are first brought to TRY using the provider's rate, because fare rule
+                    // amounts are added in TRY before the final conversion.
                     pricePax.Total = await _currencyConvertor.Convert(pricePax.TotalRef, (Domain.Enums.CurrencyType)flightProposal.Provider_CurrencyId.Value, Domain.Enums.CurrencyType.USD, flightProposal.Provider_CurrencyExchangeRate.Value, 0);
                     pricePax.Total += pricePax.FlightFareRuleAmounts.Sum(c => c.Amount.GetValueOrDefault());
 
-                    // Converts the USD sum into the client currency, so Total is per passenger in
+                    // Converts the TRY sum into the client currency, so Total is per passenger in
                     // client currency while TotalRef stays in provider currency.
                     pricePax.Total = await _currencyConvertor.Convert(pricePax.Total, Domain.Enums.CurrencyType.USD, (Domain.Enums.CurrencyType)flightProposal.Client_CurrencyId.Value, 0, flightProposal.Client_CurrencyExchangeRate.Value);
 
