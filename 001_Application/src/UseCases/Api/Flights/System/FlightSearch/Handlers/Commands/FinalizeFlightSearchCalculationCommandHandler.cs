@@ -35,12 +35,12 @@ namespace Application.UseCases.Api.Flights.System.FlightSearch.Handlers.Commands
 
                     // Prices are first brought to TRY using the provider's rate, because fare rule
                     // amounts are added in TRY before the final conversion.
-                    pricePax.Total = await _currencyConvertor.Convert(pricePax.TotalRef, (Domain.Enums.CurrencyType)flightProposal.Provider_CurrencyId.Value, Domain.Enums.CurrencyType.USD, flightProposal.Provider_CurrencyExchangeRate.Value, 0);
+                    pricePax.Total = await _currencyConvertor.Convert(pricePax.TotalRef, (Domain.Enums.CurrencyType)flightProposal.Provider_CurrencyId.Value, Domain.Enums.CurrencyType.TRY, flightProposal.Provider_CurrencyExchangeRate.Value, 0);
                     pricePax.Total += pricePax.FlightFareRuleAmounts.Sum(c => c.Amount.GetValueOrDefault());
 
                     // Converts the TRY sum into the client currency, so Total is per passenger in
                     // client currency while TotalRef stays in provider currency.
-                    pricePax.Total = await _currencyConvertor.Convert(pricePax.Total, Domain.Enums.CurrencyType.USD, (Domain.Enums.CurrencyType)flightProposal.Client_CurrencyId.Value, 0, flightProposal.Client_CurrencyExchangeRate.Value);
+                    pricePax.Total = await _currencyConvertor.Convert(pricePax.Total, Domain.Enums.CurrencyType.TRY, (Domain.Enums.CurrencyType)flightProposal.Client_CurrencyId.Value, 0, flightProposal.Client_CurrencyExchangeRate.Value);
 
                     // Example: 2 adults at 150 plus 1 child at 100 gives 400.
                     totalPrice += paxCount * pricePax.Total;
