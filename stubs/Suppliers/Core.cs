@@ -9,8 +9,8 @@ public class ScheduleEntry
 {
     public string From, To, Airline, Number, Dep, Aircraft, Class;
     public int[] Days;
-    public int Minutes, Seats, Bag;
-    public decimal Fare, Tax;
+    public int Minutes, Seats, Bag, StepSeats;
+    public decimal Fare, Tax, FareStep;
 }
 
 public class Leg
@@ -19,6 +19,7 @@ public class Leg
     public int Id;
     public ScheduleEntry S;
     public DateTime Dep, Arr;
+    public decimal Base;
     public string From => S.From;
     public string To => S.To;
     public string Airline => S.Airline;
@@ -28,14 +29,17 @@ public class Leg
     public int Minutes => S.Minutes;
     public string Duration => $"{S.Minutes / 60:00}:{S.Minutes % 60:00}";
     public int Free => S.Seats - Store.Sold.GetValueOrDefault(Id);
-    public decimal Fare(string t) => t == "INF" ? Math.Round(S.Fare * 0.1m, 2) : t == "CHD" ? Math.Round(S.Fare * 0.75m, 2) : S.Fare;
+    public decimal Fare(string t) => t == "INF" ? Math.Round(Base * 0.1m, 2) : t == "CHD" ? Math.Round(Base * 0.75m, 2) : Base;
     public decimal Tax(string t) => t == "INF" ? 0 : S.Tax;
 
     public static Leg Make(int index, DateTime day)
     {
         var s = Store.Schedule[index];
         var dep = day.Date + TimeSpan.Parse(s.Dep);
-        return new Leg { Id = (index + 1) * 100000 + (day.Date - Epoch).Days, S = s, Dep = dep, Arr = dep.AddMinutes(s.Minutes) };
+        var l = new Leg { Id = (index + 1) * 100000 + (day.Date - Epoch).Days, S = s, Dep = dep, Arr = dep.AddMinutes(s.Minutes) };
+        // The fare the leg is priced at now: it climbs one FareStep for every StepSeats seats sold.
+        l.Base = s.Fare + (s.StepSeats > 0 ? s.FareStep * (Store.Sold.GetValueOrDefault(l.Id) / s.StepSeats) : 0);
+        return l;
     }
     public static Leg ById(int id)
     {

@@ -108,7 +108,8 @@ public static class Paximum
             if (r == null) return Reply(null, 401, "Unauthorized", 401);
             var parts = r["OfferIds"]?.Select(x => Store.Offer(Sup, (string)x)).ToList();
             if (parts == null || parts.Count == 0 || parts.Any(p => p == null)) return Reply(null, 404, "Offer not found");
-            var o = Store.OfferFor(Sup, parts.SelectMany(p => p.Legs), parts[0].Adt, parts[0].Chd, parts[0].Inf);
+            // The transaction prices the offer's flights at their fares of now, not of the search.
+            var o = Store.OfferFor(Sup, parts.SelectMany(p => p.Legs).Select(l => Leg.ById(l.Id)), parts[0].Adt, parts[0].Chd, parts[0].Inf);
             if (o.Legs.Any(l => l.Free < o.Seated)) return Reply(null, 410, "No seats available");
             return Reply(new { TransactionId = o.Id, ExpiresOn = DateTime.Now.AddMinutes(20), ReservationData = ReservationData(null, o), Status = 0, TransactionType = 1 });
         });

@@ -1,6 +1,9 @@
+using System.Net;
 using Application.Contracts.Application.MemoryCache.Api;
 using Application.Contracts.Application.Services.Api.SystemServices;
 using Application.Contracts.Persistence.Shared;
+using Application.DTOs.Api.BaseDTOModels;
+using Application.DTOs.Api.Flights.System.Reserve.Request;
 using Application.DTOs.Api.Flights.System.Issue.Request;
 using Application.DTOs.Api.Flights.System.Issue.Response;
 using Application.DTOs.Api.Flights.System.Retrieve.Request;
@@ -52,6 +55,49 @@ public class SuppliersEndToEndTests(ApiFactory factory)
             var ticket = Assert.Single(retrieve.Tickets);
             Assert.Equal((retrieve.Reference, "SMITH"), (ticket.PNR, ticket.PaxFamily.ToUpper()));
             Assert.False(string.IsNullOrEmpty(ticket.TicketNumber));
+        }
+        finally
+        {
+            await UseOnly(null);
+        }
+    }
+
+    [Fact]
+    public async Task Paximum_turns_down_a_reserve_whose_fare_rose_since_the_search()
+    {
+        await UseOnly(ProviderType.Paximum);
+        try
+        {
+            var http = await factory.SignedInClient();
+            // W5117 MHD-DXB climbs one fare step for every seat sold (stubs/Suppliers/schedule.json): once the first
+            // reserve holds a seat, Paximum's begin transaction prices the same offer above its searched price.
+            var offer = Assert.Single((await Flights.Search(http, "MHD", "DXB")).FlightProposals);
+            var first = await Flights.Reserve(http, offer.Id);
+            Assert.True(first.Successful, first.ErrorCode + " " + first.ErrorMessage);
+            var changed = await Flights.Reserve(http, offer.Id);
+            Assert.Equal((false, "FM206", false), (changed.Successful, changed.ErrorCode, changed.PriceChanged));
+
+            // Paximum answers a risen fare FM206 (fare no longer available), not FM205 with a new price, so there is nothing to confirm.
+            var (response, error) = await ApiFactory.Post<ResponseErrorDTOModel>(http, "/ReservePriceChangeConfirm",
+                new ReservePriceChangeConfirmRequestDTOModel { ReservationID = changed.ReservationID, FlightProposalID = offer.Id });
+            Assert.Equal((HttpStatusCode.BadRequest, "FM150"), (response.StatusCode, error.ErrorCode));
+        }
+        finally
+        {
+            await UseOnly(null);
+        }
+    }
+
+    [Fact]
+    public async Task Charter118_answers_the_search_with_its_flights()
+    {
+        await UseOnly(ProviderType.Charter118);
+        try
+        {
+            var search = await Flights.Search(await factory.SignedInClient());
+            Assert.True(search.Successful, search.ErrorMessage);
+            var offer = Assert.Single(search.FlightProposals, p => p.FlightGroups[0].FlightDetails[0].FlightNumber.EndsWith("879"));
+            Assert.True(offer.Total > 0);
         }
         finally
         {

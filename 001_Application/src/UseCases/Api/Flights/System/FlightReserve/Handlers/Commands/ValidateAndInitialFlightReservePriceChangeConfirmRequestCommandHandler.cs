@@ -16,9 +16,9 @@ internal class
     public Task<ReservePriceChangeConfirmRequestDTOModel> Handle(
         ValidateAndInitialFlightReservePriceChangeConfirmRequestCommand inputParams, CancellationToken cancellationToken)
     {
-        // FlightProposalID must be exactly 39 characters and ReservationID exactly 36; a null,
+        // FlightProposalID and ReservationID must be exactly 36 characters each; a null,
         // empty or other-length value in either fails the check.
-        if (!(inputParams.request.FlightProposalID?.Length == 39 &&
+        if (!(inputParams.request.FlightProposalID?.Length == 36 &&
               inputParams.request.ReservationID?.Length == 36))
             throw new InvalidInputParametersException();
 
