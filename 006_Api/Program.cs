@@ -45,6 +45,8 @@ builder.Services.AddOptions<JwtBearerOptions>(JwtBearerDefaults.AuthenticationSc
         IssuerSigningKey = ClientJwtTokenGenerator.SigningKey(appConfig.Value.jwtTokenKey)
     });
 builder.Services.AddAuthorization();
+// The Panel's flight search page calls this service from the browser.
+builder.Services.AddCors();
 
 builder.Services.AddHostedService<VerifyRequestsBackgroundService>();
 builder.Services.AddHostedService<UpdateProvidersApiKeyBackgroundService>();
@@ -57,6 +59,7 @@ app.Use((context, next) =>
     context.Request.EnableBuffering();
     return next();
 });
+app.UseCors(policy => policy.AllowAnyOrigin().AllowAnyHeader().AllowAnyMethod());
 app.UseAuthentication();
 app.UseAuthorization();
 app.MapControllers();

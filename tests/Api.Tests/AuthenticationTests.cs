@@ -22,12 +22,18 @@ public class AuthenticationTests(ApiFactory factory)
     }
 
     [Fact]
-    public async Task Sign_in_by_access_key_as_the_Panel_makes_it_and_refuses_an_expired_one()
+    public async Task Sign_in_by_access_key_as_the_Panel_page_makes_it_and_refuses_an_expired_one()
     {
         var key = $"1_{DateTime.UtcNow.AddHours(2).ToUnixDateTime()}".EncriptWithDESAlgoritm(false);
         var (_, good) = await ApiFactory.Post<AuthenticationResponseDTOModel>(factory.CreateClient(), "/AuthenticationWithAccessKey", new AuthenticationWithAccessKeyRequestDTOModel { AccessKey = key });
         Assert.True(good.Successful);
         Assert.False(string.IsNullOrEmpty(good.Token));
+
+        // The Panel's flight search page makes this call from the browser, on another origin.
+        var preflight = new HttpRequestMessage(HttpMethod.Options, "/AuthenticationWithAccessKey");
+        preflight.Headers.Add("Origin", "http://127.0.0.1:5070");
+        preflight.Headers.Add("Access-Control-Request-Method", "POST");
+        Assert.True((await factory.CreateClient().SendAsync(preflight)).Headers.Contains("Access-Control-Allow-Origin"));
 
         var expired = $"1_{DateTime.UtcNow.AddMinutes(-1).ToUnixDateTime()}".EncriptWithDESAlgoritm(false);
         var (response, _) = await ApiFactory.Post<object>(factory.CreateClient(), "/AuthenticationWithAccessKey", new AuthenticationWithAccessKeyRequestDTOModel { AccessKey = expired });

@@ -78,9 +78,6 @@ public class PanelFactory : WebApplicationFactory<Program>
         builder.UseSetting("StandIns:PostgresConnectionString", Pg + "Database=backend_panel_tests");
         builder.UseSetting("AppConfig:redisConnectionString", "127.0.0.1:6379,defaultDatabase=1");
         builder.UseSetting("AppConfig:webServiceUrl", WebServiceUrl);
-        var documentation = Path.Combine(Path.GetTempPath(), "panel-tests-documentation.pdf");
-        File.WriteAllText(documentation, "%PDF-1.4\n%%EOF\n");
-        builder.UseSetting("AppConfig:documentationPath", documentation);
     }
 
     public HttpClient Client() => CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false });
@@ -111,14 +108,16 @@ public class PanelFactory : WebApplicationFactory<Program>
 
     public static async Task<JToken> Get(HttpClient client, string url) => await Read(await client.GetAsync(url));
 
-    /// <summary>A DataTables read: the form DataBind posts (RequestColumns, Filters as JSON); returns the rows.</summary>
-    public static async Task<JArray> Grid(HttpClient client, string url, string[] columns, object filters = null)
+    /// <summary>A DataTables read: the form DataBind posts (RequestColumns, Filters as JSON, the search box, a column's sort
+    /// as an index into RequestColumns); returns the rows.</summary>
+    public static async Task<JArray> Grid(HttpClient client, string url, string[] columns, object filters = null, string search = "", string searchWith = "", int? orderColumn = null, string orderDir = "asc")
     {
         var form = new List<KeyValuePair<string, string>>
         {
-            new("Draw", "1"), new("Start", "0"), new("Length", "100"), new("search.value", ""), new("SearchWith", ""),
+            new("Draw", "1"), new("Start", "0"), new("Length", "100"), new("search.value", search), new("SearchWith", searchWith),
             new("Filters", JsonConvert.SerializeObject(filters ?? new { }))
         };
+        if (orderColumn != null) form.AddRange([new("order[0].column", orderColumn.ToString()), new("order[0].dir", orderDir)]);
         form.AddRange(columns.Select((c, i) => new KeyValuePair<string, string>($"RequestColumns[{i}]", c)));
         var result = await Read(await client.PostAsync(url, new FormUrlEncodedContent(form)));
         Ok(result);
