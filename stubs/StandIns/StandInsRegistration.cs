@@ -2,6 +2,7 @@
 using Application.Contracts.Persistence.Shared;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Query;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.DependencyInjection.Extensions;
@@ -19,7 +20,8 @@ public static class StandInsRegistration
 
         services.RemoveAll<DbContextOptions<MainDBContext>>();
         services.RemoveAll<DbContextOptions>();
-        services.AddDbContext<MainDBContext>(options => options.UseNpgsql(connectionString).ReplaceService<IModelCustomizer, PostgresModelCustomizer>());
+        services.AddDbContext<MainDBContext>(options => options.UseNpgsql(connectionString).ReplaceService<IModelCustomizer, PostgresModelCustomizer>()
+            .ReplaceService<IMethodCallTranslatorProvider, PostgresMethodCallTranslatorProvider>());
 
         services.RemoveAll(typeof(IMongoRepository<>));
         services.AddScoped(typeof(IMongoRepository<>), typeof(InMemoryMongoRepository<>));

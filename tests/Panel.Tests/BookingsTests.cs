@@ -20,22 +20,24 @@ public class BookingsTests(PanelFactory factory)
     private static async Task<decimal> ClientCredit(HttpClient admin) =>
         (decimal)(await Grid(admin, "/Partners/Clients/Read", ["CreditAmount", "Id"])).Single(c => (int)c["Id"] == 1)["CreditAmount"];
 
-    /// <summary>A temporary request filled in as the TempRequests page saves each part; returns its encrypted id and number.</summary>
-    private static async Task<(string Hash, int Id)> FillTempRequest(HttpClient admin, string issueReference)
+    /// <summary>A temporary request filled in as the TempRequests page saves each part (trip type 2: a bundled round trip, two legs
+    /// and one price group); returns its encrypted id and number.</summary>
+    private static async Task<(string Hash, int Id)> FillTempRequest(HttpClient admin, string issueReference, int tripType = 1)
     {
-        var hash = (string)Ok(await Post(admin, Url + "TempRequests/Create", new { ClientId = 1, ProviderId = 1, ProviderCurrencyId = 1, AdultCount = 1, TripTypeId = 1 }));
+        var hash = (string)Ok(await Post(admin, Url + "TempRequests/Create", new { ClientId = 1, ProviderId = 1, ProviderCurrencyId = 1, AdultCount = 1, TripTypeId = tripType, InboundStopCount = 0 }));
         var id = (int)Ok(await Post(admin, Url + "TempRequests/Read", new { Id = hash }))["Id"];
         var flightDate = DateTime.UtcNow.AddDays(30).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
         Ok(await Post(admin, Url + "TempRequests/UpdateGeneralInformation", new { TempRequestId = id, EMail = "pax@example.com", MobNo = "09121234567", Description = "by phone", MarketingAirline = "IR", IsCharter = 0, IssueReference = issueReference, ReserveReference = "RES" + issueReference }));
-        Ok(await Post(admin, Url + "TempRequests/UpdateItineraryInfo", new[] { new
+        var legs = new[] { ("IKA", "MHD", "IR123"), ("MHD", "IKA", "IR124") }.Take(tripType == 1 ? 1 : 2);
+        Ok(await Post(admin, Url + "TempRequests/UpdateItineraryInfo", legs.Select(l => new
         {
-            TempRequestId = id, OriginCode = "IKA", DestinationCode = "MHD", AirlineCode = "IR", CabinClass = "Y", TripDuration = 90,
-            ItineraryInfoDetails = new[] { new { OriginCode = "IKA", DestinationCode = "MHD", AirlineCode = "IR", FlightNumber = "IR123", FlightClass = "Y", DepartureDate = flightDate, DepartureTime = "10:00", ArrivalDate = flightDate, ArrivalTime = "11:30", Aircraft = "A320", FlightDuration = 90, CheckedBaggage = new { Adult_BaggagePiece = 1, Adult_BaggageWeight = 20 }, HandBaggage = new { Adult_BaggagePiece = 1, Adult_BaggageWeight = 7 } } }
-        } }));
+            TempRequestId = id, OriginCode = l.Item1, DestinationCode = l.Item2, AirlineCode = "IR", CabinClass = "Y", TripDuration = 90,
+            ItineraryInfoDetails = new[] { new { OriginCode = l.Item1, DestinationCode = l.Item2, AirlineCode = "IR", FlightNumber = l.Item3, FlightClass = "Y", DepartureDate = flightDate, DepartureTime = "10:00", ArrivalDate = flightDate, ArrivalTime = "11:30", Aircraft = "A320", FlightDuration = 90, CheckedBaggage = new { Adult_BaggagePiece = 1, Adult_BaggageWeight = 20 }, HandBaggage = new { Adult_BaggagePiece = 1, Adult_BaggageWeight = 7 } } }
+        })));
         Ok(await Post(admin, Url + "TempRequests/UpdatePassengersInformation", new[] { new
         {
             TempRequestId = id, AgeType = 1, Gender = "M", FirstName = "ALI", LastName = "TEST", DateOfBirth = "1990/01/01", PlaceOfBirth = "IR", DocumentTypeId = 2,
-            DocumentNumber = "P1234567", PlaceOfIssue = "IR", PassportExpiryDate = "2035/01/01", PassengerTicketCoupons = new[] { new { PNR = "ABC123", TicketNumber = "0961234567890" } }
+            DocumentNumber = "P1234567", PlaceOfIssue = "IR", PassportExpiryDate = "2035/01/01", PassengerTicketCoupons = legs.Select(_ => new { PNR = "ABC123", TicketNumber = "0961234567890" })
         } }));
         var price = JObject.FromObject(new
         {
@@ -49,25 +51,25 @@ public class BookingsTests(PanelFactory factory)
     }
 
     /// <summary>A booking added by hand from a filled temporary request; returns the request id.</summary>
-    private static async Task<int> AddRequest(HttpClient admin, string issueReference)
+    private static async Task<int> AddRequest(HttpClient admin, string issueReference, int tripType = 1)
     {
-        Ok(await Post(admin, Url + "Requests/AddOrUpdate", new { Id = (await FillTempRequest(admin, issueReference)).Hash }));
+        Ok(await Post(admin, Url + "Requests/AddOrUpdate", new { Id = (await FillTempRequest(admin, issueReference, tripType)).Hash }));
         return (int)(await Grid(admin, Url + "Requests/Read", RequestColumns, TodayRequests)).Single(r => (string)r["Reference"] == issueReference)["RequestId"];
     }
 
     private Task SetRequest(int id, int creationMethod, int status) => factory.InScope(sp =>
         sp.GetRequiredService<MainDBContext>().Database.ExecuteSqlInterpolatedAsync($"UPDATE \"Requests\" SET \"RequestCreationMethodTypeId\" = {creationMethod}, \"RequestStatusTypeId\" = {status} WHERE \"Id\" = {id}"));
 
-    [Fact] // jobs 18 and 20: a booking added by hand, edited, exported and deleted; the client pays for it
+    [Fact] // jobs 18 and 20: a booking (bundled round trip) added by hand, edited, exported and deleted; the client pays for it
     public async Task Manual_request_add_find_edit_export_delete()
     {
         var admin = await factory.SignIn();
         Assert.Equal(HttpStatusCode.OK, (await admin.GetAsync(Url + "Requests")).StatusCode);
         var credit = await ClientCredit(admin);
-        var id = await AddRequest(admin, "ISSMAN1");
+        var id = await AddRequest(admin, "ISSMAN1", tripType: 2);
         Assert.Equal(credit - 130, await ClientCredit(admin));
         var request = Ok(await Post(admin, Url + "Requests/Find", new { Id = id }));
-        Assert.Equal(("IKA-MHD", 5, "ALI"), ((string)request["RouteString"], (int)request["RequestStatusTypeId"], (string)request["PassengerInformation"][0]["FirstName"]));
+        Assert.Equal(("IKA-MHD | MHD-IKA", 5, "ALI"), ((string)request["RouteString"], (int)request["RequestStatusTypeId"], (string)request["PassengerInformation"][0]["FirstName"]));
 
         var editHash = Uri.UnescapeDataString((string)Ok(await Post(admin, Url + "Requests/RequestForUpdate", new { Id = id })));
         Assert.Equal(HttpStatusCode.OK, (await admin.GetAsync(Url + "TempRequests/Index?Id=" + Uri.EscapeDataString(editHash))).StatusCode);
@@ -106,6 +108,10 @@ public class BookingsTests(PanelFactory factory)
         await SetRequest(id, 1, 6);
         var hash = Uri.UnescapeDataString((string)Ok(await Post(admin, Url + "Requests/RequestForSystematicAdd", new { Id = id })));
         Assert.Equal("REZA", (string)Ok(await Post(admin, Url + "TempRequests/Read", new { Id = hash }))["PassengerInformation"][0]["FirstName"]);
+        // issued by hand: a new manual booking; the failed one stays
+        Ok(await Post(admin, Url + "Requests/AddOrUpdate", new { Id = hash }));
+        Assert.Equal(2, (await Grid(admin, Url + "Requests/Read", RequestColumns, TodayRequests)).Count(r => (string)r["Reference"] == "ISSSYS1"));
+        Assert.Equal(6, (int)Ok(await Post(admin, Url + "Requests/Find", new { Id = id }))["RequestStatusTypeId"]);
     }
 
     [Fact] // job 19

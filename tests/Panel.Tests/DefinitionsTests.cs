@@ -49,6 +49,15 @@ public class DefinitionsTests(PanelFactory factory)
         Assert.Equal("Administrator", (string)history.First()["ModUserFullName"]);
     }
 
+    [Fact] // every list: the grid's search box and column sort
+    public async Task Grid_search_and_sort()
+    {
+        var admin = await factory.SignIn();
+        string[] columns = ["Code", "Name", "Id"];
+        Assert.Equal(["USD", "IRR", "EUR"], (await Grid(admin, Url + "Currencies/Read", columns, orderColumn: 0, orderDir: "desc")).Select(r => (string)r["Code"]));
+        Assert.Equal(["EUR"], (await Grid(admin, Url + "Currencies/Read", columns, search: "EU", searchWith: "Code")).Select(r => (string)r["Code"]));
+    }
+
     [Fact] // job 13
     public async Task Exchange_rate_rules_round_trip_with_change_history()
     {

@@ -55,7 +55,7 @@ namespace Application.Utilities
                 {
                     throw new ArgumentException("Unknown search column.", nameof(DataTableRequest.SearchWith));
                 }
-                return ItemSoruce.Where(searchProperty + ".ToString().Contains(@0)", DataTableRequest.search.value).AsQueryable();
+                return ItemSoruce.Where(new ParsingConfig { AllowEqualsAndToStringMethodsOnObject = true }, searchProperty + ".ToString().Contains(@0)", DataTableRequest.search.value).AsQueryable();
             }
             else
             {
@@ -120,6 +120,8 @@ namespace Application.Utilities
             // Database mode needs the constructor that takes a query executer; the in-memory mode
             // counts with plain LINQ.
             int recordTotal = executeType == DataTableBuliderExecuteType.Queryable ? await _queryExecuter.CountAsync(ItemSoruce) : ItemSoruce.Count();
+            ItemSoruce = Search();
+            ItemSoruce = ColumnOrder();
             List<TViewModel> model = executeType == DataTableBuliderExecuteType.Queryable ? await _queryExecuter.ToListAsync(ItemSoruce.Skip(DataTableRequest.Start).Take(DataTableRequest.Length)) : ItemSoruce.Skip(DataTableRequest.Start).Take(DataTableRequest.Length).ToList();
             List<object> rows = new List<object>();
             foreach (var item in model)

@@ -20,6 +20,7 @@ namespace Application.UseCases.Panel.Bookings.Requests.Handlers.Commands;
 /// segment. A group's position in the list doubles as its RouteNo, starting at 1, and as its index
 /// into PriceDetails.FlightGroups and FlightGroupsSummary. Those price lists must therefore hold at
 /// least as many entries as there are itinerary groups, in the same order, or the indexer throws.
+/// A bundled round trip (trip type 2) has one price group for both legs, so its groups carry no prices.
 /// </summary>
 public class CreateManualRequestDetailsCommandHandler : IRequestHandler<CreateManualRequestDetailsCommand, SysResult>
 {
@@ -162,10 +163,10 @@ public class CreateManualRequestDetailsCommandHandler : IRequestHandler<CreateMa
                 InfantTaxRef = inputParams.TempRequest.TripTypeId != 2 && inputParams.TempRequest.InfantCount != 0 ? inputParams.TempRequest.PriceDetails.FlightGroups[index].InfantPersonFare.Tax : null,
                 InfantPriceRef = inputParams.TempRequest.TripTypeId != 2 && inputParams.TempRequest.InfantCount != 0 ? inputParams.TempRequest.PriceDetails.FlightGroups[index].InfantPersonFare.TicketFare : null,
                 InfantPrice = inputParams.TempRequest.TripTypeId != 2 && inputParams.TempRequest.InfantCount != 0 ? inputParams.TempRequest.PriceDetails.FlightGroups[index].InfantPersonFare.Price : null,
-                TotalFareRef = inputParams.TempRequest.PriceDetails.FlightGroupsSummary[index].TotalGroupBaseFare,
-                TotalTaxRef = inputParams.TempRequest.PriceDetails.FlightGroupsSummary[index].TotalGroupTax,
-                TotalPriceRef = inputParams.TempRequest.PriceDetails.FlightGroupsSummary[index].TotalGroupTicketFare,
-                TotalPrice = inputParams.TempRequest.PriceDetails.FlightGroupsSummary[index].TotalGroupPrice,
+                TotalFareRef = inputParams.TempRequest.TripTypeId != 2 ? inputParams.TempRequest.PriceDetails.FlightGroupsSummary[index].TotalGroupBaseFare : null,
+                TotalTaxRef = inputParams.TempRequest.TripTypeId != 2 ? inputParams.TempRequest.PriceDetails.FlightGroupsSummary[index].TotalGroupTax : null,
+                TotalPriceRef = inputParams.TempRequest.TripTypeId != 2 ? inputParams.TempRequest.PriceDetails.FlightGroupsSummary[index].TotalGroupTicketFare : null,
+                TotalPrice = inputParams.TempRequest.TripTypeId != 2 ? inputParams.TempRequest.PriceDetails.FlightGroupsSummary[index].TotalGroupPrice : null,
 
                 RequestFlightProposalGroupDetails = c.ItineraryInfoDetails.Select(d => new RequestFlightProposalGroupDetailsModel
                 {

@@ -98,7 +98,7 @@ public class GetRequestInitialsQueryHandler : IRequestHandler<GetRequestInitials
             RegDateTime = RequestModel.RegDateTime.ToLocalDateTimeFormatString(_currentUserContext.GetCalendarType(), _currentUserContext.GetTimeZone()),
             ProviderName = RequestModel.RequestFlightProposal.Provider.Name,
             TripTypeId = RequestModel.TripTypeId,
-            RequestId = RequestModel.Id,
+            RequestId = request.RequestFindType == Enums.Panel.RequestFindType.ForAddBySystem ? null : RequestModel.Id,
             RouteString = RequestModel.RequestFlightProposal.Route,
             RequestCreationMethodTypeId = RequestModel.RequestCreationMethodTypeId,
             TripTypeName = _currentUserContext.GetLanguage() == Enums.Panel.Language.Farsi ? RequestModel.TripType.Title_FA : RequestModel.TripType.Title_EN,
