@@ -4,7 +4,6 @@ using Api.Identities;
 using Application;
 using Application.Contracts.Application.Identities.Api;
 using Application.Contracts.Application.Identities.Panel;
-using Application.Contracts.Application.Services.Api.SystemServices;
 using Application.Objects.Shared;
 using Infrastructure;
 using Infrastructure.Identities;
@@ -18,18 +17,11 @@ var builder = WebApplication.CreateBuilder(args);
 // The Application registers the Panel's handlers too; their Panel-only services are not in this host.
 builder.Host.UseDefaultServiceProvider(options => options.ValidateOnBuild = false);
 
-builder.Services.Configure<AppConfig>(builder.Configuration.GetSection("AppConfig"));
 builder.Services.ConfigureApplicationServices(builder.Configuration);
 builder.Services.ConfigureInfrastructureServices(builder.Configuration);
 builder.Services.ConfigurePersistenceServices(builder.Configuration);
 if (builder.Configuration.GetValue<bool>("UseStandIns"))
     builder.Services.UseStandIns(builder.Configuration);
-
-// The suppliers' search, reserve, issue and retrieve services that the flight services take as lists.
-Type[] providerServices = [typeof(IFlightProviderSearchService), typeof(IFlightReserveProviderService), typeof(IFlightIssueProviderService), typeof(IFlightRetrieveProviderService)];
-foreach (var type in typeof(IFlightSearchService).Assembly.GetTypes().Where(t => t.IsClass && !t.IsAbstract))
-    foreach (var service in type.GetInterfaces().Intersect(providerServices))
-        builder.Services.AddScoped(service, type);
 
 builder.Services.AddHttpContextAccessor();
 builder.Services.AddScoped<ICurrentClientUserContext, CurrentClientUserContext>();

@@ -1,4 +1,5 @@
 using Application.Behaviors;
+using Application.Contracts.Application.Services.Api.SystemServices;
 using Application.Contracts.Common;
 using FluentValidation;
 using Microsoft.Extensions.Configuration;
@@ -20,6 +21,12 @@ namespace Application
             });
             services.AddValidatorsFromAssembly(Assembly.GetExecutingAssembly());
             services.AddMarkedServices(Assembly.GetExecutingAssembly());
+
+            // The suppliers' search, reserve, issue and retrieve services, which the flight services take as lists.
+            Type[] providerServices = [typeof(IFlightProviderSearchService), typeof(IFlightReserveProviderService), typeof(IFlightIssueProviderService), typeof(IFlightRetrieveProviderService)];
+            foreach (var type in Assembly.GetExecutingAssembly().GetTypes().Where(t => t.IsClass && !t.IsAbstract))
+                foreach (var service in type.GetInterfaces().Intersect(providerServices))
+                    services.AddScoped(service, type);
 
             return services;
         }

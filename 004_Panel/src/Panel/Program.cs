@@ -12,7 +12,6 @@ using StandIns;
 
 var builder = WebApplication.CreateBuilder(args);
 
-builder.Services.Configure<AppConfig>(builder.Configuration.GetSection("AppConfig"));
 builder.Services.PostConfigure<AppConfig>(c => c.documentationPath = Path.Combine(builder.Environment.ContentRootPath, c.documentationPath ?? ""));
 builder.Services.ConfigureApplicationServices(builder.Configuration);
 builder.Services.ConfigureInfrastructureServices(builder.Configuration);
