@@ -17,7 +17,7 @@ namespace Application.UseCases.Api.VairableDefinitions.FlightSearchOutputRules.H
     /// Handles the list request for flight search output rules and returns only active rules, each
     /// with its airlines, providers, clients and origin and destination places flattened into DTOs.
     /// </summary>
-    internal partial class GetFlightSearchOutputRulesListQueryHandler : IRequestHandler<GetFlightSearchOutputRulesListQuery, List<FlightSearchOutputRulesDTOModel>>
+    internal class GetFlightSearchOutputRulesListQueryHandler : IRequestHandler<GetFlightSearchOutputRulesListQuery, List<FlightSearchOutputRulesDTOModel>>
     {
         private readonly IRepository<FlightSearchOutputRulesModel> _flightSearchRulesRepository;
 
