@@ -9,7 +9,7 @@ namespace Domain.Models.Identities
     {
 
         /// <summary>
-        /// Kept as a bare id, with no navigation.
+        /// The id behind the ClientUser navigation.
         /// </summary>
         public int ClientUserId { get; set; }
 

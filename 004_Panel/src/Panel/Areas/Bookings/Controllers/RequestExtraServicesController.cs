@@ -12,7 +12,7 @@ using Panel.Infrastracture.ActionFilters;
 namespace Panel.Areas.Bookings.Controllers
 {
     /// <summary>
-    /// Needs RootAdmin or SystemAdmin membership plus the RequestExtraServicesOperations
+    /// Needs Admin or Supporter membership plus the RequestExtraServices
     /// permission; model validation and exception handling wrap both actions.
     /// </summary>
     [Area(nameof(ApplicationArea.Bookings))]

@@ -11,7 +11,7 @@ using Panel.Infrastracture.ActionFilters;
 namespace Panel.Areas.Bookings.Controllers
 {
     /// <summary>
-    /// Access requires both a SuperAdmin or Admin group and the RequestRefunds system permission;
+    /// Access requires both an Admin or Supporter group and the RequestRefunds system permission;
     /// client users are not admitted.
     /// </summary>
     [Area("Bookings")]

@@ -18,7 +18,7 @@ namespace Panel.Areas.Bookings.Controllers
 {
     /// <summary>
     /// Grid screen for search-to-reservation statistics, gated by the user-group and
-    /// SearchStatistics permission filters below.
+    /// SearchAndReservationStatistics permission filters below.
     /// </summary>
     [Area("Bookings")]
     [Authorize]

@@ -17,7 +17,7 @@ using Panel.Infrastracture.ActionFilters;
 namespace Panel.Areas.Bookings.Controllers
 {
     /// <summary>
-    /// Grid screen for search statistics, gated by the user-group and SalesStatistics permission
+    /// Grid screen for search statistics, gated by the user-group and SearchStatistics permission
     /// filters below.
     /// </summary>
     [Area("Bookings")]

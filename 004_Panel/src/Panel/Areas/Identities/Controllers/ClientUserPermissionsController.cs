@@ -10,7 +10,7 @@ using Panel.Infrastracture.ActionFilters;
 namespace Panel.Areas.Identities.Controllers
 {
     /// <summary>
-    /// Only Admin and Client groups may open this controller, which keeps client users from editing
+    /// Only Admin and Supporter groups may open this controller, which keeps client users from editing
     /// permissions, their own included.
     /// </summary>
     [Area("Identities")]

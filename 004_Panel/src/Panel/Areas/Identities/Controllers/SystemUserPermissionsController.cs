@@ -11,8 +11,8 @@ using Panel.Infrastracture.ActionFilters;
 namespace Panel.Areas.Identities.Controllers
 {
     /// <summary>
-    /// Every action requires a signed-in user in the RootAdmin or SystemAdmin group who also holds
-    /// the UsersOperations permission; the filters also validate the model and handle exceptions
+    /// Every action requires a signed-in user in the Admin or Supporter group who also holds
+    /// the SystemUsers permission; the filters also validate the model and handle exceptions
     /// for each action.
     /// </summary>
     [Area(nameof(ApplicationArea.Identities))]

@@ -14,7 +14,7 @@ using Panel.Infrastracture.ActionFilters;
 namespace Panel.Areas.Identities.Controllers
 {
     /// <summary>
-    /// The same group and UsersOperations checks as the permissions controller guard every action
+    /// The same group and SystemUsers checks as the permissions controller guard every action
     /// here, so staff without them cannot manage accounts.
     /// </summary>
     [Area(nameof(ApplicationArea.Identities))]

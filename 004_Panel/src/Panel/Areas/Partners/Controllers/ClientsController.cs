@@ -17,7 +17,7 @@ namespace Panel.Areas.Partners.Controllers
 {
     /// <summary>
     /// Both the group and the permission checks apply to every action here. A user must be in Admin
-    /// or AffiliateSupervisor and also hold Partners_Clients.
+    /// or Supporter and also hold Clients.
     /// </summary>
     [Area("Partners")]
     [Authorize]

@@ -15,7 +15,7 @@ using Panel.Infrastracture.ActionFilters;
 namespace Panel.Areas.Partners.Controllers
 {
     /// <summary>
-    /// Access needs the Partners_Providers_Transactions permission, which is separate from the
+    /// Access needs the ProviderCredits permission, which is separate from the
     /// client permission. Every action is scoped to the provider id in the route or query.
     /// </summary>
     [Area("Partners")]

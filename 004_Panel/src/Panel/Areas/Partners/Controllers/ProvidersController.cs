@@ -19,8 +19,8 @@ using Panel.Infrastracture.ActionFilters;
 namespace Panel.Areas.Partners.Controllers
 {
     /// <summary>
-    /// Every action needs an authenticated user in the Admin or Client group with the
-    /// Partners_Providers permission; model validation and exception handling run as filters around
+    /// Every action needs an authenticated user in the Admin or Supporter group with the
+    /// Providers permission; model validation and exception handling run as filters around
     /// each action.
     /// </summary>
     [Area("Partners")]

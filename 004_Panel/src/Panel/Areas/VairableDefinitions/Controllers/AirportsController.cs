@@ -12,8 +12,8 @@ using Panel.Infrastracture.ActionFilters;
 namespace Panel.Areas.VairableDefinitions.Controllers
 {
     /// <summary>
-    /// Every action requires a signed-in user in the central or airlines panel group who also holds
-    /// the airport right; validation and exception filters wrap each action.
+    /// Every action requires a signed-in user in the Admin or Supporter group who also holds
+    /// the Airports right; validation and exception filters wrap each action.
     /// </summary>
     [Area(nameof(ApplicationArea.VairableDefinitions))]
     [Authorize]

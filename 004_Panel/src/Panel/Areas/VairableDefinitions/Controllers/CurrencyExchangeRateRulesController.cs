@@ -18,8 +18,8 @@ using Application.Contracts.Application.Utilities.Panel;
 namespace Panel.Areas.VairableDefinitions.Controllers
 {
     /// <summary>
-    /// Every action requires an authenticated user in the SuperAdmin or System group holding the
-    /// Details permission, and the shared filters validate the model and handle exceptions for
+    /// Every action requires an authenticated user in the Admin or Supporter group holding the
+    /// CurrencyExchangeRateRules permission, and the shared filters validate the model and handle exceptions for
     /// every action here.
     /// </summary>
     [Area("VairableDefinitions")]
@@ -45,7 +45,7 @@ namespace Panel.Areas.VairableDefinitions.Controllers
         [HttpGet]
         public async Task<IActionResult> Index()
         {
-            // The client pick list is requested as SuperAdmin, so it is not narrowed to the
+            // The client pick list is requested as Admin, so it is not narrowed to the
             // signed-in user's group.
             ViewBag.Clients = (await _mediator.Send(new GetClientsForComboBoxQuery() { userGroup = UserGroup.Admin })).Value;
             // The provider pick list leaves out multi-currency providers, unlike the fare rules

@@ -20,7 +20,7 @@ namespace Panel.Areas.VairableDefinitions.Controllers
 {
     /// <summary>
     /// The same group and filter rules as the exchange rate screen apply here, except the
-    /// permission checked is Insert, not Details, for every action including reads.
+    /// permission checked is FlightFareRules, for every action including reads.
     /// </summary>
     [Area("VairableDefinitions")]
     [Authorize]
@@ -45,7 +45,7 @@ namespace Panel.Areas.VairableDefinitions.Controllers
         [HttpGet]
         public async Task<IActionResult> Index()
         {
-            // The client pick list is requested as SuperAdmin, so it is not narrowed to the
+            // The client pick list is requested as Admin, so it is not narrowed to the
             // signed-in user's group.
             ViewBag.Clients = (await _mediator.Send(new GetClientsForComboBoxQuery() { userGroup = UserGroup.Admin })).Value;
             // All providers are offered here, including multi-currency ones.

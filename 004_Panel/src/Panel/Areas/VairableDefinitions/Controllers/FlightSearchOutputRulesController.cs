@@ -21,7 +21,7 @@ namespace Panel.Areas.VairableDefinitions.Controllers
 {
     /// <summary>
     /// Staff screens for the rules that decide which flight search results are shown. Only
-    /// SuperAdmin and Admin users holding the BasicDataShow permission reach any action here,
+    /// Admin and Supporter users holding the FlightSearchOutputRules permission reach any action here,
     /// including add, change and delete.
     /// </summary>
     [Area("VairableDefinitions")]
@@ -46,7 +46,7 @@ namespace Panel.Areas.VairableDefinitions.Controllers
         [HttpGet]
         public async Task<IActionResult> Index()
         {
-            // Clients are always loaded as for a SuperAdmin, whatever group the signed-in user is
+            // Clients are always loaded as for an Admin, whatever group the signed-in user is
             // in, so the filter list does not narrow by the caller's group.
             ViewBag.Clients = (await _mediator.Send(new GetClientsForComboBoxQuery() { userGroup = UserGroup.Admin })).Value;
             ViewBag.Providers = (await _mediator.Send(new GetProvidersForComboBoxQuery())).Value;

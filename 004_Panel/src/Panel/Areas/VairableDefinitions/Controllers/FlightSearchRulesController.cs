@@ -21,7 +21,7 @@ namespace Panel.Areas.VairableDefinitions.Controllers
 {
     /// <summary>
     /// Staff screens for the rules that govern flight searches. Every action, even Index and Read,
-    /// needs the BasicDataUpdate permission, not the show permission.
+    /// needs the FlightSearchRules permission.
     /// </summary>
     [Area("VairableDefinitions")]
     [Authorize]
@@ -45,7 +45,7 @@ namespace Panel.Areas.VairableDefinitions.Controllers
         [HttpGet]
         public async Task<IActionResult> Index()
         {
-            // Loads clients as for a SuperAdmin whatever the caller's group. Unlike the output
+            // Loads clients as for an Admin whatever the caller's group. Unlike the output
             // rules screen, no airline list is loaded.
             ViewBag.Clients = (await _mediator.Send(new GetClientsForComboBoxQuery() { userGroup = UserGroup.Admin})).Value;
             ViewBag.Providers = (await _mediator.Send(new GetProvidersForComboBoxQuery())).Value;

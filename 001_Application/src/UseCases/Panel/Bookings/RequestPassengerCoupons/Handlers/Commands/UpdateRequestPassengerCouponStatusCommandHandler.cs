@@ -20,7 +20,7 @@ public class UpdateRequestPassengerCouponStatusCommandHandler : IRequestHandler<
         // All coupons of the booking are loaded first, so each branch below overwrites every
         // coupon, not just the selected ones.
         var request = await _repository.GetWhereAsync(c => c.RequestPassenger.RequestId == inputParams.Request.RequestId);
-        // Refunded and Voided both mark every coupon Refunded; only PenaltyVoided maps to Void.
+        // Both full refunds mark every coupon Refunded; FlightCanceled marks them Canceled.
         if (inputParams.Request.RefundStatusTypeId == (int) RequestStatusTypes.FullRefundWithPenalty
           || inputParams.Request.RefundStatusTypeId == (int) RequestStatusTypes.FullRefundNoPenalty)
         {
@@ -39,7 +39,7 @@ public class UpdateRequestPassengerCouponStatusCommandHandler : IRequestHandler<
         else
         {
             // For any other refund status, coupons are cleared first so a coupon deselected since
-            // the last update drops back to NotRequested.
+            // the last update drops back to OK.
             foreach (var item in request)
             {
                 item.RequestCouponStatusTypeId = (int)RequestCouponStatusType.OK;

@@ -44,7 +44,7 @@ public class UpdateSystematicRequestsCommandHandler :
     {
         await _transactionHandler.ExecuteAsync(IsolationLevel.ReadCommitted, async () =>
         {
-            // Only system-created requests with the DoesNotExist status qualify; anything else
+            // Only system-created requests with the Issued status qualify; anything else
             // throws not found.
             var requestResult = await _requestsRepository.SingleOrDefaultAsync(c => c.Id == inputParams.Request.Id
                 && c.RequestStatusTypeId == ((int)RequestStatusTypes.Issued)

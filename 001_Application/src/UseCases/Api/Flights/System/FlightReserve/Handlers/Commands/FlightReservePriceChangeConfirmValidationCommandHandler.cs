@@ -22,7 +22,7 @@ namespace Application.UseCases.Api.Flights.System.FlightReserve.Handlers.Command
     {
         public Task<Unit> Handle(FlightReservePriceChangeConfirmValidationCommand inputParams, CancellationToken cancellationToken)
         {
-            // Only a request that is GenetatedTicket and carries error code FM205 may be
+            // Only a request that is ReservationFailed and carries error code FM205 may be
             // confirmed.
             if (inputParams.reserveRequest.RequestStatusTypeId != (int)Enums.Shared.RequestStatusTypes.ReservationFailed || inputParams.reserveRequest.ErrorCode != "FM205")
                 throw new InvalidRequestException("");
