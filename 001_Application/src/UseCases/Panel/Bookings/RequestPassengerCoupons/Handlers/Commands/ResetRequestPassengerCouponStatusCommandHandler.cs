@@ -8,7 +8,7 @@ using MediatR;
 
 namespace Application.UseCases.Panel.Bookings.RequestPassengerCoupons.Handlers.Commands;
 /// <summary>
-/// Sets every coupon of every passenger on one booking back to NotRequested, regardless of its
+/// Sets every coupon of every passenger on one booking back to OK, regardless of its
 /// current status.
 /// </summary>
 public class ResetRequestPassengerCouponStatusCommandHandler : IRequestHandler<ResetRequestPassengerCouponStatusCommand, SysResult>
