@@ -16,7 +16,7 @@ public class ApiCollection : ICollectionFixture<ApiFactory>
 
 /// <summary>
 /// One Api host for the "Api" collection in Development on the stand-ins, with its own PostgreSQL database and Redis db index (2 unless overridden).
-/// The suppliers stand-in (stubs/Suppliers) must run on 127.0.0.1:5090.
+/// The suppliers stand-in (stubs/Suppliers) must run on port 80 of 127.0.0.1.
 /// Database and Redis db start empty on each run; the host's seed fills them.
 /// </summary>
 public class ApiFactory : WebApplicationFactory<Program>

@@ -12,7 +12,7 @@ namespace Panel.Tests;
 
 /// <summary>
 /// The Panel host in Development on the stand-ins, with a fresh PostgreSQL database (seeded on start) and Redis db index 1.
-/// Jobs 11 and 25 need the suppliers stand-in (stubs/Suppliers) on 127.0.0.1:5090. webServiceUrl points at a listener
+/// Jobs 11 and 25 need the suppliers stand-in (stubs/Suppliers) on port 80 of 127.0.0.1. webServiceUrl points at a listener
 /// here that records what the Panel sends to the Api web service.
 /// </summary>
 public class PanelFactory : WebApplicationFactory<Program>

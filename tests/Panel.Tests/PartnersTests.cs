@@ -100,7 +100,8 @@ public class PartnersTests(PanelFactory factory)
     {
         var admin = await factory.SignIn();
         Assert.Equal(HttpStatusCode.OK, (await admin.GetAsync("/Partners/Providers")).StatusCode);
-        Ok(await Post(admin, "/Partners/Providers/Add", new { ProviderTypeId = 3, Name = "Extra Airtour", URL = "http://airtour.example/api", Username = "u", Password = "p", IsActive = 1, IsAllowedToReserve = 1, IsMultiCurrency = 0, CurrencyId = 1, HasActiveRouteSync = 0 }));
+        // as the page's form posts it: its selects give strings, and the URL is the supplier stand-in's
+        Ok(await Post(admin, "/Partners/Providers/Add", new { ProviderTypeId = "3", Name = "Extra Airtour", URL = "http://127.0.0.1/airtour", Username = "u", Password = "p", IsActive = 1, IsAllowedToReserve = 1, IsMultiCurrency = 0, CurrencyId = "1", HasActiveRouteSync = 0 }));
         string[] columns = ["Name", "URL", "CreditAmount", "CurrencyName", "IsActiveName", "IsAllowedToReserveName", "IsSupportActiveRouteSync", "Id"];
         var id = (int)(await Grid(admin, "/Partners/Providers/Read", columns)).Single(p => (string)p["Name"] == "Extra Airtour")["Id"];
 
