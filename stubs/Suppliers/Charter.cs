@@ -17,9 +17,10 @@ public static class Charter
 
     static object Loc(string code) => new { AirportCode = code };
     static object Airline(Leg l) => new { Code = l.Airline, Name = l.Airline };
+    // The summary prices every passenger; a breakdown's PriceInfo prices one passenger of its type, as the search mapping reads it.
     static object Price(Offer o, string t = null) => t == null
         ? new { BaseFare = o.BaseTotal, Tax = o.TaxTotal, FinalAmount = o.Total, Currency = o.Currency }
-        : new { BaseFare = o.Fare(t) * o.Count(t), Tax = o.Tax(t) * o.Count(t), FinalAmount = o.Price(t) * o.Count(t), Currency = o.Currency };
+        : new { BaseFare = o.Fare(t), Tax = o.Tax(t), FinalAmount = o.Price(t), Currency = o.Currency };
 
     static Dictionary<string, object> Itinerary(Leg l, Offer part, int i, bool search)
     {
