@@ -29,10 +29,11 @@ public static class AirviaTech
         })
     });
 
-    static object OfferBody(Offer o) => new
+    // groupKeys: the offers of one trip share the key of the trip's first departure day, which the round-trip merge joins on.
+    static object OfferBody(Offer o, DateTime tripDay) => new
     {
         offerId = o.Id, totalPrice = Price(o, o.Types), personFares = PersonFares(o), canBook = true, canReserve = true, hasCipFare = false,
-        provider = Provider, packagedOffer = false, groupedOffer = false, splitItinerary = false, groupKeys = new[] { "G" + o.Legs[0].Dep.ToString("yyyyMMdd") }
+        provider = Provider, packagedOffer = false, groupedOffer = false, splitItinerary = false, groupKeys = new[] { "G" + tripDay.ToString("yyyyMMdd") }
     };
 
     static object Segment(Leg l, int number) => new
@@ -87,6 +88,7 @@ public static class AirviaTech
             if (!Store.ValidBearer(Sup, c)) return Http.Json(Fail(401, "Unauthorized"), 401);
             var r = await Http.Body(c);
             int n(string t) => r["searchPassengers"]?.FirstOrDefault(p => p.S("passengerType") == t)?.I("passengerCount") ?? 0;
+            var tripDay = Store.Date(r["searchSegments"].FirstOrDefault().S("departureDate")).Date;
             var flights = r["searchSegments"].Select((s, i) =>
             {
                 var legs = Store.Find(s.S("origin.iataCode"), s.S("destination.iataCode"), Store.Date(s.S("departureDate")).Date, n("ADT") + n("CHD"));
@@ -94,7 +96,7 @@ public static class AirviaTech
                 {
                     itineraryId = l.Id + "-" + (i + 1), segmentNumber = i + 1, directionType = i == 0 ? "Departure" : "Return", segments = new[] { Segment(l, i + 1) },
                     provider = Provider, dayCrossCount = (l.Arr.Date - l.Dep.Date).Days, totalFlightTimeInMinute = l.Minutes,
-                    offers = new[] { OfferBody(Store.Keep(new Offer { Supplier = Sup, Legs = new() { l }, Adt = n("ADT"), Chd = n("CHD"), Inf = n("INF") })) }
+                    offers = new[] { OfferBody(Store.Keep(new Offer { Supplier = Sup, Legs = new() { l }, Adt = n("ADT"), Chd = n("CHD"), Inf = n("INF") }), tripDay) }
                 });
             }).SelectMany(x => x).ToList();
             return Http.Json(new { success = true, transactionId = r.S("transactionId") ?? Guid.NewGuid().ToString(), requestDate = DateTime.Now, currencyCode = Store.Currency, languageCode = "EN", messages = Msg(0, "OK"), searchId = Guid.NewGuid().ToString(), expiresOn = DateTime.Now.AddMinutes(30), flights, brands = new object[0] });
@@ -109,7 +111,7 @@ public static class AirviaTech
             var first = parts[0];
             var o = Store.Keep(new Offer { Supplier = Sup, Legs = parts.SelectMany(p => p.Legs).ToList(), Adt = first.Adt, Chd = first.Chd, Inf = first.Inf });
             if (o.Legs.Any(l => l.Free < o.Seated)) return Http.Json(Fail(410, "No seats available"));
-            var body = (JObject)JToken.FromObject(OfferBody(o));
+            var body = (JObject)JToken.FromObject(OfferBody(o, o.Legs[0].Dep.Date));
             body["classChanged"] = false; body["defaultPrice"] = true;
             return Http.Json(new
             {
