@@ -50,7 +50,7 @@ public static class Charter118
             {
                 status = "done", isInternational = 0, MinRate = prices.Min(), MaxRate = prices.Max(),
                 outbound2 = go.GroupBy(o => o.Legs[0].Dep.ToString("yyyy-MM-dd")).ToDictionary(x => x.Key, x => x.Select(Flight).ToList()),
-                return2 = back.GroupBy(o => o.Legs[0].Dep.ToString("yyyy-MM-dd")).ToDictionary(x => x.Key, x => x.Select(Flight).ToList()),
+                @return = back.GroupBy(o => o.Legs[0].Dep.ToString("yyyy-MM-dd")).ToDictionary(x => x.Key, x => x.Select(Flight).ToList()),
                 white_label_id = "0", progress = "100", isApi = true
             });
         });
