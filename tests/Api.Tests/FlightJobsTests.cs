@@ -15,13 +15,14 @@ using Domain.Models.Bookings;
 using Domain.Models.Partners;
 using MediatR;
 using Microsoft.Extensions.DependencyInjection;
+using Newtonsoft.Json.Linq;
 
 namespace Api.Tests;
 
 [Collection("Api")]
 public class FlightJobsTests(ApiFactory factory)
 {
-    private const int Sepehr = 1;
+    private const int Sepehr = 1, Charter = 2, AirviaTech = 9;
 
     private async Task<T> InScope<T>(Func<IServiceProvider, Task<T>> action)
     {
@@ -36,13 +37,21 @@ public class FlightJobsTests(ApiFactory factory)
     public async Task Search_asks_every_supplier_of_the_client_and_stores_the_search()
     {
         await Flights.KeysRenewed(factory);
-        var search = await Flights.Search(await factory.SignedInClient());
+        var http = await factory.SignedInClient();
+        var search = await Flights.Search(http);
 
         Assert.True(search.Successful, search.ErrorMessage);
         Assert.All(search.FlightProposals, p => Assert.True(p.Total > 0));
         var stored = await InScope(sp => sp.GetRequiredService<IMediator>().Send(new GetFlightSearchQuery { clientId = 1, flightProposalID = search.FlightProposals[0].Id }));
         Assert.Equal(search.FlightProposals.Select(p => p.Id).Order(), stored.FlightSearchProposalReferences.Order());
         Assert.True(stored.FlightSearchProvidersData.Count(p => p.ResultCount > 0) >= 8, "suppliers with offers: " + stored.FlightSearchProvidersData.Count(p => p.ResultCount > 0));
+
+        // 2 adults and a child, back a week later: AirviaTech pairs the two days' legs, and Charter costs TK879 and TK878 as
+        // stubs/Suppliers prices its schedule (a child pays 75% of the fare, every passenger the tax).
+        var family = await Flights.Search(http, adults: 2, children: 1, back: Flights.Day.AddDays(7));
+        Assert.Contains(family.FlightProposals, p => p.System == AirviaTech.ToString());
+        var legs = JObject.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "schedule.json")))["flights"].Where(f => (string)f["number"] is "879" or "878");
+        Assert.Equal(legs.Sum(f => 2 * ((decimal)f["fare"] + (decimal)f["tax"]) + (decimal)f["fare"] * 0.75m + (decimal)f["tax"]), Assert.Single(family.FlightProposals, p => p.System == Charter.ToString()).Total);
     }
 
     [Fact]

@@ -11,16 +11,18 @@ using Microsoft.Extensions.DependencyInjection;
 
 namespace Api.Tests;
 
-/// <summary>The client calls the tests repeat: search IKA-IST, reserve one adult, and limiting the demo client to some suppliers.</summary>
+/// <summary>The client calls the tests repeat: search IKA-IST (one adult, one way unless told), reserve one adult, and limiting the demo client to some suppliers.</summary>
 public static class Flights
 {
     public static DateTime Day => DateTime.Today.AddDays(20);
 
-    public static async Task<FlightSearchResponseDTOModel> Search(HttpClient http, string from = "IKA", string to = "IST") =>
+    public static async Task<FlightSearchResponseDTOModel> Search(HttpClient http, string from = "IKA", string to = "IST", int adults = 1, int? children = null, DateTime? back = null) =>
         (await ApiFactory.Post<FlightSearchResponseDTOModel>(http, "/FlightSearch", new FlightSearchRequestDTOModel
         {
-            Adult = 1,
-            OriginDestinations = [new OriginDestinationDTOModel { Origin = from, Destination = to, DepartureDate = Day }]
+            Adult = adults,
+            Child = children,
+            OriginDestinations = [new OriginDestinationDTOModel { Origin = from, Destination = to, DepartureDate = Day },
+                .. back == null ? [] : new[] { new OriginDestinationDTOModel { Origin = to, Destination = from, DepartureDate = back } }]
         })).Body;
 
     public static async Task<BookingResponseDTOModel> Reserve(HttpClient http, string flightProposalId) =>
