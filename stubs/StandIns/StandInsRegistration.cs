@@ -24,7 +24,7 @@ public static class StandInsRegistration
             .ReplaceService<IMethodCallTranslatorProvider, PostgresMethodCallTranslatorProvider>());
 
         services.RemoveAll(typeof(IMongoRepository<>));
-        services.AddScoped(typeof(IMongoRepository<>), typeof(InMemoryMongoRepository<>));
+        services.AddScoped(typeof(IMongoRepository<>), typeof(PostgresMongoRepository<>));
 
         services.AddHostedService<StandInsSeeder>();
         return services;

@@ -6,12 +6,12 @@ using System.Linq.Expressions;
 
 namespace StandIns;
 
-public class InMemoryMongoRepository<T> : IMongoRepository<T> where T : class
+public class PostgresMongoRepository<T> : IMongoRepository<T> where T : class
 {
     private static readonly ConcurrentDictionary<string, List<object>> Collections = new();
     private List<object> _collection;
 
-    public InMemoryMongoRepository()
+    public PostgresMongoRepository()
     {
         var name = typeof(T).Name;
         SetManualCollection(name.EndsWith("Model") ? name[..^"Model".Length] : name);
