@@ -21,7 +21,8 @@ public static class StandInsRegistration
         services.RemoveAll<DbContextOptions<MainDBContext>>();
         services.RemoveAll<DbContextOptions>();
         services.AddDbContext<MainDBContext>(options => options.UseNpgsql(connectionString).ReplaceService<IModelCustomizer, PostgresModelCustomizer>()
-            .ReplaceService<IMethodCallTranslatorProvider, PostgresMethodCallTranslatorProvider>());
+            .ReplaceService<IMethodCallTranslatorProvider, PostgresMethodCallTranslatorProvider>()
+            .ReplaceService<IQuerySqlGeneratorFactory, PostgresQuerySqlGeneratorFactory>());
 
         services.RemoveAll(typeof(IMongoRepository<>));
         services.AddScoped(typeof(IMongoRepository<>), typeof(PostgresMongoRepository<>));

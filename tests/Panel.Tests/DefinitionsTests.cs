@@ -141,9 +141,16 @@ public class DefinitionsTests(PanelFactory factory)
         Assert.NotEmpty(tehran);
         Assert.All(tehran, a => Assert.Equal("Tehran", (string)a["City"]));
         Assert.True((await Grid(admin, Url + "Airports/Read", columns, new { Status = -1 })).Count > tehran.Count);
+        // text compares without case, as on SQL Server
+        var istanbul = await Grid(admin, Url + "Airports/Read", columns, new { Status = -1 }, search: "IST", searchWith: "Code");
+        Assert.Contains(istanbul, a => (string)a["Code"] == "IST");
+        Assert.True(JToken.DeepEquals(istanbul, await Grid(admin, Url + "Airports/Read", columns, new { Status = -1 }, search: "ist", searchWith: "Code")));
 
         async Task<JArray> Lookup(string action, string term) => (JArray)Ok(await Get(admin, $"{Url}Locations/{action}?searchValue={term}&pageSize=50&page=1"))["results"];
         Assert.Contains(await Lookup("Read", "Teh"), l => (string)l["id"] == "City_1" && (string)l["text"] == "THR, Tehran");
+        var ist = await Lookup("Read", "IST");
+        Assert.Contains(ist, l => (string)l["text"] == "IST, Istanbul");
+        Assert.True(JToken.DeepEquals(ist, await Lookup("Read", "ist")));
         Assert.DoesNotContain(await Lookup("ReadWithoutAirport", "I"), l => ((string)l["id"]).StartsWith("Airport_"));
         var codes = await Lookup("ReadIATACodesWithoutCountry", "I");
         Assert.Contains(codes, l => (string)l["id"] == "Airport_IKA");
