@@ -1,25 +1,56 @@
-// Stands in for MongoDB: an in-memory document store behind IMongoRepository<T>, collections by name, LINQ over the stored documents.
+// Stands in for MongoDB: a document store behind IMongoRepository<T>, collections by name, LINQ over the stored documents.
+// The documents are kept as BSON's JSON text in the table mongo_documents (collection, id, document) of the PostgreSQL
+// stand-in database, so every program on the machine reads the same documents; queries run over a collection's documents in memory.
 using Application.Contracts.Persistence.Shared;
+using Microsoft.EntityFrameworkCore;
 using MongoDB.Bson;
-using System.Collections.Concurrent;
+using MongoDB.Bson.IO;
+using MongoDB.Bson.Serialization;
+using Npgsql;
+using Persistence.ApplicationDbContexts;
 using System.Linq.Expressions;
 
 namespace StandIns;
 
 public class PostgresMongoRepository<T> : IMongoRepository<T> where T : class
 {
-    private static readonly ConcurrentDictionary<string, List<object>> Collections = new();
-    private List<object> _collection;
+    private static readonly JsonWriterSettings Json = new() { OutputMode = JsonOutputMode.CanonicalExtendedJson };
+    private readonly string _connectionString;
+    private string _collection;
 
-    public PostgresMongoRepository()
+    public PostgresMongoRepository(MainDBContext db)
     {
+        _connectionString = db.Database.GetConnectionString();
         var name = typeof(T).Name;
         SetManualCollection(name.EndsWith("Model") ? name[..^"Model".Length] : name);
     }
 
-    public void SetManualCollection(string collectionName) => _collection = Collections.GetOrAdd(collectionName, _ => new List<object>());
+    public void SetManualCollection(string collectionName) => _collection = collectionName;
 
-    private List<T> Documents() { lock (_collection) return _collection.OfType<T>().ToList(); }
+    private NpgsqlCommand Command(NpgsqlConnection connection, string sql, params object[] values)
+    {
+        var command = new NpgsqlCommand(sql, connection);
+        foreach (var value in values.Prepend(_collection)) command.Parameters.Add(new NpgsqlParameter { Value = value });
+        return command;
+    }
+
+    private List<T> Documents()
+    {
+        using var connection = new NpgsqlConnection(_connectionString);
+        connection.Open();
+        using var reader = Command(connection, "SELECT document FROM mongo_documents WHERE collection = $1").ExecuteReader();
+        var documents = new List<T>();
+        while (reader.Read()) documents.Add(BsonSerializer.Deserialize<T>(reader.GetString(0)));
+        return documents;
+    }
+
+    private async Task Write(string sql, IEnumerable<T> models)
+    {
+        await using var connection = new NpgsqlConnection(_connectionString);
+        await connection.OpenAsync();
+        foreach (var model in models)
+            await Command(connection, sql, IdOf(model).ToString(), model.ToJson(Json)).ExecuteNonQueryAsync();
+    }
 
     private static object IdOf(T model) => typeof(T).GetProperty("Id")?.GetValue(model);
 
@@ -31,28 +62,19 @@ public class PostgresMongoRepository<T> : IMongoRepository<T> where T : class
         foreach (var model in models)
             if (id?.PropertyType == typeof(ObjectId) && (ObjectId)id.GetValue(model) == ObjectId.Empty)
                 id.SetValue(model, ObjectId.GenerateNewId());
-        lock (_collection) _collection.AddRange(models);
-        return Task.CompletedTask;
+        return Write("INSERT INTO mongo_documents (collection, id, document) VALUES ($1, $2, $3)", models);
     }
 
     public Task UpdateAsync(T model) => UpdateManyAsync([model]);
 
-    public Task UpdateManyAsync(List<T> models)
-    {
-        lock (_collection)
-            foreach (var model in models)
-            {
-                var index = _collection.FindIndex(c => c is T t && Equals(IdOf(t), IdOf(model)));
-                if (index >= 0) _collection[index] = model;
-            }
-        return Task.CompletedTask;
-    }
+    public Task UpdateManyAsync(List<T> models) => Write("UPDATE mongo_documents SET document = $3 WHERE collection = $1 AND id = $2", models);
 
-    public Task DeleteAsync(Expression<Func<T, bool>> predicate)
+    public async Task DeleteAsync(Expression<Func<T, bool>> predicate)
     {
-        var match = predicate.Compile();
-        lock (_collection) _collection.RemoveAll(c => c is T t && match(t));
-        return Task.CompletedTask;
+        var ids = Documents().Where(predicate.Compile()).Select(d => IdOf(d).ToString()).ToArray();
+        await using var connection = new NpgsqlConnection(_connectionString);
+        await connection.OpenAsync();
+        await Command(connection, "DELETE FROM mongo_documents WHERE collection = $1 AND id = ANY($2)", [ids]).ExecuteNonQueryAsync();
     }
 
     public IQueryable<T> Where(Expression<Func<T, bool>> predicate) => SelectAllAsQuerable().Where(predicate);

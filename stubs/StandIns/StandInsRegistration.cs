@@ -1,4 +1,4 @@
-// Stands in for SQL Server (PostgreSQL through Npgsql, schema by EnsureCreated, rows from seed.json) and for MongoDB (in-memory documents).
+// Stands in for SQL Server (PostgreSQL through Npgsql, schema by EnsureCreated, rows from seed.json) and for MongoDB (documents in the same database, PostgresMongoRepository).
 using Application.Contracts.Persistence.Shared;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
@@ -40,6 +40,8 @@ public class StandInsSeeder(IServiceProvider services) : IHostedLifecycleService
         var db = scope.ServiceProvider.GetRequiredService<MainDBContext>();
         if (await db.Database.EnsureCreatedAsync(cancellationToken))
             await SeedData.LoadAsync(db, Path.Combine(AppContext.BaseDirectory, "seed.json"));
+        // the Mongo stand-in's documents (PostgresMongoRepository), in whichever database the context uses
+        await db.Database.ExecuteSqlRawAsync("CREATE TABLE IF NOT EXISTS mongo_documents (collection text, id text, document text NOT NULL, PRIMARY KEY (collection, id))", cancellationToken);
     }
 
     public Task StartAsync(CancellationToken cancellationToken) => Task.CompletedTask;

@@ -1,6 +1,7 @@
 using System.Net;
-using Application.Contracts.Persistence.Shared;
+using Application.UseCases.Api.Flights.System.FlightSearch.Commands;
 using Domain.MongoModels.Bookings;
+using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
 using Newtonsoft.Json.Linq;
@@ -173,13 +174,24 @@ public class BookingsTests(PanelFactory factory)
     public async Task Statistics_over_stored_searches_and_bookings()
     {
         var admin = await factory.SignIn();
-        await factory.InScope(sp => sp.GetRequiredService<IMongoRepository<FlightSearcheHistoriesModel>>().InsertManyAsync(
-            [.. Enumerable.Range(0, 3).Select(_ => new FlightSearcheHistoriesModel { ClientId = 1, OriginCode1 = "IKA", DestinationCode1 = "MHD", RegDateTime = DateTime.UtcNow, FlightSearchProvidersData = [new() { ProviderId = 1, ResultCount = 4 }] })]));
+        // stored as the Api's search stores them; the handler's write finishes in the background
+        await factory.InScope(async sp =>
+        {
+            foreach (var _ in Enumerable.Range(0, 3))
+                await sp.GetRequiredService<IMediator>().Send(new CreateFlightSearchHistoriesCommand { FlightSearch = new FlightSearchesModel
+                    { ClientId = 1, OriginCode1 = "IKA", DestinationCode1 = "MHD", RegDateTime = DateTime.UtcNow, FlightSearchProvidersData = [new() { ProviderId = 1, ResultCount = 4 }] } });
+        });
         var id = await AddRequest(admin, "ISSSTA1");
 
         Assert.Equal(HttpStatusCode.OK, (await admin.GetAsync(Url + "SearchStatistics")).StatusCode);
-        var searches = await Grid(admin, Url + "SearchStatistics/Read", ["ClientName", "ProviderName", "TotalSearchCount", "SuccessCount", "TimeoutCount", "ErrorCount"],
-            new { FromDate = Today, ToDate = Today, FromTime = "", ToTime = "", ClientIds = new[] { 1 }, ProviderIds = new[] { 1 } });
+        JArray searches;
+        for (var tries = 1; ; tries++)
+        {
+            searches = await Grid(admin, Url + "SearchStatistics/Read", ["ClientName", "ProviderName", "TotalSearchCount", "SuccessCount", "TimeoutCount", "ErrorCount"],
+                new { FromDate = Today, ToDate = Today, FromTime = "", ToTime = "", ClientIds = new[] { 1 }, ProviderIds = new[] { 1 } });
+            if (tries == 20 || searches.Any(r => (int)r["SuccessCount"] >= 3)) break;
+            await Task.Delay(250);
+        }
         Assert.Contains(searches, r => (string)r["ClientName"] == "Demo Client" && (int)r["SuccessCount"] >= 3);
 
         Assert.Equal(HttpStatusCode.OK, (await admin.GetAsync(Url + "SearchAndReservationStatistics")).StatusCode);
