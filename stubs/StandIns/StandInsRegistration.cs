@@ -1,4 +1,4 @@
-// Stands in for SQL Server (PostgreSQL through Npgsql, schema by EnsureCreated, rows from seed.json) and for MongoDB (in-memory documents).
+// Stands in for SQL Server (PostgreSQL through Npgsql, schema by EnsureCreated, rows from seed.json) and for MongoDB (documents in the same database, PostgresMongoRepository).
 using Application.Contracts.Persistence.Shared;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
@@ -21,10 +21,11 @@ public static class StandInsRegistration
         services.RemoveAll<DbContextOptions<MainDBContext>>();
         services.RemoveAll<DbContextOptions>();
         services.AddDbContext<MainDBContext>(options => options.UseNpgsql(connectionString).ReplaceService<IModelCustomizer, PostgresModelCustomizer>()
-            .ReplaceService<IMethodCallTranslatorProvider, PostgresMethodCallTranslatorProvider>());
+            .ReplaceService<IMethodCallTranslatorProvider, PostgresMethodCallTranslatorProvider>()
+            .ReplaceService<IQuerySqlGeneratorFactory, PostgresQuerySqlGeneratorFactory>());
 
         services.RemoveAll(typeof(IMongoRepository<>));
-        services.AddScoped(typeof(IMongoRepository<>), typeof(InMemoryMongoRepository<>));
+        services.AddScoped(typeof(IMongoRepository<>), typeof(PostgresMongoRepository<>));
 
         services.AddHostedService<StandInsSeeder>();
         return services;
@@ -39,6 +40,8 @@ public class StandInsSeeder(IServiceProvider services) : IHostedLifecycleService
         var db = scope.ServiceProvider.GetRequiredService<MainDBContext>();
         if (await db.Database.EnsureCreatedAsync(cancellationToken))
             await SeedData.LoadAsync(db, Path.Combine(AppContext.BaseDirectory, "seed.json"));
+        // the Mongo stand-in's documents (PostgresMongoRepository), in whichever database the context uses
+        await db.Database.ExecuteSqlRawAsync("CREATE TABLE IF NOT EXISTS mongo_documents (collection text, id text, document text NOT NULL, PRIMARY KEY (collection, id))", cancellationToken);
     }
 
     public Task StartAsync(CancellationToken cancellationToken) => Task.CompletedTask;
