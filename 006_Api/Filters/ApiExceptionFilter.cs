@@ -9,7 +9,8 @@ using Microsoft.AspNetCore.Mvc.Filters;
 namespace Api.Filters;
 
 /// <summary>
-/// Turns an exception into the error payload with its FlightErrorCode, and logs both.
+/// Turns an exception into the error payload with its FlightErrorCode, and logs both. A known
+/// exception's message is the detail that follows the code's description.
 /// </summary>
 public class ApiExceptionFilter : IExceptionFilter
 {
@@ -46,12 +47,14 @@ public class ApiExceptionFilter : IExceptionFilter
         var isKnown = ErrorCodes.TryGetValue(context.Exception.GetType(), out var errorCode);
         if (!isKnown)
             errorCode = FlightErrorCode.FM001;
+        // An exception made without a message reports "Exception of type '...' was thrown." instead: no detail.
+        var detail = isKnown && !context.Exception.Message.Contains(context.Exception.GetType().FullName!) ? context.Exception.Message : "";
 
         var responseError = new ResponseErrorDTOModel
         {
             Status = "Failed",
             ErrorCode = errorCode.ToString(),
-            ErrorMessage = errorCode.GetDescription(),
+            ErrorMessage = string.IsNullOrWhiteSpace(detail) ? errorCode.GetDescription() : errorCode.GetDescription() + " " + detail,
             TraceId = context.HttpContext.TraceIdentifier,
             ResponseTimestamp = DateTime.UtcNow
         };

@@ -32,6 +32,18 @@ public class FlightJobsTests(ApiFactory factory)
     private Task<RequestsModel> StoredRequest(string reservationId) =>
         InScope(sp => sp.GetRequiredService<IRepository<RequestsModel>>().SingleOrDefaultAsync(c => c.ReservationID == reservationId));
 
+    /// <summary>Sets the demo client's credit and gives back the one it had.</summary>
+    private Task<decimal> SetCredit(decimal amount) => InScope(async sp =>
+    {
+        var clients = sp.GetRequiredService<IRepository<ClientsModel>>();
+        var client = await clients.Find(1);
+        var before = client.CreditAmount;
+        client.CreditAmount = amount;
+        clients.Update(client);
+        await clients.SaveChangesAsync();
+        return before;
+    });
+
     [Fact]
     public async Task Search_asks_every_supplier_of_the_client_and_stores_the_search()
     {
@@ -53,6 +65,16 @@ public class FlightJobsTests(ApiFactory factory)
         {
             var http = await factory.SignedInClient();
             var offer = (await Flights.Search(http)).FlightProposals.First(p => p.FlightGroups[0].FlightDetails[0].FlightNumber.EndsWith("879"));
+
+            var badField = await Flights.Reserve(http, offer.Id, firstName: "J0hn");
+            Assert.Equal("FM103", badField.ErrorCode);
+            Assert.Equal("Invalid Passenger Parameter: The 'FirstName' of passenger 1 is invalid", badField.ErrorMessage);
+
+            var credit = await SetCredit(1);
+            var beyondCredit = await Flights.Reserve(http, offer.Id);
+            await SetCredit(credit);
+            Assert.Equal("FM901", beyondCredit.ErrorCode);
+            Assert.Equal($"Insufficient Credit | Credit: {1m:#,##0.00} USD", beyondCredit.ErrorMessage);
 
             var reserve = await Flights.Reserve(http, offer.Id);
             Assert.True(reserve.Successful, reserve.ErrorCode + " " + reserve.ErrorMessage);

@@ -23,13 +23,13 @@ public static class Flights
             OriginDestinations = [new OriginDestinationDTOModel { Origin = from, Destination = to, DepartureDate = Day }]
         })).Body;
 
-    public static async Task<BookingResponseDTOModel> Reserve(HttpClient http, string flightProposalId) =>
+    public static async Task<BookingResponseDTOModel> Reserve(HttpClient http, string flightProposalId, string firstName = "John") =>
         (await ApiFactory.Post<BookingResponseDTOModel>(http, "/Reserve", new BookingRequestDTOModel
         {
             FlightProposalID = flightProposalId,
             Email = "traveller@example.com",
             Mobile = "+905551112233",
-            Passengers = [new PassengerDTOModel { Type = "ADL", Gender = "Male", FirstName = "John", LastName = "Smith", DateOfBirth = new DateTime(1985, 5, 1), PlaceOfBirth = "GB", IdentityNumber = "0012345678", PassportNumber = "P1234567", PlaceOfIssue = "GB", PassportExpiryDate = DateTime.Today.AddYears(5) }]
+            Passengers = [new PassengerDTOModel { Type = "ADL", Gender = "Male", FirstName = firstName, LastName = "Smith", DateOfBirth = new DateTime(1985, 5, 1), PlaceOfBirth = "GB", IdentityNumber = "0012345678", PassportNumber = "P1234567", PlaceOfIssue = "GB", PassportExpiryDate = DateTime.Today.AddYears(5) }]
         })).Body;
 
     /// <summary>Waits for the host's first run of the suppliers' key renewal, which the suppliers that sign in need.</summary>
