@@ -34,6 +34,11 @@ public class PartnersTests(PanelFactory factory)
 
         var client = Ok(await Post(admin, "/Partners/Clients/Find", new { Id = id }));
         Assert.Equal("acmeapi", (string)client["APIUsername"]);
+        var unnamed = client.DeepClone();
+        unnamed["ClientName"] = "";
+        var refused = await Post(admin, "/Partners/Clients/Update", unnamed);
+        Refused(refused);
+        Assert.Equal("Client is required<br>", (string)refused["Message"]);
         client["Timeout"] = 45;
         client["CreditLimit"] = "100";
         client["CreditLimitExpirationDate"] = "2030/01/31";
