@@ -11,6 +11,7 @@ using Application.DTOs.Api.Flights.System.Retrieve.Response;
 using Domain.Enums;
 using Domain.Models.Partners;
 using Microsoft.Extensions.DependencyInjection;
+using Newtonsoft.Json.Linq;
 
 namespace Api.Tests;
 
@@ -94,10 +95,17 @@ public class SuppliersEndToEndTests(ApiFactory factory)
         await UseOnly(ProviderType.Charter118);
         try
         {
-            var search = await Flights.Search(await factory.SignedInClient());
+            var http = await factory.SignedInClient();
+            var search = await Flights.Search(http);
             Assert.True(search.Successful, search.ErrorMessage);
             var offer = Assert.Single(search.FlightProposals, p => p.FlightGroups[0].FlightDetails[0].FlightNumber.EndsWith("879"));
             Assert.True(offer.Total > 0);
+
+            // Back five days later: TK879 out and TK878 back in one offer, priced as stubs/Suppliers prices the two legs.
+            var roundTrip = Assert.Single((await Flights.Search(http, back: Flights.Day.AddDays(5))).FlightProposals, p => p.FlightGroups.Count == 2);
+            Assert.Equal(["879", "878"], roundTrip.FlightGroups.Select(g => g.FlightDetails[0].FlightNumber));
+            var legs = JObject.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "schedule.json")))["flights"].Where(f => (string)f["number"] is "879" or "878");
+            Assert.Equal(legs.Sum(f => (decimal)f["fare"] + (decimal)f["tax"]), roundTrip.Total);
         }
         finally
         {
