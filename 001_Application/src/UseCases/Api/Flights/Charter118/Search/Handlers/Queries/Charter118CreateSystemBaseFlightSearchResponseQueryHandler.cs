@@ -7,8 +7,11 @@ using Newtonsoft.Json;
 namespace Application.UseCases.Api.Flights.Charter118.Search.Handlers.Queries
 {
     /// <summary>
-    /// Maps a Charter118 search reply onto the common base search result: one proposal per offered
-    /// flight, outbound flights as type 1 and return flights as type 2.
+    /// Maps a Charter118 search reply onto the common base search result. Without return flights each
+    /// outbound flight is a one-way proposal (type 1, one flight group). With return flights each
+    /// outbound flight is paired with each return flight into a round-trip proposal (type 2, the
+    /// outbound group first), priced as the sum of both flights, its reference both ref_numbers
+    /// joined by "&amp;".
     /// </summary>
     public class Charter118CreateSystemBaseFlightSearchResponseQueryHandler : IRequestHandler<Charter118CreateSystemBaseFlightSearchResponseQuery, FlightSearchBaseResponseDTOModel>
     {
@@ -17,15 +20,48 @@ namespace Application.UseCases.Api.Flights.Charter118.Search.Handlers.Queries
             var response = inputParams.Charter118SearchResponse;
             var request = inputParams.Charter118SearchRequest;
             var data = response.Response?.Data;
-            var flights = (data?.outbound2?.Values.SelectMany(c => c).Select(c => (Type: 1, Flight: c)) ?? [])
-                .Concat(data?.@return?.Values.SelectMany(c => c).Select(c => (Type: 2, Flight: c)) ?? []);
+            var outbound = data?.outbound2?.Values.SelectMany(c => c) ?? [];
+            var returns = data?.@return?.Values.SelectMany(c => c).ToList() ?? [];
+            // The reply ties no return flight to an outbound one, so every pair is offered.
+            var proposals = returns.Count == 0 ? outbound.Select(c => new[] { c }) : outbound.SelectMany(c => returns.Select(r => new[] { c, r }));
 
-            PricingBaseDTOModel Pricing(string paxType, Charter118FareDetailsDTOModel fare) => new PricingBaseDTOModel
+            PricingBaseDTOModel Pricing(string paxType, IEnumerable<Charter118FareDetailsDTOModel?> fares) => new PricingBaseDTOModel
             {
                 PaxType = paxType,
-                TotalRef = fare == null ? 0 : fare.fare + fare.fee + fare.tax + fare.extra,
-                Fare = fare?.fare ?? 0,
-                Tax = fare == null ? 0 : fare.fee + fare.tax + fare.extra
+                TotalRef = fares.Sum(fare => fare == null ? 0 : fare.fare + fare.fee + fare.tax + fare.extra),
+                Fare = fares.Sum(fare => fare?.fare ?? 0),
+                Tax = fares.Sum(fare => fare == null ? 0 : fare.fee + fare.tax + fare.extra)
+            };
+            long Fare(Charter118FlightsDtOModel flight) => (flight.passenger_fare?.adult?.fare ?? 0) * request.adult + (flight.passenger_fare?.child?.fare ?? 0) * request.child + (flight.passenger_fare?.infant?.fare ?? 0) * request.infant;
+
+            FlightGroupBaseDTOModel Group(Charter118FlightsDtOModel flight) => new FlightGroupBaseDTOModel
+            {
+                AirlineCode = flight.flight_details?.airline,
+                AirlineName = flight.flight_details?.airline_name_en,
+                ClassType = flight.flight_details?.cabin,
+                Class = flight.flight_details?.@class,
+                FlightDetails =
+                [
+                    new FlightDetailBaseDTOModel
+                    {
+                        InternalId = Guid.NewGuid().ToString(),
+                        Origin = flight.departure?.location_code,
+                        Destination = flight.arrival?.location_code,
+                        MarketingCarrier = flight.flight_details?.airline,
+                        OperatingCarrier = flight.flight_details?.airline,
+                        FlightNumber = flight.flight_details?.flight_number.ToString(),
+                        Aircraft = flight.flight_details?.airplane,
+                        Class = flight.flight_details?.@class,
+                        DepartureDateTime = DateTime.TryParse($"{flight.departure?.date} {flight.departure?.time}", out var departure) ? departure : null,
+                        DepartureTerminal = flight.departure?.terminal,
+                        ArrivalDateTime = DateTime.TryParse($"{flight.arrival?.date} {flight.arrival?.time}", out var arrival) ? arrival : null,
+                        Status = flight.capacity.ToString(),
+                        Baggages = flight.baggages == null ? null :
+                        [
+                            new BaggageBaseDTOModel { BaggageType = flight.baggages.type, BaggagePiece = flight.baggages.Piece.ToString(), BaggageWeight = flight.baggages.Quantity, BaggageWeightMeasureUnit = flight.baggages.Unit, IsCalculated = false }
+                        ]
+                    }
+                ]
             };
 
             return Task.FromResult(new FlightSearchBaseResponseDTOModel
@@ -39,55 +75,24 @@ namespace Application.UseCases.Api.Flights.Charter118.Search.Handlers.Queries
                 ProviderRequest = JsonConvert.SerializeObject(request),
                 ProviderResponse = response.Content,
                 ExecTime = response.ElapsedMilliseconds,
-                FlightProposals = data == null ? null : flights.Select(c => new FlightProposalBaseDTOModel
+                FlightProposals = data == null ? null : proposals.Select(c => new FlightProposalBaseDTOModel
                 {
-                    ProviderReferenceId = c.Flight.ref_number,
+                    ProviderReferenceId = string.Join("&", c.Select(f => f.ref_number)),
                     ProviderId = inputParams.ClientProvider.ProviderId,
-                    Type = c.Type,
+                    Type = c.Length,
                     System = inputParams.ClientProvider.ProviderId.ToString(),
-                    IsCharter = c.Flight.flight_details?.is_charter == 1,
+                    IsCharter = c[0].flight_details?.is_charter == 1,
                     ReservationType = "Hold",
                     RefundMethod = "Offline",
                     AdultCount = request.adult,
                     ChildCount = request.child,
                     InfantCount = request.infant,
-                    TotalRef = c.Flight.price,
-                    TotalFare = (c.Flight.passenger_fare?.adult?.fare ?? 0) * request.adult + (c.Flight.passenger_fare?.child?.fare ?? 0) * request.child + (c.Flight.passenger_fare?.infant?.fare ?? 0) * request.infant,
-                    TotalTax = c.Flight.price - ((c.Flight.passenger_fare?.adult?.fare ?? 0) * request.adult + (c.Flight.passenger_fare?.child?.fare ?? 0) * request.child + (c.Flight.passenger_fare?.infant?.fare ?? 0) * request.infant),
-                    Pricing = [Pricing("Adult", c.Flight.passenger_fare?.adult), Pricing("Child", c.Flight.passenger_fare?.child), Pricing("Infant", c.Flight.passenger_fare?.infant)],
-                    FlightGroups =
-                    [
-                        new FlightGroupBaseDTOModel
-                        {
-                            AirlineCode = c.Flight.flight_details?.airline,
-                            AirlineName = c.Flight.flight_details?.airline_name_en,
-                            ClassType = c.Flight.flight_details?.cabin,
-                            Class = c.Flight.flight_details?.@class,
-                            FlightDetails =
-                            [
-                                new FlightDetailBaseDTOModel
-                                {
-                                    InternalId = Guid.NewGuid().ToString(),
-                                    Origin = c.Flight.departure?.location_code,
-                                    Destination = c.Flight.arrival?.location_code,
-                                    MarketingCarrier = c.Flight.flight_details?.airline,
-                                    OperatingCarrier = c.Flight.flight_details?.airline,
-                                    FlightNumber = c.Flight.flight_details?.flight_number.ToString(),
-                                    Aircraft = c.Flight.flight_details?.airplane,
-                                    Class = c.Flight.flight_details?.@class,
-                                    DepartureDateTime = DateTime.TryParse($"{c.Flight.departure?.date} {c.Flight.departure?.time}", out var departure) ? departure : null,
-                                    DepartureTerminal = c.Flight.departure?.terminal,
-                                    ArrivalDateTime = DateTime.TryParse($"{c.Flight.arrival?.date} {c.Flight.arrival?.time}", out var arrival) ? arrival : null,
-                                    Status = c.Flight.capacity.ToString(),
-                                    Baggages = c.Flight.baggages == null ? null :
-                                    [
-                                        new BaggageBaseDTOModel { BaggageType = c.Flight.baggages.type, BaggagePiece = c.Flight.baggages.Piece.ToString(), BaggageWeight = c.Flight.baggages.Quantity, BaggageWeightMeasureUnit = c.Flight.baggages.Unit, IsCalculated = false }
-                                    ]
-                                }
-                            ]
-                        }
-                    ],
-                    ProviderCurrency = c.Flight.currency_code
+                    TotalRef = c.Sum(f => f.price),
+                    TotalFare = c.Sum(Fare),
+                    TotalTax = c.Sum(f => f.price - Fare(f)),
+                    Pricing = [Pricing("Adult", c.Select(f => f.passenger_fare?.adult)), Pricing("Child", c.Select(f => f.passenger_fare?.child)), Pricing("Infant", c.Select(f => f.passenger_fare?.infant))],
+                    FlightGroups = c.Select(Group).ToList(),
+                    ProviderCurrency = c[0].currency_code
                 }).ToList()
             });
         }
