@@ -22,7 +22,7 @@ public class BookingsTests(PanelFactory factory)
         (decimal)(await Grid(admin, "/Partners/Clients/Read", ["CreditAmount", "Id"])).Single(c => (int)c["Id"] == 1)["CreditAmount"];
 
     /// <summary>A temporary request filled in as the TempRequests page saves each part (trip type 2: a bundled round trip, two legs
-    /// and one price group); returns its encrypted id and number.</summary>
+    /// and one price group; each leg has one stop); returns its encrypted id and number.</summary>
     private static async Task<(string Hash, int Id)> FillTempRequest(HttpClient admin, string issueReference, int tripType = 1)
     {
         var hash = (string)Ok(await Post(admin, Url + "TempRequests/Create", new { ClientId = 1, ProviderId = 1, ProviderCurrencyId = 1, AdultCount = 1, TripTypeId = tripType, InboundStopCount = 0 }));
@@ -32,7 +32,7 @@ public class BookingsTests(PanelFactory factory)
         var legs = new[] { ("IKA", "MHD", "IR123"), ("MHD", "IKA", "IR124") }.Take(tripType == 1 ? 1 : 2);
         Ok(await Post(admin, Url + "TempRequests/UpdateItineraryInfo", legs.Select(l => new
         {
-            TempRequestId = id, OriginCode = l.Item1, DestinationCode = l.Item2, AirlineCode = "IR", CabinClass = "Y", TripDuration = 90,
+            TempRequestId = id, OriginCode = l.Item1, DestinationCode = l.Item2, AirlineCode = "IR", CabinClass = "Y", StopCount = 1, TripDuration = 90,
             ItineraryInfoDetails = new[] { new { OriginCode = l.Item1, DestinationCode = l.Item2, AirlineCode = "IR", FlightNumber = l.Item3, FlightClass = "Y", DepartureDate = flightDate, DepartureTime = "10:00", ArrivalDate = flightDate, ArrivalTime = "11:30", Aircraft = "A320", FlightDuration = 90, CheckedBaggage = new { Adult_BaggagePiece = 1, Adult_BaggageWeight = 20 }, HandBaggage = new { Adult_BaggagePiece = 1, Adult_BaggageWeight = 7 } } }
         })));
         Ok(await Post(admin, Url + "TempRequests/UpdatePassengersInformation", new[] { new
@@ -70,7 +70,7 @@ public class BookingsTests(PanelFactory factory)
         var id = await AddRequest(admin, "ISSMAN1", tripType: 2);
         Assert.Equal(credit - 130, await ClientCredit(admin));
         var request = Ok(await Post(admin, Url + "Requests/Find", new { Id = id }));
-        Assert.Equal(("IKA-MHD | MHD-IKA", 5, "ALI"), ((string)request["RouteString"], (int)request["RequestStatusTypeId"], (string)request["PassengerInformation"][0]["FirstName"]));
+        Assert.Equal(("IKA-MHD | MHD-IKA", 5, "ALI", 1), ((string)request["RouteString"], (int)request["RequestStatusTypeId"], (string)request["PassengerInformation"][0]["FirstName"], (int)request["InboundStopCount"]));
 
         var editHash = Uri.UnescapeDataString((string)Ok(await Post(admin, Url + "Requests/RequestForUpdate", new { Id = id })));
         Assert.Equal(HttpStatusCode.OK, (await admin.GetAsync(Url + "TempRequests/Index?Id=" + Uri.EscapeDataString(editHash))).StatusCode);
@@ -112,7 +112,8 @@ public class BookingsTests(PanelFactory factory)
         // issued by hand: a new manual booking; the failed one stays
         Ok(await Post(admin, Url + "Requests/AddOrUpdate", new { Id = hash }));
         Assert.Equal(2, (await Grid(admin, Url + "Requests/Read", RequestColumns, TodayRequests)).Count(r => (string)r["Reference"] == "ISSSYS1"));
-        Assert.Equal(6, (int)Ok(await Post(admin, Url + "Requests/Find", new { Id = id }))["RequestStatusTypeId"]);
+        request = Ok(await Post(admin, Url + "Requests/Find", new { Id = id }));
+        Assert.Equal((6, 0), ((int)request["RequestStatusTypeId"], (int)request["InboundStopCount"])); // one way: no inbound leg
     }
 
     [Fact] // job 19
