@@ -69,7 +69,7 @@ public class GetRequestInitialsQueryHandler : IRequestHandler<GetRequestInitials
         // group; other modes show the stored text. The error and end-user messages are joined by a
         // newline and trimmed, so one empty side leaves no blank line. A request with no RegUserId
         // is shown as created by the web service. The first proposal group gives the outbound
-        // stops, and the last gives the inbound stops only when TripTypeId is 1, otherwise 0. Both
+        // stops, and the last gives the inbound stops only when TripTypeId is not 1, otherwise 0. Both
         // currency ids and IsCharter are unwrapped with Value, so a proposal without them throws.
         // An alternative issue reference is shown first, as "ALT / REF".
         TempRequestsDTOModel Result = new TempRequestsDTOModel
@@ -85,7 +85,7 @@ public class GetRequestInitialsQueryHandler : IRequestHandler<GetRequestInitials
                               Environment.NewLine +
                            (request.RequestFindType == Enums.Panel.RequestFindType.ForView ? RequestMessageAnalizor.AnalizeEndUserMessage(_currentUserContext.GetUserGroup(), RequestModel.EndUserMessage, RequestModel.EndUserMessageCode) : RequestModel.EndUserMessage)).Trim(),
             OutboundStopCount = RequestModel.RequestFlightProposal.RequestFlightProposalGroups.First().NumberOfStops,
-            InboundStopCount = RequestModel.TripTypeId == 1 ? RequestModel.RequestFlightProposal.RequestFlightProposalGroups.Last().NumberOfStops : 0,
+            InboundStopCount = RequestModel.TripTypeId != 1 ? RequestModel.RequestFlightProposal.RequestFlightProposalGroups.Last().NumberOfStops : 0,
             ClientName = RequestModel.Client.Name,
             ExtraServiceComment = RequestModel.RequestFlightProposal.RequestExtraService != null ? RequestModel.RequestFlightProposal.RequestExtraService.Comment : "",
             RefundComment = RequestModel.RequestFlightProposal.RequestRefund != null ? RequestModel.RequestFlightProposal.RequestRefund.Comment : "",
