@@ -25,7 +25,7 @@ namespace Application.UseCases.Api.Flights.Airtour.Retrieve.Handler.Queries
                     PaxFamily = ticket.PersonName.Surname,
                     PassportNumber = ticket.Document.DocID,
                     PNR = inputParams.AirtourRetrieveResponse.Response?.AirReservation?.BookingReferenceID?.Id,
-                    TicketNumber = ticket.ETicketInfos.First().ETicketNo
+                    TicketNumber = ticket.ETicketInfos?.FirstOrDefault()?.ETicketNo
                 }).OrderBy(c=>c.AgeType).ToList()
             });
         }
