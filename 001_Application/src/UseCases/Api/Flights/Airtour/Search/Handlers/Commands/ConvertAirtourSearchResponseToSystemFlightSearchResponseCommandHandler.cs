@@ -197,8 +197,12 @@ namespace Application.UseCases.Api.Flights.Airtour.Search.Handlers.Commands
             {
                 foreach (var flightSegment in originDestination.FlightSegment)
                 {
-                    // FreeBaggages is iterated directly here, so a null list throws. The
-                    // per-segment mapping in Handle tolerates null with ?. instead.
+                    // A segment with no FreeBaggages list is skipped, as the per-segment
+                    // mapping in Handle tolerates null with ?. too.
+                    if (flightSegment.FreeBaggages == null)
+                    {
+                        continue;
+                    }
                     foreach (var freeBaggage in flightSegment.FreeBaggages)
                     {
                         // The Id joins departure code, arrival code, departure time as
