@@ -49,9 +49,9 @@ namespace Application.UseCases.Api.Flights.AirviaTech.Issue.Handler.Queries
                                 PaxName = passengerDetails.name,
                                 PaxFamily = passengerDetails.surname,
                                 PassportNumber = passengerDetails.passengerId.ToString(),
-                                PNR = orders.FirstOrDefault()?.pnrDetail?.header?.pnr,
+                                PNR = orders.FirstOrDefault(c => c.orderId == inputParams.AirviaTechIssueResponse.firstOrderId)?.pnrDetail?.header?.pnr,
                                 TicketNumber = ticket.ticketNumber
-                            }))
+                            }) ?? Enumerable.Empty<RetrievedTicketDTOModel>())
                         .OrderBy(c => c.AgeType)
                         .ToList(),
                 };
