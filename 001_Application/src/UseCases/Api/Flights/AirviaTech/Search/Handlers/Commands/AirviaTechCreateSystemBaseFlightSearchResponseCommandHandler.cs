@@ -20,13 +20,12 @@ public class AirviaTechCreateSystemBaseFlightSearchResponseCommandHandler : IReq
     {
         // Every supplier call yields a result with the request, response, headers and timing
         // filled in, whether or not it succeeded. Error code and text come from the first message
-        // only; First() throws if the messages list exists but is empty, since only a null list is
-        // guarded by the null-conditional chain.
+        // only; a null or empty messages list leaves both of them null.
         var result = new FlightSearchBaseResponseDTOModel
         {
             Successful = inputParams.AirviaTechSearchResponse.IsSuccess,
-            ErrorCode = inputParams.AirviaTechSearchResponse.Response?.messages?.First()?.code.ToString(),
-            ErrorMessage = inputParams.AirviaTechSearchResponse.Response?.messages?.First()?.text,
+            ErrorCode = inputParams.AirviaTechSearchResponse.Response?.messages?.FirstOrDefault()?.code.ToString(),
+            ErrorMessage = inputParams.AirviaTechSearchResponse.Response?.messages?.FirstOrDefault()?.text,
             ProviderId = inputParams.ClientProvider.ProviderId,
             ProviderRequestUrl = inputParams.AirviaTechSearchResponse.RequestUrl,
             ProviderRequestHeaders = inputParams.AirviaTechSearchResponse.RequestHeaders,
