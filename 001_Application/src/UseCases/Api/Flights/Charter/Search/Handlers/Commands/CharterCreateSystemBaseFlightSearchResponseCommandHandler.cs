@@ -14,9 +14,9 @@ public class CharterCreateSystemBaseFlightSearchResponseCommandHandler : IReques
     /// <summary>
     /// Maps a charter search response onto the common search result without awaiting anything, so
     /// the value is wrapped with Task.FromResult. The error code and message are read from the
-    /// first response message before the null-conditional Trips lookup, so Response and its
-    /// Messages must be present and non-empty. Otherwise First() or the member access throws before
-    /// any trip is mapped. When Result is null, FlightProposals is null rather than an empty list.
+    /// first response message before the null-conditional Trips lookup. When Response or its
+    /// Messages are missing or empty, both are left null and the trips are still mapped.
+    /// When Result is null, FlightProposals is null rather than an empty list.
     /// </summary>
     public Task<FlightSearchBaseResponseDTOModel> Handle(CharterCreateSystemBaseFlightSearchResponseCommand inputParams, CancellationToken cancellationToken)
     {
@@ -30,8 +30,8 @@ public class CharterCreateSystemBaseFlightSearchResponseCommandHandler : IReques
         var baseFlightSearch = new FlightSearchBaseResponseDTOModel()
         {
             Successful = inputParams.CharterSearchResponse.IsSuccess,
-            ErrorCode = inputParams.CharterSearchResponse.Response.Messages.First().Code.ToString(),
-            ErrorMessage = inputParams.CharterSearchResponse.Response.Messages.First().Detail.ToString(),
+            ErrorCode = inputParams.CharterSearchResponse.Response?.Messages?.FirstOrDefault()?.Code.ToString(),
+            ErrorMessage = inputParams.CharterSearchResponse.Response?.Messages?.FirstOrDefault()?.Detail.ToString(),
             ProviderId = inputParams.ClientProvider.ProviderId,
             ProviderRequestUrl = inputParams.CharterSearchResponse.RequestUrl,
             ProviderRequestHeaders = inputParams.CharterSearchResponse.RequestHeaders,
