@@ -24,7 +24,7 @@ namespace Application.UseCases.Api.Flights.Leopard.Issue.Handler.Commands
 				
 				Status = isSuccess ? "Successful" : "Failed",
 				RequestType = 1,
-				Reference = inputParams.leopardCommitTransactionResponse.Response?.Result?.Pnr.Count() == 1
+				Reference = inputParams.leopardCommitTransactionResponse.Response?.Result?.Pnr?.Count() == 1
 					? inputParams.leopardCommitTransactionResponse.Response?.Result?.Pnr?.First()
 					: inputParams.leopardCommitTransactionResponse.Response?.Result?.Refrence,
 				ReservationID = inputParams.reservationID,
