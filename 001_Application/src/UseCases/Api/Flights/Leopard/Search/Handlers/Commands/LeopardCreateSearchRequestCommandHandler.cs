@@ -33,15 +33,14 @@ public class LeopardCreateSearchRequestCommandHandler
             }
         };
 
-        // Only exactly two legs add a return step; three or more still send only the first leg
-        // while TripType reports the full count.
-        if (inputParams.flightSearchRequestDTOModel.OriginDestinations.Count() == 2)
+        // Every further leg adds a step, so the steps match the count TripType reports.
+        foreach (var originDestination in inputParams.flightSearchRequestDTOModel.OriginDestinations.Skip(1))
         {
             FlightSteps.Add(new LeopardFlightStepDTOModel()
             {
-                OriginCode = inputParams.flightSearchRequestDTOModel.OriginDestinations.Last().Origin,
-                DestinationCode = inputParams.flightSearchRequestDTOModel.OriginDestinations.Last().Destination,
-                DepartureDate = inputParams.flightSearchRequestDTOModel.OriginDestinations.Last().DepartureDate.Value.ToString("yyyy-MM-dd")
+                OriginCode = originDestination.Origin,
+                DestinationCode = originDestination.Destination,
+                DepartureDate = originDestination.DepartureDate.Value.ToString("yyyy-MM-dd")
             });
         }
 
