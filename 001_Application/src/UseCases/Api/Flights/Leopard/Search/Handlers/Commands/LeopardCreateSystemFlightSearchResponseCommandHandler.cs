@@ -98,7 +98,7 @@ namespace Application.UseCases.Api.Flights.Leopard.Search.Handlers.Commands
                         Origin = g.FlightSegments.First().DepartureAirportLocationCode,
                         OriginAirportName = null,
                         OriginCity = null,
-                        Destination = g.FlightSegments.First().ArrivalAirportLocationCode,
+                        Destination = g.FlightSegments.Last().ArrivalAirportLocationCode,
                         DestinationAirportName = null,
                         DestinationCity = null,
                         AirlineCode = _flightUtilities.GetValidatedAirlineCode(inputParams.ClientProvider.ClientId, g.FlightSegments.First().MarketingAirlineCode),
