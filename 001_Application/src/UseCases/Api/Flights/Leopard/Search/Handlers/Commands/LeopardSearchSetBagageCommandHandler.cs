@@ -257,8 +257,8 @@ internal class LeopardSearchSetBagageCommandHandler : IRequestHandler<LeopardSea
                     foreach (var FlightSegments8236 in FlightSegments836.FlightDetails)
                     {
                         // The airline name checked here is the current group's, but the weight
-                        // rules and the Id below use the first group's route and airline. Every
-                        // detail therefore receives the same entry.
+                        // rules use the first group's route and airline. The Id, route and flight
+                        // number below come from the current detail.
                         if(!string.IsNullOrEmpty(FlightSegments836.AirlineName))
                         {
                             string bagweight = "30";
@@ -400,10 +400,10 @@ internal class LeopardSearchSetBagageCommandHandler : IRequestHandler<LeopardSea
                             FlightSegments8236.Baggages.Add(
                             new BaggageDTOModel
                             {
-                                Id = item.FlightGroups.First().Origin.ToUpper() + "|" + item.FlightGroups.First().Destination.ToUpper() + "|" + item.FlightGroups.First().Departure.Value.ToString("yyyyMMddHHmmss") + "|" + item.FlightGroups.First().FlightDetails.First().FlightNumber,
-                                From = item.FlightGroups.First().Origin.ToUpper(),
-                                To = item.FlightGroups.First().Destination.ToUpper(),
-                                FlightNo = item.FlightGroups.First().FlightDetails.First().FlightNumber,
+                                Id = FlightSegments8236.Origin.ToUpper() + "|" + FlightSegments8236.Destination.ToUpper() + "|" + FlightSegments8236.DepartureDateTime.Value.ToString("yyyyMMddHHmmss") + "|" + FlightSegments8236.FlightNumber,
+                                From = FlightSegments8236.Origin.ToUpper(),
+                                To = FlightSegments8236.Destination.ToUpper(),
+                                FlightNo = FlightSegments8236.FlightNumber,
                                 PassengerType = "Adult",
                                 BaggageType = "Checkin",
                                 BaggagePiece = "1",
@@ -414,10 +414,9 @@ internal class LeopardSearchSetBagageCommandHandler : IRequestHandler<LeopardSea
                         }
                         else
                         {
-                        // When a group has no airline name, this resets the offer-level list
-                        // rather than the detail's, discarding any allowance set or normalised
-                        // earlier for this offer.
-                        item.Baggages = new List<BaggageDTOModel>();
+                        // When a group has no airline name, the detail gets an empty list and the
+                        // offer-level list is left as it is.
+                        FlightSegments8236.Baggages = new List<BaggageDTOModel>();
                         }
 
                     }
