@@ -25,7 +25,7 @@ internal class PaximumCreateSystemReserveResponseCommandHandler : IRequestHandle
             RequestType = 0,
             ReservationID = inputParams.reservationID,
             ReservationIDEx = inputParams.paximumSetReservationInfoResponse.Response?.Body?.TransactionId,
-            Reference = inputParams.paximumSetReservationInfoResponse.Response?.Body?.ReservationData.ReservationInfo.BookingNumber,
+            Reference = inputParams.paximumSetReservationInfoResponse.Response?.Body?.ReservationData?.ReservationInfo?.BookingNumber,
             ErrorCode = inputParams.paximumSetReservationInfoResponse.Response?.Header?.Messages.First().Id.ToString(),
             ErrorMessage = inputParams.paximumSetReservationInfoResponse.Response?.Header?.Messages.First().Message,
             EndUserMessageCode = null,
