@@ -26,7 +26,7 @@ internal class PaximumGetTicketsInfoQueryHandler : IRequestHandler<PaximumGetTic
                     PassportNumber = !string.IsNullOrWhiteSpace(ticket.PassportInfo.Number) ? $"{ticket.PassportInfo.Serial?.Trim()}{ticket.PassportInfo.Number?.Trim()}" : ticket.IdentityNumber?.Trim(),
                     PNR = inputParams.PaximumRetrieveResponse.Response?.Body?.ReservationData?.Services?.FirstOrDefault(c => c.Id == s.Id)?.PnrNo,
                     TicketNumber = s.TicketNo
-                });
+                }) ?? Enumerable.Empty<RetrievedTicketDTOModel>();
             })?.OrderBy(c => c.AgeType)?.ToList(),
         };
 
