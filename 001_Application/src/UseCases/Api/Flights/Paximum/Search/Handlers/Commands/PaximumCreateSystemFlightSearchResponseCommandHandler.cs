@@ -38,8 +38,8 @@ namespace Application.UseCases.Api.Flights.Paximum.Search.Handlers.Commands
             {
                 Successful = successfulResult,
                 Status = successfulResult ? "Successful" : "Failed",
-                ErrorCode = inputParams.paximumSearchResponse.Response.Header?.Messages?.FirstOrDefault()?.Id.ToString(),
-                ErrorMessage = inputParams.paximumSearchResponse.Response.Header?.Messages?.FirstOrDefault()?.Message,
+                ErrorCode = inputParams.paximumSearchResponse.Response?.Header?.Messages?.FirstOrDefault()?.Id.ToString(),
+                ErrorMessage = inputParams.paximumSearchResponse.Response?.Header?.Messages?.FirstOrDefault()?.Message,
                 ProviderId = inputParams.ClientProvider.ProviderId,
                 ProviderRequestUrl = inputParams.paximumSearchResponse.RequestUrl,
                 ProviderRequestHeaders = inputParams.paximumSearchResponse.RequestHeaders,
