@@ -17,6 +17,7 @@ internal class PaximumMergeRoundTripFlightsCommandHandler : IRequestHandler<Paxi
         // 2, so one flight can land in both lists.
         var outbounds = inputParams.PaximumResponse.Response.Body.Flights.Where(c => c.Items.Any(d => d.SegmentNumber == 1)).ToList();
         var returnFlights = inputParams.PaximumResponse.Response.Body.Flights.Where(c => c.Items.Any(d => d.SegmentNumber == 2)).ToList();
+        var outboundOfferCounts = new Dictionary<PaximumFlightDTOModel, int>();
 
         // Pairs every outbound with every return whose group key contains the outbound key;
         // outbounds with no match are dropped from the result.
@@ -40,15 +41,21 @@ internal class PaximumMergeRoundTripFlightsCommandHandler : IRequestHandler<Paxi
                     (b.returnFlight.Offers == null)
                     ? new List<PaximumFlightOfferDTOModel>() : b.returnFlight.Offers).ToList();
                 fligth.GroupKey = b.outboundFlight.GroupKey + "|" + b.returnFlight.GroupKey;
+                outboundOfferCounts[fligth] = b.outboundFlight.Offers == null ? 0 : b.outboundFlight.Offers.Count();
                 return fligth;
             }).ToList();
 
         foreach (var flight in resultInbound)
         {
-            // Assumes each pair holds at least two offers, outbound first; fewer offers throws. An
+            // Outbound offers come first and take the outbound key; the rest take the return key. An
             // outbound key containing "|" would split in the wrong place.
-            flight.Offers[0].GroupKey = flight.GroupKey.Substring(0, flight.GroupKey.IndexOf("|"));
-            flight.Offers[1].GroupKey = flight.GroupKey.Substring(flight.GroupKey.IndexOf("|") + 1, flight.GroupKey.Length - flight.GroupKey.IndexOf("|") - 1);
+            var outboundOfferCount = outboundOfferCounts[flight];
+            for (var i = 0; i < flight.Offers.Count(); i++)
+            {
+                flight.Offers[i].GroupKey = i < outboundOfferCount
+                    ? flight.GroupKey.Substring(0, flight.GroupKey.IndexOf("|"))
+                    : flight.GroupKey.Substring(flight.GroupKey.IndexOf("|") + 1, flight.GroupKey.Length - flight.GroupKey.IndexOf("|") - 1);
+            }
         }
         inputParams.PaximumResponse.Response.Body.Flights = resultInbound;
         return Task.FromResult<ApiResponse<PaximumFlightSearchResponseDTOModel>>((ApiResponse<PaximumFlightSearchResponseDTOModel>)inputParams.PaximumResponse);
