@@ -22,7 +22,7 @@ namespace Application.UseCases.Api.Flights.Sepehr.Retrieve.Handler.Queries
             };
 
             // A missing response or passenger list leaves Tickets null, not empty. A passenger
-            // with no segments adds nothing. Passport is read without a null check.
+            // with no segments adds nothing. A passenger without passport data gets no passport number.
             result.Tickets = inputParams.SepehrRetrieveResponse.Response?.PassengerList?.
                   SelectMany(passenger => passenger.SegmentList?
                   .Select(ticket => new RetrievedTicketDTOModel()
@@ -30,7 +30,7 @@ namespace Application.UseCases.Api.Flights.Sepehr.Retrieve.Handler.Queries
                       AgeType = passenger.AgeType,
                       PaxName = passenger.FirstName,
                       PaxFamily = passenger.LastName,
-                      PassportNumber = passenger.Passport.Number,
+                      PassportNumber = passenger.Passport?.Number,
                       PNR = ticket.OriginalPnr,
                       TicketNumber = ticket.OriginalTicketNumber
                   }) ?? Enumerable.Empty<RetrievedTicketDTOModel>()).ToList().OrderBy(c => c.AgeType).ToList();
