@@ -224,10 +224,10 @@ public class ConvertFlightSearchBaseResponseToFlightSearchResponseCommandHandler
             foreach (var flightProposal in flightSearchQueryResult.FlightProposals)
             {
 
-                // Domestic or international is decided only by the country of the first group's
-                // origin and the last group's destination. On a round trip those are usually the
-                // same airport, so the result rests on the cache having an entry for that one
-                // code.
+                // Domestic or international is decided by the country of the first group's
+                // origin and the last group's destination, and every group's origin and
+                // destination must be in that same country as well; stops inside a group are not
+                // looked at.
                 Int32? mainOriginCountryId = airportInfos.TryGetValue(flightProposal.FlightGroups.First().Origin, out var originInfo) ? originInfo.CountryId : null;
                 Int32? mainDestinationCountryId =  airportInfos.TryGetValue(flightProposal.FlightGroups.Last().Destination, out var destinationInfo) ? destinationInfo.CountryId : null;
 
@@ -235,7 +235,8 @@ public class ConvertFlightSearchBaseResponseToFlightSearchResponseCommandHandler
                 // If either airport is not found in the cache, the country ids are null and the
                 // offer falls through to International. International is therefore the default
                 // whenever the country is unknown.
-                if (mainOriginCountryId.HasValue && mainDestinationCountryId.HasValue && mainOriginCountryId == mainDestinationCountryId)
+                if (mainOriginCountryId.HasValue && mainDestinationCountryId.HasValue && mainOriginCountryId == mainDestinationCountryId
+                    && flightProposal.FlightGroups.All(g => airportInfos.TryGetValue(g.Origin, out var groupOriginInfo) && groupOriginInfo.CountryId == mainOriginCountryId && airportInfos.TryGetValue(g.Destination, out var groupDestinationInfo) && groupDestinationInfo.CountryId == mainOriginCountryId))
                 {
                     // continue skips the International assignment below, so each offer receives
                     // exactly one RouteType.
