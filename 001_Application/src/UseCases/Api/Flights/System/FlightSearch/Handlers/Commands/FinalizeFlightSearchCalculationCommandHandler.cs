@@ -46,8 +46,8 @@ namespace Application.UseCases.Api.Flights.System.FlightSearch.Handlers.Commands
                     totalPrice += paxCount * pricePax.Total;
                     totalPriceRef += paxCount * pricePax.TotalRef;
                     // Uses TotalAmount, not the per-pax Amount added above, and is not multiplied
-                    // by paxCount; a missing TotalAmount throws.
-                    totalfareRuleAmount += pricePax.FlightFareRuleAmounts.Sum(c => c.TotalAmount.Value);
+                    // by paxCount; a missing TotalAmount counts as zero.
+                    totalfareRuleAmount += pricePax.FlightFareRuleAmounts.Sum(c => c.TotalAmount.GetValueOrDefault());
                 }
 
 
