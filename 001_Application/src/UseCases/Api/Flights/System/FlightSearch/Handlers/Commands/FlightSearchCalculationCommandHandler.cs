@@ -98,8 +98,8 @@ namespace Application.UseCases.Api.Flights.System.FlightSearch.Handlers.Commands
                         // route entries, so one entry can satisfy the origin and a different entry
                         // the destination. Within an entry, a match on airport, city or country is
                         // enough, and an entry with all three ids null matches any airport.
-                        flightFareRule = _flightFareRules2.Where(c => (!c.FlightFareRuleOriginDestinations.Any() || c.FlightFareRuleOriginDestinations.Any(x => (x.OriginAirportId == orgin.AirportId || x.OriginCityId == orgin.CityId || x.OriginCountryId == orgin.CountryId) || (x.OriginAirportId == null && x.OriginCityId == null && x.OriginCountryId == null))) &&
-                                                                      (!c.FlightFareRuleOriginDestinations.Any() || c.FlightFareRuleOriginDestinations.Any(x => (x.DestinationAirportId == destination.AirportId || x.DestinationCityId == destination.CityId || x.DestinationCountryId == destination.CountryId) || (x.DestinationAirportId == null && x.DestinationCityId == null && x.DestinationCountryId == null)))
+                        flightFareRule = _flightFareRules2.Where(c => (!c.FlightFareRuleOriginDestinations.Any() || c.FlightFareRuleOriginDestinations.Any(x => (orgin != null && (x.OriginAirportId == orgin.AirportId || x.OriginCityId == orgin.CityId || x.OriginCountryId == orgin.CountryId)) || (x.OriginAirportId == null && x.OriginCityId == null && x.OriginCountryId == null))) &&
+                                                                      (!c.FlightFareRuleOriginDestinations.Any() || c.FlightFareRuleOriginDestinations.Any(x => (destination != null && (x.DestinationAirportId == destination.AirportId || x.DestinationCityId == destination.CityId || x.DestinationCountryId == destination.CountryId)) || (x.DestinationAirportId == null && x.DestinationCityId == null && x.DestinationCountryId == null)))
                                                                 )
                                                         .Where(c =>
                                                                 {
