@@ -75,15 +75,15 @@ namespace Application.UseCases.Api.Flights.System.FlightSearch.Handlers.Queries
                     {
                         originDestination.OriginIsCity = false;
                         originDestination.DestinationIsCity = false;
-                        // Only the first leg takes the pair in order; every later leg is reversed,
-                        // which fits a return trip but turns further legs into copies of that
-                        // return.
+                        // Only the first leg takes the pair in order; a later leg that returns along
+                        // the first leg is reversed, and any other leg keeps its own route.
                         if (index == 1)
                         {
                             originDestination.Origin = origin;
                             originDestination.Destination = destination;
                         }
-                        else
+                        else if (originDestination.Origin == inputParams.flightSearchRequest.OriginDestinations.First().Destination
+                            && originDestination.Destination == inputParams.flightSearchRequest.OriginDestinations.First().Origin)
                         {
                             originDestination.Origin = destination;
                             originDestination.Destination = origin;
