@@ -33,7 +33,7 @@ internal class TurnaGetTicketsInfoQueryHandler :  IRequestHandler<TurnaGetTicket
                                           .First().PassportNo,
                 PNR = d.BookingCode,
                 TicketNumber = ticket.TicketNumber
-            })).OrderBy(c => c.AgeType).ToList()
+            }) ?? Enumerable.Empty<RetrievedTicketDTOModel>()).OrderBy(c => c.AgeType).ToList()
         };
         #endregion
 
