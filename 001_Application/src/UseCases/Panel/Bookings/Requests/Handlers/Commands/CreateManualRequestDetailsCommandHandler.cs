@@ -139,7 +139,7 @@ public class CreateManualRequestDetailsCommandHandler : IRequestHandler<CreateMa
                 AirlineCode = c.AirlineCode,
                 AirlineName = airlines.FirstOrDefault(d => d.Code == c.AirlineCode)?.Name,
                 DepartureDateTime = c.ItineraryInfoDetails.First().DepartureDate.ToDateTime(c.ItineraryInfoDetails.First().DepartureTime, CalendarType.Gregorian),
-                ArrivalDateTime = string.IsNullOrWhiteSpace(c.ItineraryInfoDetails.First().ArrivalDate) || string.IsNullOrWhiteSpace(c.ItineraryInfoDetails.First().ArrivalTime) ? null : c.ItineraryInfoDetails.First().ArrivalDate.ToDateTime(c.ItineraryInfoDetails.First().ArrivalTime, CalendarType.Gregorian),
+                ArrivalDateTime = string.IsNullOrWhiteSpace(c.ItineraryInfoDetails.Last().ArrivalDate) || string.IsNullOrWhiteSpace(c.ItineraryInfoDetails.Last().ArrivalTime) ? null : c.ItineraryInfoDetails.Last().ArrivalDate.ToDateTime(c.ItineraryInfoDetails.Last().ArrivalTime, CalendarType.Gregorian),
                 NumberOfStops = c.StopCount,
 
                 TimeOfStops = c.ItineraryInfoDetails.Select(d => new FlightStopTimeDurationDTOModel
