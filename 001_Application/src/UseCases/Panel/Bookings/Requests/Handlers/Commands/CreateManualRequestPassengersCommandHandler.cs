@@ -27,9 +27,10 @@ namespace Application.UseCases.Panel.Bookings.Requests.Handlers.Commands
 
         public async Task<SysResult> Handle(CreateManualRequestPassengersCommand inputParams, CancellationToken cancellationToken)
         {
-            // A request id with no match leaves request null, and the next statement then throws
-            // on request.Id.
+            // A request id with no match throws a not-found error, so the caller's transaction
+            // rolls back instead of saving a request without passengers.
             var request = await _requestsRepository.SingleOrDefaultAsync(c => c.Id == inputParams.RequestId);
+            request.MustNotNull(SharedResources.DataWasNotFound);
 
             var requestFlightProposalGroups = _requestFlightProposalGroupsRepository
                 .Where(c => c.RequestFlightProposal.RequestId == request.Id)
