@@ -48,7 +48,7 @@ namespace Application.UseCases.Panel.Identities.ClientUsers.Handlers.Queries
                 ClientId = data.ClientId,
                 TelNo = data.TelNo,
                 Website = data.Website,
-                PasswordHash = data.PasswordHash,
+                PasswordHash = null,
                 CalendarTypeId = data.CalendarTypeId,
             };
 
