@@ -23,12 +23,12 @@ namespace Application.UseCases.Panel.Identities.Users.Handlers.Commands
         public async Task<SysResult> Handle(CreateUsersCommand request, CancellationToken cancellationToken)
         {
 
-            if (_currentUserContext.GetUserGroup() == UserGroup.Supporter && request.viewModel.User.UserGroupId == 1)
+            if (_currentUserContext.GetUserGroup() == UserGroup.Supporter && request.viewModel.UserGroupId == 1)
             {
                 throw new BusinessLogicErrorException(SharedResources.NotAllowedToPerformThisOperation);
             }
 
-            if (request.viewModel.User.UserGroupId == 4)
+            if (request.viewModel.UserGroupId == 4)
             {
                 throw new BusinessLogicErrorException(SharedResources.NotAllowedToPerformThisOperation);
             }
