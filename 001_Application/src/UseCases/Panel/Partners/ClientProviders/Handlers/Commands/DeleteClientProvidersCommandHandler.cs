@@ -23,6 +23,8 @@ public class DeleteClientProvidersCommandHandler : IRequestHandler<DeleteClientP
     public async Task<SysResult> Handle(DeleteClientProvidersCommand request, CancellationToken cancellationToken)
     {
         var clientProvider = await _repository.SingleOrDefaultAsync(x => x.Id == request.Id);
+        if (clientProvider == null)
+            return new SysResult() { IsSuccess = false, Message = Resources.Panel.SharedResources.DataWasNotFound };
         
         _repository.Delete(c=>c.Id == request.Id);
         
