@@ -40,7 +40,7 @@ namespace Application.UseCases.Panel.Partners.Clients.Handlers.Commands
             }
 
             if (await _userRepository
-                .AnyAsync(c => c.Username == inputParams.Request.Client.APIUsername))
+                .AnyAsync(c => c.Username == inputParams.Request.User.UserName))
             {
                 throw new BusinessLogicErrorException(SharedResources.UserName
                     + " " + SharedResources.AlreadyAddedToSystem);
