@@ -31,8 +31,17 @@ namespace Application.UseCases.Panel.Partners.Providers.Handlers.Queries
         {
             // Currency and ProviderType are included because the DTO reads Currency.Code and
             // ProviderType.IsSupportActiveRouteSync. When no row matches Id, provider is null and
-            // the property reads that follow throw.
+            // an unsuccessful result is returned.
             var provider = await _providersRepository.SingleOrDefaultAsync(c => c.Id == request.Id, c => c.Currency, c => c.ProviderType);
+
+            if (provider == null)
+            {
+                return new SysResult<ProvidersDTOModel>()
+                {
+                    IsSuccess = false,
+                    Message = SharedResources.DataWasNotFound
+                };
+            }
 
             var dtoProvider = new ProvidersDTOModel
             {
