@@ -17,8 +17,16 @@ public class GetCurrenciesQueryHandler(IRepository<CurrenciesModel> currencyRepo
 
     public async Task<SysResult<CurrenciesDTOModel>> Handle(GetCurrenciesQuery request, CancellationToken cancellationToken)
     {
-        // Returns null when no currency has this Id, and the next statement dereferences record.
+        // Returns null when no currency has this Id.
         var record = await _currencyRepository.SingleOrDefaultAsync(c => c.Id == request.Id);
+        if (record == null)
+        {
+            return new SysResult<CurrenciesDTOModel>
+            {
+                IsSuccess = false,
+                Message = SharedResources.DataWasNotFound
+            };
+        }
 
         var dataModel = new CurrenciesDTOModel
         {
