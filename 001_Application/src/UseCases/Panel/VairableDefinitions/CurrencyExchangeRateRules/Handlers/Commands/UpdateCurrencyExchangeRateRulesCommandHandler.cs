@@ -89,7 +89,7 @@ public class UpdateCurrencyExchangeRateRulesCommandHandler : IRequestHandler<Upd
                 await _validateProviderCurencies.Validate(request.viewModel.Providers.Select(c => c.ProviderId).ToList(), data.ProviderCurrencyId.Value);
                 await ApplyProviderChanges(request, data);
 
-                var providerCurrency = await _currenciesRepository.SingleOrDefaultAsync(c => c.Id == request.viewModel.ProviderCurrencyId);
+                var providerCurrency = await _currenciesRepository.SingleOrDefaultAsync(c => c.Id == data.ProviderCurrencyId.Value);
                 providerCurrency.MustNotNull(SharedResources.DataWasNotFound);
 
                 // The old rate is captured before recalculation so the history can show both
@@ -113,7 +113,7 @@ public class UpdateCurrencyExchangeRateRulesCommandHandler : IRequestHandler<Upd
                 await ApplyClientChanges(request, data);
 
 
-                var clientCurrency = await _currenciesRepository.SingleOrDefaultAsync(c => c.Id == request.viewModel.ClientCurrencyId);
+                var clientCurrency = await _currenciesRepository.SingleOrDefaultAsync(c => c.Id == data.ClientCurrencyId.Value);
                 clientCurrency.MustNotNull(SharedResources.DataWasNotFound);
 
 
