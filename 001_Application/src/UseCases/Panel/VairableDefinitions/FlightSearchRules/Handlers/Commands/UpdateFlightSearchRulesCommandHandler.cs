@@ -66,8 +66,8 @@ public class UpdateFlightSearchRulesCommandHandler : IRequestHandler<UpdateFligh
                 throw new BusinessLogicErrorException(SharedResources.SystemEntryNotEditable);
             }
             
-            // Old provider and client links are cleared only for rules made by hand, yet both
-            // lists are reassigned below for every rule.
+            // Old provider and client links are cleared only for rules made by hand, and both
+            // lists are reassigned below only for those rules.
             if (data.IsAddedBySystem == false)
             {
                 _flightSearchRuleProvidersRepository.Delete(c => c.FlightSearchRuleId == data.Id);
@@ -100,15 +100,18 @@ public class UpdateFlightSearchRulesCommandHandler : IRequestHandler<UpdateFligh
                 }).ToList()!;
             // A null ProviderIds list leaves the navigation null through the null-forgiving
             // operator, so no new provider links are added.
-            data.FlightSearchRuleProviders= request.viewModel.ProviderIds?.Select(item => new FlightSearchRuleProvidersModel()
+            if (data.IsAddedBySystem == false)
             {
-                ProviderId = Convert.ToInt32(item)
-            }).ToList()!;
-        
-            data.FlightSearchRuleClients= request.viewModel.ClientIds?.Select(item => new FlightSearchRuleClientsModel()
-            {
-                ClientId = Convert.ToInt32(item),
-            }).ToList()!;
+                data.FlightSearchRuleProviders= request.viewModel.ProviderIds?.Select(item => new FlightSearchRuleProvidersModel()
+                {
+                    ProviderId = Convert.ToInt32(item)
+                }).ToList()!;
+            
+                data.FlightSearchRuleClients= request.viewModel.ClientIds?.Select(item => new FlightSearchRuleClientsModel()
+                {
+                    ClientId = Convert.ToInt32(item),
+                }).ToList()!;
+            }
 
             // Audit fields record the acting user and the UTC time of this edit.
             data.ModUserId = request.CurrentUserId;
