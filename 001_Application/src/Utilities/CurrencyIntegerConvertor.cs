@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
+using System.Globalization;
 
 namespace Application.Utilities
 {
@@ -23,9 +24,9 @@ namespace Application.Utilities
         }
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
-            // Only commas are stripped before parsing, so any other group separator makes the
-            // conversion throw.
-            return System.Convert.ToInt64(JToken.Load(reader).ToString().Replace(",", ""));
+            // Commas and the current culture's group separator are stripped before parsing, so any
+            // other group separator makes the conversion throw.
+            return System.Convert.ToInt64(JToken.Load(reader).ToString().Replace(",", "").Replace(NumberFormatInfo.CurrentInfo.NumberGroupSeparator, ""));
         }
     }
 }
