@@ -23,7 +23,7 @@ namespace Application.Utilities
         {
             // Each id in the setting must be followed by a comma. For example, "5,9," turns on the
             // alternate codes for clients 5 and 9.
-            var useNewAirlineIRZ = _appConfig.Value.ClientsForValidateAirlineCode.Contains(clientId.ToString() + ",");
+            var useNewAirlineIRZ = ("," + _appConfig.Value.ClientsForValidateAirlineCode).Contains("," + clientId.ToString() + ",");
             // Function to update airline codes based on provided mappings
             return airlineCode.ToUpper() switch
             {
