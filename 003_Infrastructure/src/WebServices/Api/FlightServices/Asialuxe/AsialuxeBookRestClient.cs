@@ -54,9 +54,12 @@ namespace Infrastructure.WebServices.Api.FlightServices.Asialuxe
             // no supplier error text.
             var apiResponse = await _httpRestClient.Send<AsialuxeBookFlightResponseDTOModel>(apiRequest, (response) =>
             {
-                // If the error content is not JSON for the base shape, deserialisation throws or
-                // returns null and the next line fails.
-                var contentDeserialized = JsonConvert.DeserializeObject<AsialuxeBaseResponseDTOModel>(response.Content);
+                // A body that is not the base JSON shape leaves the response unset.
+                AsialuxeBaseResponseDTOModel contentDeserialized = null;
+                try { contentDeserialized = JsonConvert.DeserializeObject<AsialuxeBaseResponseDTOModel>(response.Content ?? string.Empty); }
+                catch (JsonException) { }
+                if (contentDeserialized is null)
+                    return;
                 response.Response = new AsialuxeBookFlightResponseDTOModel
                 {
                     error = contentDeserialized.error,
