@@ -56,7 +56,12 @@ namespace Infrastructure.WebServices.Api.FlightServices.Asialuxe
             // supplier's reason.
             var apiResponse = await _httpRestClient.Send<AsialuxeCheckAvailabilityResponseDTOModel>(apiRequest, (response) =>
             {
-                var contentDeserialized = JsonConvert.DeserializeObject<AsialuxeBaseResponseDTOModel>(response.Content);
+                // A body that is not the base JSON shape leaves the response unset.
+                AsialuxeBaseResponseDTOModel contentDeserialized = null;
+                try { contentDeserialized = JsonConvert.DeserializeObject<AsialuxeBaseResponseDTOModel>(response.Content ?? string.Empty); }
+                catch (JsonException) { }
+                if (contentDeserialized is null)
+                    return;
                 response.Response = new AsialuxeCheckAvailabilityResponseDTOModel
                 {
                     error = contentDeserialized.error,
