@@ -54,8 +54,12 @@ namespace Infrastructure.WebServices.Api.FlightServices.Asialuxe
             // and caller.
             var apiResponse = await _httpRestClient.Send<AsialuxePayFlightResponseDTOModel>(apiRequest, (response) =>
             {
-                // A body that is not the base JSON shape makes this mapping fail.
-                var contentDeserialized = JsonConvert.DeserializeObject<AsialuxeBaseResponseDTOModel>(response.Content);
+                // A body that is not the base JSON shape leaves the response unset.
+                AsialuxeBaseResponseDTOModel contentDeserialized = null;
+                try { contentDeserialized = JsonConvert.DeserializeObject<AsialuxeBaseResponseDTOModel>(response.Content ?? string.Empty); }
+                catch (JsonException) { }
+                if (contentDeserialized is null)
+                    return;
                 response.Response = new AsialuxePayFlightResponseDTOModel
                 {
                     error = contentDeserialized.error,
