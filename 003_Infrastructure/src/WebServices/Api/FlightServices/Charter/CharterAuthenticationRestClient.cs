@@ -51,14 +51,17 @@ namespace Infrastructure.WebServices.Api.FlightServices.Charter
                 hasError = true;
                 return;
             });
-            if (hasError) { response.Response = JsonConvert.DeserializeObject<CharterBaseResonseDTOModel<CharterLoginResponseResultDTOModel>>(response.Content); }
+            if (hasError)
+            {
+                try { response.Response = response.Content == null ? null : JsonConvert.DeserializeObject<CharterBaseResonseDTOModel<CharterLoginResponseResultDTOModel>>(response.Content); }
+                catch (JsonException) { response.Response = null; }
+            }
 
             _flightAuthenticationLog.Write(apiRequest, response, provider);
 
             // Success needs both HTTP 200 and the supplier's own Success flag, because a 200 reply
-            // can still carry a failure. This dereferences response.Response, so it assumes a body
-            // was parsed.
-            response.IsSuccess = response.StatusCode == System.Net.HttpStatusCode.OK && response.Response.Success;
+            // can still carry a failure. A reply with no parsed body counts as a failure.
+            response.IsSuccess = response.StatusCode == System.Net.HttpStatusCode.OK && response.Response != null && response.Response.Success;
 
             return response;
         }
