@@ -59,14 +59,18 @@ namespace Infrastructure.WebServices.Api.FlightServices.Charter
                 hasError = true;
                 return;
             });
-            if (hasError) { response.Response = JsonConvert.DeserializeObject<CharterBaseResonseDTOModel<CharterFlightBookResponseResultDTOModel>>(response.Content); }
+            if (hasError && !string.IsNullOrWhiteSpace(response.Content))
+            {
+                try { response.Response = JsonConvert.DeserializeObject<CharterBaseResonseDTOModel<CharterFlightBookResponseResultDTOModel>>(response.Content); }
+                catch (JsonException) { }
+            }
 
             // Logging happens before IsSuccess is set, so the logged response carries whatever
             // IsSuccess Send left.
             _flightRequestLog.Write(apiRequest, response, LogActionType.Book, reservationID, clientProvider.ClientId, clientProvider.ProviderId);
 
             // HTTP 200 alone is not enough; the body's Success flag must also be true.
-            response.IsSuccess = response.StatusCode == System.Net.HttpStatusCode.OK && response.Response.Success;
+            response.IsSuccess = response.StatusCode == System.Net.HttpStatusCode.OK && response.Response?.Success == true;
 
             return response;
         }
