@@ -50,7 +50,16 @@ namespace Infrastructure.WebServices.Api.FlightServices.Charter
             // passes in, not through a flag.
             ApiResponse<CharterBaseResonseDTOModel<CharterTicketIssueResponseResultDTOModel>> response = await _httpRestClient.Send<CharterBaseResonseDTOModel<CharterTicketIssueResponseResultDTOModel>>(apiRequest, (response) =>
             {
-                response.Response = JsonConvert.DeserializeObject<CharterBaseResonseDTOModel<CharterTicketIssueResponseResultDTOModel>>(response.Content);
+                if (string.IsNullOrEmpty(response.Content))
+                    return;
+                try
+                {
+                    response.Response = JsonConvert.DeserializeObject<CharterBaseResonseDTOModel<CharterTicketIssueResponseResultDTOModel>>(response.Content);
+                }
+                catch (JsonException)
+                {
+                    response.Response = null;
+                }
                 return;
             });
 
@@ -58,9 +67,9 @@ namespace Infrastructure.WebServices.Api.FlightServices.Charter
             _flightRequestLog.Write(apiRequest, response, LogActionType.Issue, reservationID, clientProvider.ClientId, clientProvider.ProviderId);
 
 
-            // Needs both HTTP 200 and the supplier's Success flag. response.Response must be
-            // non-null here.
-            response.IsSuccess = response.StatusCode == System.Net.HttpStatusCode.OK && response.Response.Success;
+            // Needs both HTTP 200 and the supplier's Success flag. response.Response may be
+            // null here.
+            response.IsSuccess = response.StatusCode == System.Net.HttpStatusCode.OK && response.Response != null && response.Response.Success;
 
             return response;
         }
