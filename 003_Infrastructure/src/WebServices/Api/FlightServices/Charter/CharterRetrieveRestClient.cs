@@ -53,10 +53,14 @@ namespace Infrastructure.WebServices.Api.FlightServices.Charter
                 return;
             });
             // Parses the raw body after a failed call so the supplier's failure details are kept.
-            if (hasError) { response.Response = JsonConvert.DeserializeObject<CharterBaseResonseDTOModel<CharterFlightOrderRetrieveResponseResultDTOModel>>(response.Content); }
+            if (hasError && !string.IsNullOrWhiteSpace(response.Content))
+            {
+                try { response.Response = JsonConvert.DeserializeObject<CharterBaseResonseDTOModel<CharterFlightOrderRetrieveResponseResultDTOModel>>(response.Content); }
+                catch (JsonException) { }
+            }
 
             // This first pass is used only to decide whether to log; it is narrowed further below.
-            response.IsSuccess = response.StatusCode == System.Net.HttpStatusCode.OK && response.Response.Success;
+            response.IsSuccess = response.StatusCode == System.Net.HttpStatusCode.OK && response.Response != null && response.Response.Success;
 
             // Logs failures, orders no longer pending issuance, and orders that already have a
             // PNR. A successful reply that is still pending with no PNR is not logged, which keeps
