@@ -52,7 +52,7 @@ namespace Infrastructure.WebServices.Api.FlightServices.Charter
 
             // A reply that succeeds but has an empty Trips list counts as unsuccessful. IsSuccess
             // is only ever set to true here, never reset, so it keeps any value Send gave it.
-            if (response.StatusCode == System.Net.HttpStatusCode.OK && response.Response.Success && response.Response.Result.Trips.Any())
+            if (response.StatusCode == System.Net.HttpStatusCode.OK && response.Response?.Success == true && response.Response.Result?.Trips?.Any() == true)
             {
                 response.IsSuccess = true;
             }
