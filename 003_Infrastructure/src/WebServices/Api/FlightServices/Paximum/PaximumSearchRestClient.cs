@@ -63,7 +63,7 @@ public class PaximumSearchRestClient : IPaximumSearchRestClient, IScoped
         {
             // Message id 30000009 is accepted as a success, so that a search with no flights
             // counts as a valid empty result. Only the first message is checked.
-            if (response.Response.Header.Success || response.Response.Header.Messages?.First()?.Id == 30000009)
+            if (response.Response.Header?.Success == true || response.Response.Header?.Messages?.FirstOrDefault()?.Id == 30000009)
             {
                 //NoFlight
                 response.IsSuccess = true;
