@@ -42,10 +42,9 @@ public class TravelistAuthenticationRestClient : IScoped, ITravelistAuthenticati
         // Every login attempt is logged with the provider, before success is decided.
         _flightAuthenticationLog.Write(apiRequest, response, provider);
 
-        // data is dereferenced without a null check, so a body without data throws instead of
-        // failing.
+        // A body without data counts as a failed login.
         response.IsSuccess = response.StatusCode == HttpStatusCode.OK &&
-                             response.Response is not null && !string.IsNullOrWhiteSpace(response.Response.data.token);
+                             response.Response is not null && !string.IsNullOrWhiteSpace(response.Response.data?.token);
         return response;
     }
 }
