@@ -47,11 +47,11 @@ public class TravelistBookingRestClient : IScoped, ITravelistBookingRestClient
         // Logged under Checkout whatever the outcome, with the client and provider ids.
         _flightRequestLog.Write(apiRequest, response, LogActionType.Checkout, reservationID, clientProvider.ClientId, clientProvider.ProviderId);
 
-        // message is lowercased without a null check, so a missing message throws; any case of
+        // message is lowercased, so a missing message fails the check; any case of
         // "success" passes, but a data id is still required.
         response.IsSuccess = response.StatusCode == HttpStatusCode.OK &&
                                           response.Response is not null &&
-                                          response.Response.message.ToLower() == "success" &&
+                                          response.Response.message?.ToLower() == "success" &&
                                           response.Response.data is not null &&
                                           response.Response.data.id is not null;
         return response;
