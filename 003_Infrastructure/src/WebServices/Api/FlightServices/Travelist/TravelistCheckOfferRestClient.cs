@@ -55,12 +55,12 @@ namespace Infrastructure.WebServices.Api.FlightServices.Travelist
             _flightRequestLog.Write(apiRequest, response, LogActionType.Lock, reservationID, clientProvider.ClientId, clientProvider.ProviderId);
 
             // Success needs HTTP 200, a body with data, the message "ok" in any casing, and a
-            // non-blank reservation_id. A null message throws here rather than reading as a
+            // non-blank reservation_id. A null message reads as a
             // failure.
             response.IsSuccess = response.StatusCode == HttpStatusCode.OK
                 && response.Response is not null
                 && response.Response.data is not null
-                && response.Response.message.ToLower() == "ok"
+                && response.Response.message?.ToLower() == "ok"
                 && !string.IsNullOrWhiteSpace(response.Response.data.reservation_id);
             return response;
         }
