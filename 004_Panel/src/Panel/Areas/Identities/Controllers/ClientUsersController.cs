@@ -127,6 +127,8 @@ public class ClientUsersController : Controller
         return Json(rtn);
     }
 
+    [UserGroupsPermission(UserGroups = [UserGroup.Admin, UserGroup.Supporter])]
+    [SystemUserPermissions(Permission = SystemUserPermission.ClientUsers)]
     [HttpPost]
     public async Task<JsonResult> ReadActived([FromBody] List<int> ClientIds)
     {
@@ -139,6 +141,9 @@ public class ClientUsersController : Controller
         return Json(rtn);
     }
 
+    [UserGroupsPermission(UserGroups = [UserGroup.Admin, UserGroup.Supporter])]
+    // the recipients list of the Notifications page loads client users from here
+    [SystemUserPermissions(Permission = SystemUserPermission.Notifications)]
     [HttpPost]
     public async Task<JsonResult> ReadForComboBox(int Id)
     {
