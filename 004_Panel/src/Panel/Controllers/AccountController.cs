@@ -52,7 +52,7 @@ namespace Panel.Controllers
                 if (HttpContext.Session.GetString("Captcha") != null)
                 {
                     TempData["EnableCaptcha"] = true;
-                    if (HttpContext.Session.GetString("Captcha") != login.CaptchaText.Trim().ToLower())
+                    if (HttpContext.Session.GetString("Captcha") == "true" || HttpContext.Session.GetString("Captcha") != login.CaptchaText.Trim().ToLower())
                     {
                         TempData["Message"] = SharedResources.InvalidCaptcha;
                         return RedirectToAction("Index", "Account");
