@@ -1,5 +1,6 @@
 using Application.Contracts.Application.Identities.Panel;
 using Microsoft.AspNetCore.Authentication;
+using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Filters;
 
 namespace Panel.Infrastracture.ActionFilters
@@ -16,6 +17,8 @@ namespace Panel.Infrastracture.ActionFilters
                 if (!await _userPermissionsMemoryCache.GetUserActiveStatus(userId))
                 {
                     await context.HttpContext.SignOutAsync();
+                    context.Result = new ChallengeResult();
+                    return;
                 }
             }
 
