@@ -68,6 +68,13 @@ namespace Panel.Infrastracture.BackgroundServices
                 {
                     _backgroundServicesHealthRegistry.SetError(this.GetType().Name);
                     _systemBackgroundworkerExceptionLogger.Write(ex);
+                    try
+                    {
+                        await Task.Delay(TimeSpan.FromHours(12), stoppingToken);
+                    }
+                    catch (OperationCanceledException)
+                    {
+                    }
                 }
             }
 
