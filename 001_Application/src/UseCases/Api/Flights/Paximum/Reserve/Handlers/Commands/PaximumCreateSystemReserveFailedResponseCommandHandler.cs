@@ -17,8 +17,8 @@ internal class PaximumCreateSystemReserveFailedResponseCommandHandler : IRequest
 {
 	#region IRequestHandler
 	/// <summary>
-	/// Error code and message come from the first header message. First() throws if the message
-	/// list exists but is empty; only a null list yields null codes.
+	/// Error code and message come from the first header message; a null or empty message list
+	/// yields null codes.
 	/// </summary>
 	public Task<BookingResponseDTOModel> Handle(PaximumCreateSystemReserveFailedResponseCommand inputParams, CancellationToken cancellationToken)
 	{
@@ -30,8 +30,8 @@ internal class PaximumCreateSystemReserveFailedResponseCommandHandler : IRequest
 			ReservationID = inputParams.reservationID,
 			ReservationIDEx = inputParams.paximumBeginTransactionResponse?.Body?.TransactionId,
 			Reference = inputParams.paximumBeginTransactionResponse?.Body?.ReservationData?.ReservationInfo?.BookingNumber,
-			ErrorCode = inputParams.paximumBeginTransactionResponse?.Header?.Messages?.First().Id?.ToString(),
-			ErrorMessage = inputParams.paximumBeginTransactionResponse?.Header?.Messages?.First().Message,
+			ErrorCode = inputParams.paximumBeginTransactionResponse?.Header?.Messages?.FirstOrDefault()?.Id?.ToString(),
+			ErrorMessage = inputParams.paximumBeginTransactionResponse?.Header?.Messages?.FirstOrDefault()?.Message,
 			EndUserMessageCode = null,
 			EndUserMessage = null,
 			RequestDateTime = DateTime.UtcNow.ToString("o"),
