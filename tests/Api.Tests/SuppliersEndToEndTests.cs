@@ -113,6 +113,28 @@ public class SuppliersEndToEndTests(ApiFactory factory)
         }
     }
 
+    [Fact]
+    public async Task Leopard_gives_each_leg_of_a_round_trip_its_own_baggage()
+    {
+        await UseOnly(ProviderType.Leopard);
+        try
+        {
+            var http = await factory.SignedInClient();
+            var search = await Flights.Search(http, back: Flights.Day.AddDays(5));
+            Assert.True(search.Successful, search.ErrorMessage);
+            var roundTrip = Assert.Single(search.FlightProposals, p => p.FlightGroups.Count == 2 && p.FlightGroups[1].FlightDetails[0].FlightNumber.EndsWith("878"));
+
+            // TK879 IKA-IST out, TK878 IST-IKA back: each flight's check-in allowance names that flight.
+            var bags = roundTrip.FlightGroups.Select(g => Assert.Single(g.FlightDetails[0].Baggages)).ToList();
+            Assert.Equal([("IKA", "IST"), ("IST", "IKA")], bags.Select(b => (b.From, b.To)));
+            Assert.Equal(roundTrip.FlightGroups.Select(g => g.FlightDetails[0].FlightNumber), bags.Select(b => b.FlightNo));
+        }
+        finally
+        {
+            await UseOnly(null);
+        }
+    }
+
     /// <summary>Leaves only the supplier's client provider active (all when null), renews its API key as the host's job does, and reloads the client cache.</summary>
     private async Task UseOnly(ProviderType? supplier)
     {
