@@ -1,8 +1,10 @@
 using Application.Contracts.Application.MemoryCache.Api;
 using Application.Contracts.Persistence.Shared;
+using Application.DTOs.Api.Flights.System.Search.Request;
 using Application.DTOs.Api.Flights.System.Search.Response;
 using Application.Enums.Shared;
 using Domain.Models.VairableDefinitions;
+using Domain.MongoModels.Bookings;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace Api.Tests;
@@ -120,5 +122,36 @@ public class RulesTests(ApiFactory factory) : IAsyncLifetime
         var after = await WithRules(() => Flights.Search(_http), rule);
 
         Assert.InRange(Total(after, "3").Value, Total(before, "3").Value / 1.25m - 0.05m, Total(before, "3").Value / 1.25m + 0.05m);
+    }
+
+    [Fact]
+    public async Task A_round_trip_abroad_is_labelled_international_and_stored_with_each_end_s_city_flag()
+    {
+        // Charter118 (provider 11) answers a round trip with one offer of two groups, labelled by the host.
+        await Flights.UseOnly(factory, 11);
+        var back = Flights.Day.AddDays(9);
+        var (_, abroad) = await ApiFactory.Post<FlightSearchResponseDTOModel>(_http, "/FlightSearch", new FlightSearchRequestDTOModel
+        {
+            Adult = 1,
+            OriginDestinations = [new OriginDestinationDTOModel { Origin = "IKA", OriginIsCity = true, Destination = "IST", DestinationIsCity = false, DepartureDate = Flights.Day },
+                new OriginDestinationDTOModel { Origin = "IST", OriginIsCity = false, Destination = "IKA", DestinationIsCity = true, DepartureDate = back }]
+        });
+        var home = await Flights.Search(_http, "THR", "MHD", back: back);
+
+        Assert.Contains(abroad.FlightProposals, p => p.FlightGroups.Count == 2);
+        Assert.All(abroad.FlightProposals, p => Assert.Equal(RouteType.International, p.RouteType));
+        Assert.Contains(home.FlightProposals, p => p.FlightGroups.Count == 2);
+        Assert.All(home.FlightProposals, p => Assert.Equal(RouteType.Domestic, p.RouteType));
+
+        // The search is stored in the background.
+        FlightSearchesModel stored = null;
+        for (var i = 0; i < 50 && stored == null; i++, await Task.Delay(100))
+        {
+            using var scope = factory.Services.CreateScope();
+            stored = (await scope.ServiceProvider.GetRequiredService<IMongoRepository<FlightSearchesModel>>().GetAllAsync())
+                .FirstOrDefault(s => s.FlightSearchProposalReferences?.Contains(abroad.FlightProposals[0].Id) == true);
+        }
+        Assert.NotNull(stored);
+        Assert.Equal((true, false, false, true), (stored.OriginCode1IsCity, stored.DestinationCode1IsCity, stored.OriginCode2IsCity, stored.DestinationCode2IsCity));
     }
 }
