@@ -217,4 +217,25 @@ public class BookingsTests(PanelFactory factory)
         Assert.Equal("application/pdf", document.Content.Headers.ContentType!.MediaType);
         Assert.Equal(((JArray)(await Get(admin, "/GetBackgroundServiceStatus"))["Services"]).Count, (int)(await Get(admin, "/GetBackgroundServiceStatus"))["TotalServices"]);
     }
+
+    [Fact] // job 18: a leg with a connection arrives when its last flight lands
+    public async Task Manual_request_with_a_connection_stores_the_final_arrival()
+    {
+        var admin = await factory.SignIn();
+        var (hash, tempId) = await FillTempRequest(admin, "ISSCON1");
+        var flightDate = DateTime.UtcNow.AddDays(30).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+        object Segment(string origin, string destination, string number, string departure, string arrival) => new { OriginCode = origin, DestinationCode = destination, AirlineCode = "IR", FlightNumber = number, FlightClass = "Y", DepartureDate = flightDate, DepartureTime = departure, ArrivalDate = flightDate, ArrivalTime = arrival, Aircraft = "A320", FlightDuration = 60, CheckedBaggage = new { Adult_BaggagePiece = 1, Adult_BaggageWeight = 20 }, HandBaggage = new { Adult_BaggagePiece = 1, Adult_BaggageWeight = 7 } };
+        Ok(await Post(admin, Url + "TempRequests/UpdateItineraryInfo", new[] { new
+        {
+            TempRequestId = tempId, OriginCode = "IKA", DestinationCode = "MHD", AirlineCode = "IR", CabinClass = "Y", StopCount = 1, TripDuration = 240,
+            ItineraryInfoDetails = new[] { Segment("IKA", "THR", "IR125", "10:00", "11:00"), Segment("THR", "MHD", "IR126", "12:30", "14:00") }
+        } }));
+        Ok(await Post(admin, Url + "Requests/AddOrUpdate", new { Id = hash }));
+        var id = (int)(await Grid(admin, Url + "Requests/Read", RequestColumns, TodayRequests)).Single(r => (string)r["Reference"] == "ISSCON1")["RequestId"];
+        await factory.InScope(async sp =>
+        {
+            var group = await sp.GetRequiredService<MainDBContext>().Set<Domain.Models.Bookings.RequestFlightProposalGroupsModel>().SingleAsync(g => g.RequestFlightProposal.RequestId == id);
+            Assert.Equal(flightDate + " 14:00", group.ArrivalDateTime!.Value.ToString("yyyy/MM/dd HH:mm", System.Globalization.CultureInfo.InvariantCulture));
+        });
+    }
 }
