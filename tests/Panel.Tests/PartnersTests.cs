@@ -31,6 +31,14 @@ public class PartnersTests(PanelFactory factory)
         }));
         var id = (int)(await Grid(admin, "/Partners/Clients/Read", ["ClientName", "APIUsername", "CreditAmount", "CurrencyName", "IsActiveName", "Id"])).Single(c => (string)c["ClientName"] == "Acme Travel")["Id"];
         await factory.SignIn("acmeagent", "userpass1");
+        // another client's user may not take that login: the agent would then be one of two users with it
+        Refused(await Post(admin, "/Partners/Clients/Add", new
+        {
+            APIPassword = "apipass1", APIRePassword = "apipass1", UserPassword = "userpass2", UserRePassword = "userpass2",
+            User = new { UserFullName = "Other agent", UserName = "acmeagent", EMail = "agent@other.com", LanguageId = 2, CalendarTypeId = 1, TimeZone = "UTC", IsActive = 1, UserGroupId = 4 },
+            Client = new { ClientName = "Other Travel", APIUsername = "otherapi", CurrencyId = 1, IsActive = 1, Timeout = 30, CreditLimit = 0 }
+        }));
+        await factory.SignIn("acmeagent", "userpass1");
 
         var client = Ok(await Post(admin, "/Partners/Clients/Find", new { Id = id }));
         Assert.Equal("acmeapi", (string)client["APIUsername"]);
