@@ -113,6 +113,13 @@ public class IdentitiesTests(PanelFactory factory)
         Refused(await Post(supporter, "/Identities/SystemUsers/Find", new { Id = id }));
         Ok(await Post(supporter, "/Partners/Providers/Find", new { Id = 1 }));
 
+        // deactivated, the signed-in user's next request is sent to the sign-in page, not run
+        user["IsActive"] = 0;
+        Ok(await Post(admin, "/Identities/SystemUsers/Update", user));
+        var refused = await supporter.PostAsync("/Partners/Providers/Find", new StringContent("{\"Id\":1}", System.Text.Encoding.UTF8, "application/json"));
+        Assert.Equal(HttpStatusCode.Redirect, refused.StatusCode);
+        Assert.StartsWith("/Account/Index", refused.Headers.Location!.PathAndQuery);
+
         // its disallowed permissions hold the user: the exception filter answers for Delete
         Assert.Equal("Cannot delete due to dependencies", (string)(await Post(admin, "/Identities/SystemUsers/Delete", new[] { new { Id = id } }))["Message"]);
         await SetPermissions(admin, id, _ => true);
@@ -183,6 +190,7 @@ public class IdentitiesTests(PanelFactory factory)
         var sent = (await Grid(admin, "/Identities/Notifications/Read", ["Title", "Text", "SentDateTime", "CreatorUserFullName", "Id"])).First(n => (string)n["Title"] == "Maintenance");
         var receivers = (JArray)Ok(await Post(admin, "/Identities/Notifications/Find", new { Id = (int)sent["Id"] }))["NotificationUsers"];
         Assert.Contains(receivers, r => (string)r["ReceiverUserFullName"] == "Demo Client User");
+
         Assert.Equal(unread + 1, (int)Ok(await Post(client, "/Identities/NotificationUsers/UnReadCount")));
 
         var mine = (await Grid(client, "/Identities/NotificationUsers/Read", ["Title", "ReceiveDateTime", "SeenDateTime", "Status", "Id"])).First(n => (string)n["Title"] == "Maintenance");
