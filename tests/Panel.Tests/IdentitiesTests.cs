@@ -191,6 +191,11 @@ public class IdentitiesTests(PanelFactory factory)
         var receivers = (JArray)Ok(await Post(admin, "/Identities/Notifications/Find", new { Id = (int)sent["Id"] }))["NotificationUsers"];
         Assert.Contains(receivers, r => (string)r["ReceiverUserFullName"] == "Demo Client User");
 
+        // the recipients list: a supporter with only this permission loads a client's users; a client user is refused them
+        await SetPermissions(admin, await AddSystemUser(admin, "notifier", 2), p => (int)p["PermissionId"] == 18);
+        Assert.Contains((JArray)Ok(await Post(await factory.SignIn("notifier", "secret1"), "/Identities/ClientUsers/ReadForComboBox/1")), u => (string)u["Value"] == "2");
+        Refused(await Post(client, "/Identities/ClientUsers/ReadForComboBox/1"));
+        Refused(await Post(client, "/Identities/ClientUsers/ReadActived", new[] { 1 }));
         Assert.Equal(unread + 1, (int)Ok(await Post(client, "/Identities/NotificationUsers/UnReadCount")));
 
         var mine = (await Grid(client, "/Identities/NotificationUsers/Read", ["Title", "ReceiveDateTime", "SeenDateTime", "Status", "Id"])).First(n => (string)n["Title"] == "Maintenance");
