@@ -56,8 +56,8 @@ namespace Infrastructure.WebServices.Api.FlightServices.Travelist
             _providerRequestLogger.Write(apiRequest, response, LogActionType.Retrieve, reservationID, clientId, provider.Id);
 
             // Success needs HTTP 200, a body with data, and the message "success" in any casing; a
-            // null message throws.
-            response.IsSuccess = response.StatusCode == HttpStatusCode.OK && response.Response != null && response.Response.data != null && response.Response.message.ToLower() == "success";
+            // null message reads as a failure.
+            response.IsSuccess = response.StatusCode == HttpStatusCode.OK && response.Response != null && response.Response.data != null && response.Response.message?.ToLower() == "success";
 
             return response;
         }
