@@ -41,10 +41,10 @@ namespace Infrastructure.WebServices.Api.FlightServices.Paximum
 
             _flightAuthenticationLog.Write(apiRequest, response, provider);
 
-            // Success needs HTTP 200 and Header.Success; a body without a Header throws here.
+            // Success needs HTTP 200 and Header.Success; a body without a Header fails.
             response.IsSuccess = response.StatusCode == HttpStatusCode.OK &&
                                  response.Response != null &&
-                                 response.Response.Header.Success;
+                                 response.Response.Header?.Success == true;
             return response;
         }
     }
