@@ -46,10 +46,10 @@ namespace Infrastructure.WebServices.Api.FlightServices.Paximum
             _flightRequestLog.Write(apiRequest, response, LogActionType.Lock, reservationID, clientProvider.ClientId, clientProvider.ProviderId);
 
 
-            // Header.Success in the body decides the result; a body without a Header throws here.
+            // Header.Success in the body decides the result; a body without a Header fails.
             response.IsSuccess = response.StatusCode == HttpStatusCode.OK &&
                                  response.Response != null &&
-                                 response.Response.Header.Success;
+                                 response.Response.Header?.Success == true;
             return response;
         }
     }
