@@ -1,9 +1,16 @@
 using System.IO.Compression;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
+using Application.Contracts.Application.Logger.Api;
+using Application.DTOs.Api.Flights.Asialuxe.Issue.BookFlight.Request;
+using Application.DTOs.Api.Flights.Charter.Reserve.FlightBook;
+using Application.DTOs.Api.Partners;
 using Application.Objects.Shared;
 using Domain.Enums;
 using Infrastructure;
+using Infrastructure.WebServices.Api.FlightServices.Asialuxe;
+using Infrastructure.WebServices.Api.FlightServices.Charter;
 using Application.Contracts.Infrastructure.Shared;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
@@ -23,6 +30,12 @@ public class HttpRestClientTests : IAsyncLifetime
         public int Count { get; set; }
         public string Method { get; set; }
         public string Token { get; set; }
+    }
+
+    private class RequestLog : IProviderRequestLogger
+    {
+        public List<LogActionType> Actions { get; } = [];
+        public void Write<T>(ApiRequest request, ApiResponse<T> response, LogActionType actionType, string reservationID, int clientId, int providerId) => Actions.Add(actionType);
     }
 
     private WebApplication _app;
@@ -109,5 +122,23 @@ public class HttpRestClientTests : IAsyncLifetime
         Assert.Equal(default, slow.StatusCode);
         Assert.Null(slow.Response);
         Assert.True(slow.ElapsedMilliseconds < 2500);
+    }
+
+    [Fact]
+    public async Task SupplierBookClients_ReturnLoggedFailure_WhenSupplierIsDown()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        var log = new RequestLog();
+        var clientProvider = new ClientProvidersDTOModel { Provider = new ProvidersDTOModel { URL = $"http://127.0.0.1:{port}", APIKey = "k1" } };
+
+        var charter = await new CharterFlightBookRestClient(_client, log).SendRequest("r1", new CharterFlightBookRequestDTOModel(), clientProvider);
+        var asialuxe = await new AsialuxeBookRestClient(_client, log).SendRequest("r2", new AsialuxeBookFlightRequestDTOModel(), clientProvider);
+
+        Assert.False(charter.IsSuccess);
+        Assert.False(asialuxe.IsSuccess);
+        Assert.Equal([LogActionType.Book, LogActionType.Request], log.Actions);
     }
 }
