@@ -252,14 +252,14 @@ internal class LeopardSearchSetBagageCommandHandler : IRequestHandler<LeopardSea
                 #region CheckNullflightBaggage
                 // This pass runs for every offer, whether or not Baggages was filled above, and
                 // gives each flight detail its own list. Any list already on a detail is replaced.
-                foreach (var FlightSegments836 in item.FlightGroups)
+                foreach (var flightGroup in item.FlightGroups)
                 {
-                    foreach (var FlightSegments8236 in FlightSegments836.FlightDetails)
+                    foreach (var flightDetail in flightGroup.FlightDetails)
                     {
                         // The airline name checked here is the current group's, but the weight
                         // rules use the first group's route and airline. The Id, route and flight
                         // number below come from the current detail.
-                        if(!string.IsNullOrEmpty(FlightSegments836.AirlineName))
+                        if(!string.IsNullOrEmpty(flightGroup.AirlineName))
                         {
                             string bagweight = "30";
                             // This repeats the rule chain above entry for entry, so a change to
@@ -396,14 +396,14 @@ internal class LeopardSearchSetBagageCommandHandler : IRequestHandler<LeopardSea
                             }
                             // A new list is assigned on every detail, so running the handler twice
                             // on the same response does not stack entries.
-                            FlightSegments8236.Baggages = new List<BaggageDTOModel>();
-                            FlightSegments8236.Baggages.Add(
+                            flightDetail.Baggages = new List<BaggageDTOModel>();
+                            flightDetail.Baggages.Add(
                             new BaggageDTOModel
                             {
-                                Id = FlightSegments8236.Origin.ToUpper() + "|" + FlightSegments8236.Destination.ToUpper() + "|" + FlightSegments8236.DepartureDateTime.Value.ToString("yyyyMMddHHmmss") + "|" + FlightSegments8236.FlightNumber,
-                                From = FlightSegments8236.Origin.ToUpper(),
-                                To = FlightSegments8236.Destination.ToUpper(),
-                                FlightNo = FlightSegments8236.FlightNumber,
+                                Id = flightDetail.Origin.ToUpper() + "|" + flightDetail.Destination.ToUpper() + "|" + flightDetail.DepartureDateTime.Value.ToString("yyyyMMddHHmmss") + "|" + flightDetail.FlightNumber,
+                                From = flightDetail.Origin.ToUpper(),
+                                To = flightDetail.Destination.ToUpper(),
+                                FlightNo = flightDetail.FlightNumber,
                                 PassengerType = "Adult",
                                 BaggageType = "Checkin",
                                 BaggagePiece = "1",
@@ -416,7 +416,7 @@ internal class LeopardSearchSetBagageCommandHandler : IRequestHandler<LeopardSea
                         {
                         // When a group has no airline name, the detail gets an empty list and the
                         // offer-level list is left as it is.
-                        FlightSegments8236.Baggages = new List<BaggageDTOModel>();
+                        flightDetail.Baggages = new List<BaggageDTOModel>();
                         }
 
                     }
