@@ -233,17 +233,17 @@ internal class LeopardSearchSetBagageCommandHandler : IRequestHandler<LeopardSea
                 {
                     // Supplier allowances keep their From, To, FlightNo and weight. Only the Id,
                     // passenger type and baggage type are overwritten.
-                    foreach (var Baggagenull in item.Baggages)
+                    foreach (var baggage in item.Baggages)
                     {
                         // The Id uses the departure of the first flight group for every entry,
                         // even entries belonging to later legs, in the same format as the default
                         // Id above.
-                        Baggagenull.Id = Baggagenull.From + "|" + Baggagenull.To + "|" + item.FlightGroups.First().Departure.Value.ToString("yyyyMMddHHmmss") + "|" + Baggagenull.FlightNo;
-                        Baggagenull.PassengerType = "Adult";
-                        Baggagenull.BaggageType = "Checkin";
+                        baggage.Id = baggage.From + "|" + baggage.To + "|" + item.FlightGroups.First().Departure.Value.ToString("yyyyMMddHHmmss") + "|" + baggage.FlightNo;
+                        baggage.PassengerType = "Adult";
+                        baggage.BaggageType = "Checkin";
                         // The piece count is cleared for supplier entries, unlike the default,
                         // which always states one piece.
-                        Baggagenull.BaggagePiece = null;
+                        baggage.BaggagePiece = null;
                     }
                 }
 
