@@ -52,7 +52,7 @@ internal class LeopardSearchSetBagageCommandHandler : IRequestHandler<LeopardSea
                 // supplier reported.
                 item.Currency = inputParams.ClientProvider.Client.Currency.Code;
 
-                #region newlogic
+                #region OfferBaggage
 
                 // A null Baggages means the supplier sent no allowance, so a default is built. A
                 // non-null list, even an empty one, is kept and normalised in the else branch
