@@ -14,7 +14,7 @@ namespace Application.UseCases.Api.Flights.System.FlightIssue.Handlers.Commands
         /// </summary>
         public Task<IssueTicketResponseDTOModel> Handle(FinalizeFlightIssueResponseCommand inputParams, CancellationToken cancellationToken)
         {
-            var flag1 = false;
+            var isExcludedInErrorCode = false;
             if (!string.IsNullOrEmpty(inputParams.response.ErrorCode))
             {
                 // The excluded expressions are compared against the lowercased text, so they must
@@ -23,60 +23,60 @@ namespace Application.UseCases.Api.Flights.System.FlightIssue.Handlers.Commands
                 var array = Objects.Shared.StaticVariables.ExcludedExpInMsg.Split(',');
                 foreach (var item in array)
                 {
-                    flag1 = inputParams.response.ErrorCode.ToLower().Contains(item);
-                    if (flag1)
+                    isExcludedInErrorCode = inputParams.response.ErrorCode.ToLower().Contains(item);
+                    if (isExcludedInErrorCode)
                         break;
                 }
             }
-            var flag2 = false;
+            var isExcludedInErrorMessage = false;
             if (!string.IsNullOrEmpty(inputParams.response.ErrorMessage))
             {
                 var array = Objects.Shared.StaticVariables.ExcludedExpInMsg.Split(',');
                 foreach (var item in array)
                 {
-                    flag2 = inputParams.response.ErrorMessage.ToLower().Contains(item);
-                    if (flag2)
+                    isExcludedInErrorMessage = inputParams.response.ErrorMessage.ToLower().Contains(item);
+                    if (isExcludedInErrorMessage)
                         break;
                 }
             }
-            var flag3 = false;
+            var isExcludedInEndUserMessageCode = false;
             if (!string.IsNullOrEmpty(inputParams.response.EndUserMessageCode))
             {
                 var array = Objects.Shared.StaticVariables.ExcludedExpInMsg.Split(',');
                 foreach (var item in array)
                 {
-                    flag3 = inputParams.response.EndUserMessageCode.ToLower().Contains(item);
-                    if (flag3)
+                    isExcludedInEndUserMessageCode = inputParams.response.EndUserMessageCode.ToLower().Contains(item);
+                    if (isExcludedInEndUserMessageCode)
                         break;
                 }
             }
-            var flag4 = false;
+            var isExcludedInEndUserMessage = false;
             if (!string.IsNullOrEmpty(inputParams.response.EndUserMessage))
             {
                 var array = Objects.Shared.StaticVariables.ExcludedExpInMsg.Split(',');
                 foreach (var item in array)
                 {
-                    flag4 = inputParams.response.EndUserMessage.ToLower().Contains(item);
-                    if (flag4)
+                    isExcludedInEndUserMessage = inputParams.response.EndUserMessage.ToLower().Contains(item);
+                    if (isExcludedInEndUserMessage)
                         break;
                 }
             }
 
             // The character class covers the Persian alphabet letters.
             var persianRegex = new Regex(@"[\u0622\u0627\u0628\u067E\u062A-\u062C\u0686\u062D-\u0632\u0698\u0633-\u063A\u0641\u0642\u06A9\u06AF\u0644-\u0648\u06CC]");
-            if ((!string.IsNullOrEmpty(inputParams.response.ErrorCode) && persianRegex.IsMatch(inputParams.response.ErrorCode)) || flag1)
+            if ((!string.IsNullOrEmpty(inputParams.response.ErrorCode) && persianRegex.IsMatch(inputParams.response.ErrorCode)) || isExcludedInErrorCode)
             {
                 inputParams.response.ErrorCode = "";
             }
-            if ((!string.IsNullOrEmpty(inputParams.response.ErrorMessage) && persianRegex.IsMatch(inputParams.response.ErrorMessage)) || flag2)
+            if ((!string.IsNullOrEmpty(inputParams.response.ErrorMessage) && persianRegex.IsMatch(inputParams.response.ErrorMessage)) || isExcludedInErrorMessage)
             {
                 inputParams.response.ErrorMessage = "";
             }
-            if ((!string.IsNullOrEmpty(inputParams.response.EndUserMessageCode) && persianRegex.IsMatch(inputParams.response.EndUserMessageCode)) || flag3)
+            if ((!string.IsNullOrEmpty(inputParams.response.EndUserMessageCode) && persianRegex.IsMatch(inputParams.response.EndUserMessageCode)) || isExcludedInEndUserMessageCode)
             {
                 inputParams.response.EndUserMessageCode = "";
             }
-            if ((!string.IsNullOrEmpty(inputParams.response.EndUserMessage) && persianRegex.IsMatch(inputParams.response.EndUserMessage)) || flag4)
+            if ((!string.IsNullOrEmpty(inputParams.response.EndUserMessage) && persianRegex.IsMatch(inputParams.response.EndUserMessage)) || isExcludedInEndUserMessage)
             {
                 inputParams.response.EndUserMessage = "";
             }
