@@ -30,15 +30,15 @@ namespace Application.UseCases.Api.Flights.System.FlightSearch.Handlers.Commands
                 for (int i = 0; i < inputParams.Response.FlightProposals.Count; i++)
                 {
                     var flightProposal = inputParams.Response.FlightProposals[i];
-                    var flightSearchOutputRules2 = flightSearchOutputRules.Where(c => !c.FlightSearchOutputRuleProviders.Any() || c.FlightSearchOutputRuleProviders.Any(x => x.ProviderId == flightProposal.ProviderId)).ToList();
+                    var matchingOutputRules = flightSearchOutputRules.Where(c => !c.FlightSearchOutputRuleProviders.Any() || c.FlightSearchOutputRuleProviders.Any(x => x.ProviderId == flightProposal.ProviderId)).ToList();
                     // With Include, the rule applies only when the marketing carrier is listed.
                     // With Exclude, it applies only when the carrier is not listed, so an Exclude
                     // rule with no airlines applies to every carrier.
-                    flightSearchOutputRules2 = flightSearchOutputRules2.Where(c => (c.FlightRuleInclusionTypeId == (int)Enums.Shared.FlightRuleInclusionType.Included && c.FlightSearchOutputRuleAirlines.Any(x => x.Airline != null && x.Airline.Code == flightProposal.MarketingCarrier)) || (c.FlightRuleInclusionTypeId == (int)Enums.Shared.FlightRuleInclusionType.Excluded && !c.FlightSearchOutputRuleAirlines.Any(x => x.Airline != null && x.Airline.Code == flightProposal.MarketingCarrier))).ToList();
+                    matchingOutputRules = matchingOutputRules.Where(c => (c.FlightRuleInclusionTypeId == (int)Enums.Shared.FlightRuleInclusionType.Included && c.FlightSearchOutputRuleAirlines.Any(x => x.Airline != null && x.Airline.Code == flightProposal.MarketingCarrier)) || (c.FlightRuleInclusionTypeId == (int)Enums.Shared.FlightRuleInclusionType.Excluded && !c.FlightSearchOutputRuleAirlines.Any(x => x.Airline != null && x.Airline.Code == flightProposal.MarketingCarrier))).ToList();
                     // IsCharter.Value throws if a proposal has no charter flag.
-                    flightSearchOutputRules2 = flightSearchOutputRules2.Where(c => c.FlightTypeId == (int)Enums.Shared.FlightTypes.All || c.FlightTypeId == (int)(flightProposal.IsCharter.Value ? Enums.Shared.FlightTypes.Charter : Enums.Shared.FlightTypes.Scheduled)).ToList();
+                    matchingOutputRules = matchingOutputRules.Where(c => c.FlightTypeId == (int)Enums.Shared.FlightTypes.All || c.FlightTypeId == (int)(flightProposal.IsCharter.Value ? Enums.Shared.FlightTypes.Charter : Enums.Shared.FlightTypes.Scheduled)).ToList();
 
-                    if (flightSearchOutputRules2 != null && flightSearchOutputRules2.Any())
+                    if (matchingOutputRules != null && matchingOutputRules.Any())
                     {
                         var orgin = await _airportsMemoryCache.Find(flightProposal.FlightGroups.First().Origin);
                         var destination = await _airportsMemoryCache.Find(flightProposal.FlightGroups.First().Destination);
@@ -47,7 +47,7 @@ namespace Application.UseCases.Api.Flights.System.FlightSearch.Handlers.Commands
                         // and another row the destination. A row with all three ids null on a side
                         // matches any airport on that side. Only the first flight group's
                         // endpoints are looked up.
-                        var outputRule = flightSearchOutputRules2.Where(c => (!c.FlightSearchOutputRuleOriginDestinations.Any() || c.FlightSearchOutputRuleOriginDestinations.Any(x => (orgin != null && (x.OriginAirportId == orgin.AirportId || x.OriginCityId == orgin.CityId || x.OriginCountryId == orgin.CountryId)) || (x.OriginAirportId == null && x.OriginCityId == null && x.OriginCountryId == null))) && (!c.FlightSearchOutputRuleOriginDestinations.Any() || c.FlightSearchOutputRuleOriginDestinations.Any(x => (destination != null && (x.DestinationAirportId == destination.AirportId || x.DestinationCityId == destination.CityId || x.DestinationCountryId == destination.CountryId)) || (x.DestinationAirportId == null && x.DestinationCityId == null && x.DestinationCountryId == null)))).OrderByDescending(c => c.Id).FirstOrDefault();
+                        var outputRule = matchingOutputRules.Where(c => (!c.FlightSearchOutputRuleOriginDestinations.Any() || c.FlightSearchOutputRuleOriginDestinations.Any(x => (orgin != null && (x.OriginAirportId == orgin.AirportId || x.OriginCityId == orgin.CityId || x.OriginCountryId == orgin.CountryId)) || (x.OriginAirportId == null && x.OriginCityId == null && x.OriginCountryId == null))) && (!c.FlightSearchOutputRuleOriginDestinations.Any() || c.FlightSearchOutputRuleOriginDestinations.Any(x => (destination != null && (x.DestinationAirportId == destination.AirportId || x.DestinationCityId == destination.CityId || x.DestinationCountryId == destination.CountryId)) || (x.DestinationAirportId == null && x.DestinationCityId == null && x.DestinationCountryId == null)))).OrderByDescending(c => c.Id).FirstOrDefault();
                         if (outputRule != null)
                         {
                             // Marks the slot null instead of removing it, so the index i and the

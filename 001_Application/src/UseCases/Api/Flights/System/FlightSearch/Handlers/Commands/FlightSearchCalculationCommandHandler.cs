@@ -69,7 +69,7 @@ namespace Application.UseCases.Api.Flights.System.FlightSearch.Handlers.Commands
                 // and get no fare-rule amount at all, not even a zero one.
                 if (providerCurrency != null)
                 {
-                    var _flightFareRules2 = flightFareRules.ToList().Where(c =>
+                    var matchingFareRules = flightFareRules.ToList().Where(c =>
                                                                                 {
                                                                                     if (c.FlightFareRuleProviders.Any())
                                                                                         return c.FlightFareRuleProviders.Any(x => x.ProviderId == flightProposal.ProviderId);
@@ -77,7 +77,7 @@ namespace Application.UseCases.Api.Flights.System.FlightSearch.Handlers.Commands
                                                                                     return true;
                                                                                 }).ToList();
 
-                    _flightFareRules2 = _flightFareRules2.Where(c =>
+                    matchingFareRules = matchingFareRules.Where(c =>
                                                                 {
                                                                     if (c.FlightFareRuleAirlines.Any())
                                                                         return c.FlightFareRuleAirlines.Any(x => x.Airline.Code == flightProposal.MarketingCarrier);
@@ -86,7 +86,7 @@ namespace Application.UseCases.Api.Flights.System.FlightSearch.Handlers.Commands
                                                                 }).ToList();
 
                     FlightFareRulesDTOModel flightFareRule = null;
-                    if (_flightFareRules2 != null && _flightFareRules2.Any())
+                    if (matchingFareRules != null && matchingFareRules.Any())
                     {
                         // Route matching uses only the origin of the first flight group and the
                         // destination of that same group, so for a multi-group offer only the
@@ -98,7 +98,7 @@ namespace Application.UseCases.Api.Flights.System.FlightSearch.Handlers.Commands
                         // route entries, so one entry can satisfy the origin and a different entry
                         // the destination. Within an entry, a match on airport, city or country is
                         // enough, and an entry with all three ids null matches any airport.
-                        flightFareRule = _flightFareRules2.Where(c => (!c.FlightFareRuleOriginDestinations.Any() || c.FlightFareRuleOriginDestinations.Any(x => (orgin != null && (x.OriginAirportId == orgin.AirportId || x.OriginCityId == orgin.CityId || x.OriginCountryId == orgin.CountryId)) || (x.OriginAirportId == null && x.OriginCityId == null && x.OriginCountryId == null))) &&
+                        flightFareRule = matchingFareRules.Where(c => (!c.FlightFareRuleOriginDestinations.Any() || c.FlightFareRuleOriginDestinations.Any(x => (orgin != null && (x.OriginAirportId == orgin.AirportId || x.OriginCityId == orgin.CityId || x.OriginCountryId == orgin.CountryId)) || (x.OriginAirportId == null && x.OriginCityId == null && x.OriginCountryId == null))) &&
                                                                       (!c.FlightFareRuleOriginDestinations.Any() || c.FlightFareRuleOriginDestinations.Any(x => (destination != null && (x.DestinationAirportId == destination.AirportId || x.DestinationCityId == destination.CityId || x.DestinationCountryId == destination.CountryId)) || (x.DestinationAirportId == null && x.DestinationCityId == null && x.DestinationCountryId == null)))
                                                                 )
                                                         .Where(c =>
