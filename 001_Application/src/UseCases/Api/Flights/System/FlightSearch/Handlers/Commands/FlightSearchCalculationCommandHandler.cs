@@ -47,8 +47,8 @@ namespace Application.UseCases.Api.Flights.System.FlightSearch.Handlers.Commands
             // Rules are narrowed step by step: rule type, then client, then per offer provider,
             // airline, route and dates. An empty link list on any of these means the rule applies
             // to all values of that dimension.
-            var _flightFareRules = await _flightFareRulesMemoryCache.GetAll();
-            var flightFareRules = _flightFareRules.Where(c => c.FlightFareRuleTypeId == (int)inputParams.FlightFareRuleType).ToList();
+            var allFlightFareRules = await _flightFareRulesMemoryCache.GetAll();
+            var flightFareRules = allFlightFareRules.Where(c => c.FlightFareRuleTypeId == (int)inputParams.FlightFareRuleType).ToList();
 
             flightFareRules = flightFareRules.Where(c =>
                                                 {
