@@ -25,13 +25,13 @@ public class PaximumReservePriceChangeCalculationCommandHandler : IRequestHandle
         if(inputParams.reserveResponse.NewPrice != null && inputParams.reserveResponse.NewPrice.Pricing != null && inputParams.reserveResponse.NewPrice.Pricing.Any())
         {
             // Used as a multiplier, so 1 leaves amounts unchanged whatever the currencies are.
-            int exchangeRateId = 1;
+            int exchangeRate = 1;
             // The percentage and amount stay zero here, so those steps add nothing yet.
             int staticPercentage = 0;
             decimal staticAmount = 0;
 
             if (inputParams.ClientProvider.Client.CurrencyId == inputParams.ClientProvider.Provider.CurrencyId)
-                exchangeRateId = 1;
+                exchangeRate = 1;
 
             // Airline rules are tried in order and the first non-zero deduction wins; any later
             // rule only runs while the value is still zero.
@@ -66,7 +66,7 @@ public class PaximumReservePriceChangeCalculationCommandHandler : IRequestHandle
                 pricingFareInfo.Total -= pricingFareInfo.Total > 0 ? supplierCommission : 0;
                 pricingFareInfo.Total += pricingFareInfo.Total > 0 ? staticAmount : 0;
                 pricingFareInfo.Total = pricingFareInfo.Total > 0 ? pricingFareInfo.Total : 0;
-                pricingFareInfo.Total = pricingFareInfo.Total * Convert.ToDecimal(exchangeRateId);
+                pricingFareInfo.Total = pricingFareInfo.Total * Convert.ToDecimal(exchangeRate);
                 pricingFareInfo.Total += pricingFareInfo.Total > 0 ? staticPercentage : 0;
 
                 pricingFareInfo.Total = MathProvider.RoundUp(pricingFareInfo.Total, 2);
@@ -91,7 +91,7 @@ public class PaximumReservePriceChangeCalculationCommandHandler : IRequestHandle
             inputParams.reserveResponse.NewPrice.TotalSingleAdultFareRef = inputParams.reserveResponse.NewPrice.TotalSingleAdultFare;
             inputParams.reserveResponse.NewPrice.TotalSingleAdultFare -= inputParams.reserveResponse.NewPrice.TotalSingleAdultFare > 0 ? supplierCommission : 0;
             inputParams.reserveResponse.NewPrice.TotalSingleAdultFare += inputParams.reserveResponse.NewPrice.TotalSingleAdultFare > 0 ? staticAmount : 0;
-            inputParams.reserveResponse.NewPrice.TotalSingleAdultFare = inputParams.reserveResponse.NewPrice.TotalSingleAdultFare > 0 ? inputParams.reserveResponse.NewPrice.TotalSingleAdultFare * Convert.ToDecimal(exchangeRateId) : 0;
+            inputParams.reserveResponse.NewPrice.TotalSingleAdultFare = inputParams.reserveResponse.NewPrice.TotalSingleAdultFare > 0 ? inputParams.reserveResponse.NewPrice.TotalSingleAdultFare * Convert.ToDecimal(exchangeRate) : 0;
             inputParams.reserveResponse.NewPrice.TotalSingleAdultFare += inputParams.reserveResponse.NewPrice.TotalSingleAdultFare > 0 ? staticPercentage : 0;
             inputParams.reserveResponse.NewPrice.TotalSingleAdultFare = MathProvider.RoundUp(inputParams.reserveResponse.NewPrice.TotalSingleAdultFare.Value, 2);
 
@@ -101,7 +101,7 @@ public class PaximumReservePriceChangeCalculationCommandHandler : IRequestHandle
             inputParams.reserveResponse.NewPrice.Total = MathProvider.RoundUp(totalCalculated, 2);
             inputParams.reserveResponse.NewPrice.TotalMarkup1 = 0;
             inputParams.reserveResponse.NewPrice.TotalMarkup2 = 0;
-            inputParams.reserveResponse.NewPrice.ExchangeRate = exchangeRateId;
+            inputParams.reserveResponse.NewPrice.ExchangeRate = exchangeRate;
         }
 
         return Task.FromResult(inputParams.reserveResponse);
