@@ -66,7 +66,7 @@ public class PaximumReservePriceChangeCalculationCommandHandler : IRequestHandle
                 pricingFareInfo.Total -= pricingFareInfo.Total > 0 ? supplierCommission : 0;
                 pricingFareInfo.Total += pricingFareInfo.Total > 0 ? staticAmount : 0;
                 pricingFareInfo.Total = pricingFareInfo.Total > 0 ? pricingFareInfo.Total : 0;
-                pricingFareInfo.Total = pricingFareInfo.Total * Convert.ToDecimal(exchangeRate);
+                pricingFareInfo.Total = pricingFareInfo.Total * exchangeRate;
                 pricingFareInfo.Total += pricingFareInfo.Total > 0 ? staticPercentage : 0;
 
                 pricingFareInfo.Total = MathProvider.RoundUp(pricingFareInfo.Total, 2);
@@ -91,7 +91,7 @@ public class PaximumReservePriceChangeCalculationCommandHandler : IRequestHandle
             inputParams.reserveResponse.NewPrice.TotalSingleAdultFareRef = inputParams.reserveResponse.NewPrice.TotalSingleAdultFare;
             inputParams.reserveResponse.NewPrice.TotalSingleAdultFare -= inputParams.reserveResponse.NewPrice.TotalSingleAdultFare > 0 ? supplierCommission : 0;
             inputParams.reserveResponse.NewPrice.TotalSingleAdultFare += inputParams.reserveResponse.NewPrice.TotalSingleAdultFare > 0 ? staticAmount : 0;
-            inputParams.reserveResponse.NewPrice.TotalSingleAdultFare = inputParams.reserveResponse.NewPrice.TotalSingleAdultFare > 0 ? inputParams.reserveResponse.NewPrice.TotalSingleAdultFare * Convert.ToDecimal(exchangeRate) : 0;
+            inputParams.reserveResponse.NewPrice.TotalSingleAdultFare = inputParams.reserveResponse.NewPrice.TotalSingleAdultFare > 0 ? inputParams.reserveResponse.NewPrice.TotalSingleAdultFare * exchangeRate : 0;
             inputParams.reserveResponse.NewPrice.TotalSingleAdultFare += inputParams.reserveResponse.NewPrice.TotalSingleAdultFare > 0 ? staticPercentage : 0;
             inputParams.reserveResponse.NewPrice.TotalSingleAdultFare = MathProvider.RoundUp(inputParams.reserveResponse.NewPrice.TotalSingleAdultFare.Value, 2);
 
