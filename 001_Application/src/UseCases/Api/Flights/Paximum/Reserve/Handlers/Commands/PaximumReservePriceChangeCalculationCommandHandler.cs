@@ -79,9 +79,9 @@ public class PaximumReservePriceChangeCalculationCommandHandler : IRequestHandle
             foreach (NewPricingDTOModel fareInfo in inputParams.reserveResponse.NewPrice.Pricing)
             {
                 if (fareInfo.PaxType.ToLower() == "child")
-                    totalCalculated += (decimal)inputParams.flightSearch.ChildCount * fareInfo.Total;
+                    totalCalculated += inputParams.flightSearch.ChildCount * fareInfo.Total;
                 else if (fareInfo.PaxType.ToLower() == "infant")
-                    totalCalculated += (decimal)inputParams.flightSearch.InfantCount * fareInfo.Total;
+                    totalCalculated += inputParams.flightSearch.InfantCount * fareInfo.Total;
                 else
                     totalCalculated += inputParams.flightSearch.AdultCount * fareInfo.Total;
             }
