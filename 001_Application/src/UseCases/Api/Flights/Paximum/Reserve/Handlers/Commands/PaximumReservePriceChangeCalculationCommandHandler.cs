@@ -50,8 +50,8 @@ public class PaximumReservePriceChangeCalculationCommandHandler : IRequestHandle
             {
                 // Route pairs are separated by semicolons and matched with Contains, so a route
                 // string has to appear exactly as listed.
-                string targetBaggage = "DXB-SVO;DXB-ZIA;DXB-DME;DXB-VKO;DWC-SVO;DWC-ZIA;DWC-DME;DWC-VKO;SVO-DXB;ZIA-DXB;DME-DXB;VKO-DXB;SVO-DWC;ZIA-DWC;DME-DWC;VKO-DWC;";
-                supplierCommission = inputParams.ClientProvider.ClientId == 20 && targetBaggage.Contains(inputParams.flightSearchProposal.Route.ToUpper()) && (inputParams.flightSearchProposal.MarketingAirline.ToUpper() == "SU" || inputParams.flightSearchProposal.MarketingAirline.ToUpper() == "DP") ? 150 : 0;
+                string targetRoutes = "DXB-SVO;DXB-ZIA;DXB-DME;DXB-VKO;DWC-SVO;DWC-ZIA;DWC-DME;DWC-VKO;SVO-DXB;ZIA-DXB;DME-DXB;VKO-DXB;SVO-DWC;ZIA-DWC;DME-DWC;VKO-DWC;";
+                supplierCommission = inputParams.ClientProvider.ClientId == 20 && targetRoutes.Contains(inputParams.flightSearchProposal.Route.ToUpper()) && (inputParams.flightSearchProposal.MarketingAirline.ToUpper() == "SU" || inputParams.flightSearchProposal.MarketingAirline.ToUpper() == "DP") ? 150 : 0;
             }
 
 
