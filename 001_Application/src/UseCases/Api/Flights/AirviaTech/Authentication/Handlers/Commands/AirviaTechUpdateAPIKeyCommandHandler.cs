@@ -31,7 +31,7 @@ namespace Application.UseCases.Api.Flights.AirviaTech.Authentication.Handlers.Co
         /// </summary>
         public async Task<Unit> Handle(AirviaTechUpdateAPIKeyCommand request, CancellationToken cancellationToken)
         {
-            var airviaTechs = await _airviaTechProvidersRepository.GetWhereAsync(c => c.ProviderTypeId == 9 && c.IsActive, c => c.ProviderType);
+            var airviaTechs = await _airviaTechProvidersRepository.GetWhereAsync(c => c.ProviderTypeId == (int)Domain.Enums.ProviderType.AirviaTech && c.IsActive, c => c.ProviderType);
 
             foreach (var airviaTechProvider in airviaTechs)
             {

@@ -26,10 +26,10 @@ namespace Application.UseCases.Api.Flights.Travelist.Authentication.Handlers.Com
 
         public async Task<Unit> Handle(TravelistUpdateAPIKeyCommand request, CancellationToken cancellationToken)
         {
-            // Provider type is matched by the number 8, not the enum, so both must stay in step.
+            // Only active providers of the Travelist type are refreshed.
             List<ProvidersModel> travelistProviders = await _travelistProvidersRepository.GetWhereAsync
                 (
-                    c => c.ProviderTypeId == 8 && c.IsActive == true,
+                    c => c.ProviderTypeId == (int)Domain.Enums.ProviderType.Travelist && c.IsActive == true,
                     c => c.ProviderType
                 );
 
