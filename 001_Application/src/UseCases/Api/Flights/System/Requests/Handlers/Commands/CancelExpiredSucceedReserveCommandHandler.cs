@@ -24,7 +24,7 @@ class CancelExpiredSucceedReserveCommandHandler : IRequestHandler<CancelExpiredS
     {
         // Only status 1 requests whose TimeLimit is now or past are picked; a null TimeLimit never
         // matches, so requests already cleared for issue are skipped.
-        var list = await _requestsRepository.GetWhereAsync(c => c.RequestStatusTypeId == 1 &&
+        var list = await _requestsRepository.GetWhereAsync(c => c.RequestStatusTypeId == (int)Enums.Shared.RequestStatusTypes.Reserved &&
             DateTime.UtcNow >= c.TimeLimit);
 
         // Nothing is saved when no request has expired.
@@ -34,7 +34,7 @@ class CancelExpiredSucceedReserveCommandHandler : IRequestHandler<CancelExpiredS
             {
                 // Moves each expired request to status 2; all of them are written by the single
                 // save below.
-                item.RequestStatusTypeId = 2;
+                item.RequestStatusTypeId = (int)Enums.Shared.RequestStatusTypes.ReservationExpired;
                 _requestsRepository.Update(item);
             }
 

@@ -35,17 +35,17 @@ public class UpdateRequestForIssueCommandHandler : IRequestHandler<UpdateRequest
             // are read further down.
             var requestData = await _requestsRepository.SingleOrDefaultAsync(c => c.ReservationID == inputParams.request.ReservationID
             , c => c.RequestFlightProposal);
-            requestData.RequestTypeId = 1;
+            requestData.RequestTypeId = (int)Enums.Shared.RequestTypes.Issue;
 
             if (inputParams.response.Successful)
             {
                 // A successful issue goes to 11 while the proposal is pending issuance, otherwise
                 // to 4; a failed one goes to 6.
                 requestData.RequestStatusTypeId = requestData.RequestFlightProposal.IsPendingIssuance == true ?
-                    11 : 4;
+                    (int)Enums.Shared.RequestStatusTypes.IssuancePending : (int)Enums.Shared.RequestStatusTypes.Issuing;
             }
             else
-                requestData.RequestStatusTypeId = 6;
+                requestData.RequestStatusTypeId = (int)Enums.Shared.RequestStatusTypes.IssuanceFailed;
 
             // Blank references from the response never overwrite values already stored.
             if (!string.IsNullOrWhiteSpace(inputParams.response.Reference))
@@ -74,9 +74,9 @@ public class UpdateRequestForIssueCommandHandler : IRequestHandler<UpdateRequest
 
             // Ticket details are applied only to a plain success (status 4) that carries ticket
             // info, which then becomes status 5.
-            if (requestData.RequestStatusTypeId == 4 && inputParams.response.RetrieveTicketInfo != null)
+            if (requestData.RequestStatusTypeId == (int)Enums.Shared.RequestStatusTypes.Issuing && inputParams.response.RetrieveTicketInfo != null)
             {
-                requestData.RequestStatusTypeId = 5;
+                requestData.RequestStatusTypeId = (int)Enums.Shared.RequestStatusTypes.Issued;
 
                 var reservationRequestPassengerCoupons = await _requestPassengerCouponsRepository.Where(c => c.RequestPassenger.RequestId == requestData.Id).ToListAsync();
 
@@ -122,7 +122,7 @@ public class UpdateRequestForIssueCommandHandler : IRequestHandler<UpdateRequest
                         // joined PNR, and are set to coupon status 1.
                         item.PNR = string.IsNullOrWhiteSpace(passenger.AlternativePNR) ? passenger.PNR : passenger.AlternativePNR;
                         item.TicketNo = passenger.TicketNo;
-                        item.RequestCouponStatusTypeId = 1;
+                        item.RequestCouponStatusTypeId = (int)Enums.Shared.RequestCouponStatusType.OK;
                     }
 
                     seq++;

@@ -41,7 +41,7 @@ namespace Application.UseCases.Api.Flights.System.Requests.Handlers.Commands
                     return Unit.Value;
                 }
 
-                requestData.RequestStatusTypeId = 5;
+                requestData.RequestStatusTypeId = (int)Enums.Shared.RequestStatusTypes.Issued;
 
                 // A blank supplier reference never overwrites the stored issue reference.
                 if (!string.IsNullOrWhiteSpace(inputParams.RetrieveTicketInfo.Reference)
@@ -101,7 +101,7 @@ namespace Application.UseCases.Api.Flights.System.Requests.Handlers.Commands
                         // joined references.
                         fee.PNR = string.IsNullOrWhiteSpace(passenger.AlternativePNR) ? passenger.PNR : passenger.AlternativePNR;
                         fee.TicketNo = passenger.TicketNo;
-                        fee.RequestCouponStatusTypeId = 1;
+                        fee.RequestCouponStatusTypeId = (int)Enums.Shared.RequestCouponStatusType.OK;
                     }
 
                     index += 1;
