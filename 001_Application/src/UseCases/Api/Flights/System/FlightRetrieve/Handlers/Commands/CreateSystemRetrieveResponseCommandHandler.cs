@@ -27,7 +27,7 @@ namespace Application.UseCases.Api.Flights.System.FlightRetrieve.Handlers.Comman
 
             // Only status type 6 counts as failed; every other value, including unknown ones, is
             // reported as successful.
-            successfulStatus = inputParams.IssueRequest.RequestStatusTypeId != 6;
+            successfulStatus = inputParams.IssueRequest.RequestStatusTypeId != (int)Enums.Shared.RequestStatusTypes.IssuanceFailed;
             // The alternative issue reference, when present, takes precedence over the issue
             // reference, as the alternative PNR does per ticket.
             var response = new RetrievePNRResponseDTOModel
