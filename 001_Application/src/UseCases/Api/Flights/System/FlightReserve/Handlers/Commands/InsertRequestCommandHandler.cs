@@ -22,7 +22,7 @@ public class InsertRequestCommandHandler(IRepository<RequestsModel> requestsRepo
             ClientId = inputParams.ClientProvider.ClientId,
 
             ReqRouteCount = inputParams.flightSearch.ReqRouteCount,
-            TripTypeId = inputParams.flightSearch.ReqRouteCount == 1 ? 1 : 2,
+            TripTypeId = inputParams.flightSearch.ReqRouteCount == 1 ? (int)Enums.Shared.TripType.OneWay : (int)Enums.Shared.TripType.RoundTripBundled,
 
             MobNo = inputParams.request.Mobile,
             TelNo = inputParams.request.Phone,
@@ -32,8 +32,8 @@ public class InsertRequestCommandHandler(IRepository<RequestsModel> requestsRepo
             ChildCount = inputParams.flightSearch.ChildCount,
             InfantCount = inputParams.flightSearch.InfantCount,
 
-            RequestTypeId = 0,
-            RequestStatusTypeId = inputParams.response.Successful ? 1 : 3,
+            RequestTypeId = (int)Enums.Shared.RequestTypes.Reserve,
+            RequestStatusTypeId = inputParams.response.Successful ? (int)Enums.Shared.RequestStatusTypes.Reserved : (int)Enums.Shared.RequestStatusTypes.ReservationFailed,
 
             ReservationID = inputParams.response.ReservationID,
             ReservationIDEx = inputParams.response.ReservationIDEx,
@@ -53,7 +53,7 @@ public class InsertRequestCommandHandler(IRepository<RequestsModel> requestsRepo
 
             RegDateTime = DateTime.UtcNow,
 
-            RequestCreationMethodTypeId = 1,
+            RequestCreationMethodTypeId = (int)Enums.Shared.RequestCreationMethodType.System,
 
             RequestFlightProposal = new RequestFlightProposalsModel()
             {
@@ -88,8 +88,8 @@ public class InsertRequestCommandHandler(IRepository<RequestsModel> requestsRepo
                         // Adult fare rules are always written, one row each for markup 1, markup 2
                         // and discount (types 1, 2, 3), even when there are no adult passengers or
                         // the amounts are zero.
-                        AgeTypeId = 1,
-                        FlightFareRuleTypeId = 1,
+                        AgeTypeId = (int)Enums.Shared.AgeTypes.ADL,
+                        FlightFareRuleTypeId = (int)Enums.Shared.FlightFareRuleType.Marckup1,
                         FareRuleAmount = inputParams.flightSearchProposal.AdultMarkup1Amount,
                         FareRuleAmountRef = inputParams.flightSearchProposal.AdultMarkup1AmountRef,
                         FareRuleRefCurrencyId = inputParams.flightSearchProposal.Markup1RefCurrencyId,
@@ -97,8 +97,8 @@ public class InsertRequestCommandHandler(IRepository<RequestsModel> requestsRepo
                     },
                     new RequestFlightProposalFareRulesModel()
                     {
-                        AgeTypeId = 1,
-                        FlightFareRuleTypeId = 2,
+                        AgeTypeId = (int)Enums.Shared.AgeTypes.ADL,
+                        FlightFareRuleTypeId = (int)Enums.Shared.FlightFareRuleType.Marckup2,
                         FareRuleAmount = inputParams.flightSearchProposal.AdultMarkup2Amount,
                         FareRuleAmountRef = inputParams.flightSearchProposal.AdultMarkup2AmountRef,
                         FareRuleRefCurrencyId = inputParams.flightSearchProposal.Markup2RefCurrencyId,
@@ -106,8 +106,8 @@ public class InsertRequestCommandHandler(IRepository<RequestsModel> requestsRepo
                     },
                     new RequestFlightProposalFareRulesModel()
                     {
-                        AgeTypeId = 1,
-                        FlightFareRuleTypeId = 3,
+                        AgeTypeId = (int)Enums.Shared.AgeTypes.ADL,
+                        FlightFareRuleTypeId = (int)Enums.Shared.FlightFareRuleType.Discount,
                         FareRuleAmount = inputParams.flightSearchProposal.AdultDiscountAmount,
                         FareRuleAmountRef = inputParams.flightSearchProposal.AdultDiscountAmountRef,
                         FareRuleRefCurrencyId = inputParams.flightSearchProposal.DiscountRefCurrencyId,
@@ -199,7 +199,7 @@ public class InsertRequestCommandHandler(IRepository<RequestsModel> requestsRepo
                 LastName_EN = item.LastName.ToUpper().Trim(),
                 DateOfBirth = item.DateOfBirth,
                 PlaceOfBirth = item.PlaceOfBirth,
-                RequestPassengerDocumentTypeId = !string.IsNullOrWhiteSpace(item.PassportNumber) ? 2 : 1,
+                RequestPassengerDocumentTypeId = !string.IsNullOrWhiteSpace(item.PassportNumber) ? (int)Enums.Shared.RequestPassengerDocumentType.Passport : (int)Enums.Shared.RequestPassengerDocumentType.NationalID,
                 DocumentNumber = !string.IsNullOrWhiteSpace(item.PassportNumber)
                     ? item.PassportNumber
                     : item.IdentityNumber,
@@ -227,8 +227,8 @@ public class InsertRequestCommandHandler(IRepository<RequestsModel> requestsRepo
             // row uses.
             model.RequestFlightProposal.RequestFlightProposalFareRules.Add(new RequestFlightProposalFareRulesModel()
             {
-                AgeTypeId = 2,
-                FlightFareRuleTypeId = 1,
+                AgeTypeId = (int)Enums.Shared.AgeTypes.CHD,
+                FlightFareRuleTypeId = (int)Enums.Shared.FlightFareRuleType.Marckup1,
                 FareRuleAmount = inputParams.flightSearchProposal.ChildMarkup1Amount,
                 FareRuleAmountRef = inputParams.flightSearchProposal.ChildMarkup1AmountRef,
                 FareRuleRefCurrencyId = inputParams.flightSearchProposal.Markup1RefCurrencyId,
@@ -237,8 +237,8 @@ public class InsertRequestCommandHandler(IRepository<RequestsModel> requestsRepo
             // Child markup 2 uses the shared markup 2 currency and rate.
             model.RequestFlightProposal.RequestFlightProposalFareRules.Add(new RequestFlightProposalFareRulesModel()
             {
-                AgeTypeId = 2,
-                FlightFareRuleTypeId = 2,
+                AgeTypeId = (int)Enums.Shared.AgeTypes.CHD,
+                FlightFareRuleTypeId = (int)Enums.Shared.FlightFareRuleType.Marckup2,
                 FareRuleAmount = inputParams.flightSearchProposal.ChildMarkup2Amount,
                 FareRuleAmountRef = inputParams.flightSearchProposal.ChildMarkup2AmountRef,
                 FareRuleRefCurrencyId = inputParams.flightSearchProposal.Markup2RefCurrencyId,
@@ -247,8 +247,8 @@ public class InsertRequestCommandHandler(IRepository<RequestsModel> requestsRepo
             // Child discount uses the shared discount currency and rate.
             model.RequestFlightProposal.RequestFlightProposalFareRules.Add(new RequestFlightProposalFareRulesModel()
             {
-                AgeTypeId = 2,
-                FlightFareRuleTypeId = 3,
+                AgeTypeId = (int)Enums.Shared.AgeTypes.CHD,
+                FlightFareRuleTypeId = (int)Enums.Shared.FlightFareRuleType.Discount,
                 FareRuleAmount = inputParams.flightSearchProposal.ChildDiscountAmount,
                 FareRuleAmountRef = inputParams.flightSearchProposal.ChildDiscountAmountRef,
                 FareRuleRefCurrencyId = inputParams.flightSearchProposal.DiscountRefCurrencyId,
@@ -263,8 +263,8 @@ public class InsertRequestCommandHandler(IRepository<RequestsModel> requestsRepo
             // Infant markup 1 uses the shared markup 1 currency and rate.
             model.RequestFlightProposal.RequestFlightProposalFareRules.Add(new RequestFlightProposalFareRulesModel()
             {
-                AgeTypeId = 3,
-                FlightFareRuleTypeId = 1,
+                AgeTypeId = (int)Enums.Shared.AgeTypes.INF,
+                FlightFareRuleTypeId = (int)Enums.Shared.FlightFareRuleType.Marckup1,
                 FareRuleAmount = inputParams.flightSearchProposal.InfantMarkup1Amount,
                 FareRuleAmountRef = inputParams.flightSearchProposal.InfantMarkup1AmountRef,
                 FareRuleRefCurrencyId = inputParams.flightSearchProposal.Markup1RefCurrencyId,
@@ -273,8 +273,8 @@ public class InsertRequestCommandHandler(IRepository<RequestsModel> requestsRepo
             // Infant markup 2 uses the shared markup 2 currency and rate.
             model.RequestFlightProposal.RequestFlightProposalFareRules.Add(new RequestFlightProposalFareRulesModel()
             {
-                AgeTypeId = 3,
-                FlightFareRuleTypeId = 2,
+                AgeTypeId = (int)Enums.Shared.AgeTypes.INF,
+                FlightFareRuleTypeId = (int)Enums.Shared.FlightFareRuleType.Marckup2,
                 FareRuleAmount = inputParams.flightSearchProposal.InfantMarkup2Amount,
                 FareRuleAmountRef = inputParams.flightSearchProposal.InfantMarkup2AmountRef,
                 FareRuleRefCurrencyId = inputParams.flightSearchProposal.Markup2RefCurrencyId,
@@ -283,8 +283,8 @@ public class InsertRequestCommandHandler(IRepository<RequestsModel> requestsRepo
             // Infant discount uses the shared discount currency and rate.
             model.RequestFlightProposal.RequestFlightProposalFareRules.Add(new RequestFlightProposalFareRulesModel()
             {
-                AgeTypeId = 3,
-                FlightFareRuleTypeId = 3,
+                AgeTypeId = (int)Enums.Shared.AgeTypes.INF,
+                FlightFareRuleTypeId = (int)Enums.Shared.FlightFareRuleType.Discount,
                 FareRuleAmount = inputParams.flightSearchProposal.InfantDiscountAmount,
                 FareRuleAmountRef = inputParams.flightSearchProposal.InfantDiscountAmountRef,
                 FareRuleRefCurrencyId = inputParams.flightSearchProposal.DiscountRefCurrencyId,
