@@ -95,13 +95,13 @@ namespace Application.UseCases.Api.Flights.System.Requests.Handlers.Commands
                         passenger.AlternativePNR = requestData.AlternativeIssueReference;
                     }
 
-                    foreach (var fee in requestCoupons.Where(c => c.RequestPassengerId == passenger.Id).ToList())
+                    foreach (var coupon in requestCoupons.Where(c => c.RequestPassengerId == passenger.Id).ToList())
                     {
                         // Coupons take the alternative reference when one is set, otherwise the
                         // joined references.
-                        fee.PNR = string.IsNullOrWhiteSpace(passenger.AlternativePNR) ? passenger.PNR : passenger.AlternativePNR;
-                        fee.TicketNo = passenger.TicketNo;
-                        fee.RequestCouponStatusTypeId = (int)Enums.Shared.RequestCouponStatusType.OK;
+                        coupon.PNR = string.IsNullOrWhiteSpace(passenger.AlternativePNR) ? passenger.PNR : passenger.AlternativePNR;
+                        coupon.TicketNo = passenger.TicketNo;
+                        coupon.RequestCouponStatusTypeId = (int)Enums.Shared.RequestCouponStatusType.OK;
                     }
 
                     index += 1;
