@@ -134,41 +134,41 @@ namespace Application.UseCases.Api.Flights.System.FlightSearch.Handlers.Commands
                                                         .FirstOrDefault();
                     }
 
-                    var _currencyExchangeRates = await _currencyExchangeRateRulesMemoryCache.GetAll();
+                    var currencyExchangeRates = await _currencyExchangeRateRulesMemoryCache.GetAll();
 
                     // The fare rule's own currency rate is the default; a matching exchange-rate
                     // rule overrides it below. Client-side rules are tried before provider-side
                     // ones.
                     decimal? flightFareRuleCurrencyExchangeRate = flightFareRule?.Currency?.ExchangeRate;
-                    if (flightFareRule != null && _currencyExchangeRates != null && _currencyExchangeRates.Any())
+                    if (flightFareRule != null && currencyExchangeRates != null && currencyExchangeRates.Any())
                     {
-                        var _currencyExchangeRate = _currencyExchangeRates.Where(c => c.IsApplyClients && (!c.CurrencyExchangeRateRuleClients.Any() || c.CurrencyExchangeRateRuleClients.Any(x => x.ClientId == inputParams.Client.Id)) &&
+                        var currencyExchangeRate = currencyExchangeRates.Where(c => c.IsApplyClients && (!c.CurrencyExchangeRateRuleClients.Any() || c.CurrencyExchangeRateRuleClients.Any(x => x.ClientId == inputParams.Client.Id)) &&
                                                                                 c.ClientCurrencyId == flightFareRule.CurrencyId
                                                                                 ).OrderByDescending(c => c.Id).FirstOrDefault();
-                        if (_currencyExchangeRate == null)
+                        if (currencyExchangeRate == null)
                         {
-                            _currencyExchangeRate = _currencyExchangeRates.Where(c => c.IsApplyProviders && (!c.CurrencyExchangeRateRuleProviders.Any() || c.CurrencyExchangeRateRuleProviders.Any(x => x.ProviderId == flightProposal.ProviderId)) &&
+                            currencyExchangeRate = currencyExchangeRates.Where(c => c.IsApplyProviders && (!c.CurrencyExchangeRateRuleProviders.Any() || c.CurrencyExchangeRateRuleProviders.Any(x => x.ProviderId == flightProposal.ProviderId)) &&
                                                                                 c.ProviderCurrencyId == flightFareRule.CurrencyId
                                                                                   ).OrderByDescending(c => c.Id).FirstOrDefault();
-                            if (_currencyExchangeRate != null)
+                            if (currencyExchangeRate != null)
                             {
-                                flightFareRuleCurrencyExchangeRate = _currencyExchangeRate.ProviderExchangeRate;
+                                flightFareRuleCurrencyExchangeRate = currencyExchangeRate.ProviderExchangeRate;
                             }
                         }
                         else
                         {
-                            flightFareRuleCurrencyExchangeRate = _currencyExchangeRate.ClientExchangeRate;
+                            flightFareRuleCurrencyExchangeRate = currencyExchangeRate.ClientExchangeRate;
                         }
                     }
 
                     // Rates for the offer's own provider currency and the client's currency are
                     // looked up separately from the fare-rule rate. A found rule with a zero rate
                     // is ignored and the currency's default rate is used instead.
-                    var _providerExchangeRate = _currencyExchangeRates.Where(c => c.IsApplyProviders && (!c.CurrencyExchangeRateRuleProviders.Any() || c.CurrencyExchangeRateRuleProviders.Any(x => x.ProviderId == flightProposal.ProviderId)) &&
+                    var providerExchangeRate = currencyExchangeRates.Where(c => c.IsApplyProviders && (!c.CurrencyExchangeRateRuleProviders.Any() || c.CurrencyExchangeRateRuleProviders.Any(x => x.ProviderId == flightProposal.ProviderId)) &&
                                                                                 c.ProviderCurrencyId == providerCurrency.Id
                                                                                 ).OrderByDescending(c => c.Id).FirstOrDefault();
 
-                    var _clientExchangeRate = _currencyExchangeRates.Where(c => c.IsApplyClients && (!c.CurrencyExchangeRateRuleClients.Any() || c.CurrencyExchangeRateRuleClients.Any(x => x.ClientId == inputParams.Client.Id)) &&
+                    var clientExchangeRate = currencyExchangeRates.Where(c => c.IsApplyClients && (!c.CurrencyExchangeRateRuleClients.Any() || c.CurrencyExchangeRateRuleClients.Any(x => x.ClientId == inputParams.Client.Id)) &&
                                                                                 c.ClientCurrencyId == inputParams.Client.CurrencyId
                                                                                 ).OrderByDescending(c => c.Id).FirstOrDefault();
 
@@ -177,10 +177,10 @@ namespace Application.UseCases.Api.Flights.System.FlightSearch.Handlers.Commands
                     var clientProvider = inputParams.Client.ClientProviders.First(c => flightProposal.ProviderId == c.ProviderId);
 
                     flightProposal.Provider_CurrencyId = providerCurrency.Id;
-                    flightProposal.Provider_CurrencyExchangeRate = (_providerExchangeRate != null && _providerExchangeRate.ProviderExchangeRate != decimal.Zero) ? _providerExchangeRate.ProviderExchangeRate : providerCurrency.ExchangeRate;
+                    flightProposal.Provider_CurrencyExchangeRate = (providerExchangeRate != null && providerExchangeRate.ProviderExchangeRate != decimal.Zero) ? providerExchangeRate.ProviderExchangeRate : providerCurrency.ExchangeRate;
 
                     flightProposal.Client_CurrencyId = clientProvider.Client.CurrencyId;
-                    flightProposal.Client_CurrencyExchangeRate = (_clientExchangeRate != null && _clientExchangeRate.ClientExchangeRate != decimal.Zero) ? _clientExchangeRate.ClientExchangeRate : clientProvider.Client.Currency.ExchangeRate;
+                    flightProposal.Client_CurrencyExchangeRate = (clientExchangeRate != null && clientExchangeRate.ClientExchangeRate != decimal.Zero) ? clientExchangeRate.ClientExchangeRate : clientProvider.Client.Currency.ExchangeRate;
 
                     foreach (var pricePax in flightProposal.Pricing)
                     {
@@ -211,7 +211,7 @@ namespace Application.UseCases.Api.Flights.System.FlightSearch.Handlers.Commands
                         // The per-passenger amount is multiplied by the number of flight groups,
                         // so a round trip with two groups gets the rule applied twice. Example: a
                         // fixed 10 TRY rule on two groups gives 20 per passenger.
-                        var _fareRuleAmount = flightFareRule == null ? decimal.Zero :
+                        var fareRuleAmount = flightFareRule == null ? decimal.Zero :
                                 (decimal)flightProposal.FlightGroups.Count()
                                 * await CalculateFareRuleAmountTRY(priceRefTRY, coefficient,
                                                                 fareRuleValue,
@@ -224,8 +224,8 @@ namespace Application.UseCases.Api.Flights.System.FlightSearch.Handlers.Commands
                         pricePax.FlightFareRuleAmounts.Add(new FlightFareRuleAmountDTOModel
                         {
                             FlightFareRuleType = inputParams.FlightFareRuleType,
-                            TotalAmount = (paxCount * _fareRuleAmount),
-                            Amount = _fareRuleAmount,
+                            TotalAmount = (paxCount * fareRuleAmount),
+                            Amount = fareRuleAmount,
                             RefAmount = fareRuleValue,
                             RefCurrencyId = (flightFareRule != null && (int)flightFareRule.FlightFareRuleCalculationMethodTypeId == (int)FlightFareRuleCalculationMethodType.Amount) ? (int?)flightFareRule.CurrencyId : default,
                             RefCurrencyExchangeRate = (flightFareRule != null && (int)flightFareRule.FlightFareRuleCalculationMethodTypeId == (int)FlightFareRuleCalculationMethodType.Amount ? (decimal?)flightFareRuleCurrencyExchangeRate.Value : default)
