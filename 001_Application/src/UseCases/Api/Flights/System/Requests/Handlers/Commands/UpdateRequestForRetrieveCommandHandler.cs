@@ -41,7 +41,7 @@ namespace Application.UseCases.Api.Flights.System.Requests.Handlers.Commands
                     return Unit.Value;
                 }
 
-                requestData.RequestStatusTypeId = 5;
+                requestData.RequestStatusTypeId = (int)Enums.Shared.RequestStatusTypes.Issued;
 
                 // A blank supplier reference never overwrites the stored issue reference.
                 if (!string.IsNullOrWhiteSpace(inputParams.RetrieveTicketInfo.Reference)
@@ -95,13 +95,13 @@ namespace Application.UseCases.Api.Flights.System.Requests.Handlers.Commands
                         passenger.AlternativePNR = requestData.AlternativeIssueReference;
                     }
 
-                    foreach (var fee in requestCoupons.Where(c => c.RequestPassengerId == passenger.Id).ToList())
+                    foreach (var coupon in requestCoupons.Where(c => c.RequestPassengerId == passenger.Id).ToList())
                     {
                         // Coupons take the alternative reference when one is set, otherwise the
                         // joined references.
-                        fee.PNR = string.IsNullOrWhiteSpace(passenger.AlternativePNR) ? passenger.PNR : passenger.AlternativePNR;
-                        fee.TicketNo = passenger.TicketNo;
-                        fee.RequestCouponStatusTypeId = 1;
+                        coupon.PNR = string.IsNullOrWhiteSpace(passenger.AlternativePNR) ? passenger.PNR : passenger.AlternativePNR;
+                        coupon.TicketNo = passenger.TicketNo;
+                        coupon.RequestCouponStatusTypeId = (int)Enums.Shared.RequestCouponStatusType.OK;
                     }
 
                     index += 1;
