@@ -113,7 +113,7 @@ namespace Application.UseCases.Panel.Bookings.SearchAndReservationStatistics.Han
                 // A status with no rows for this key leaves its count at 0 because TryGetValue
                 // fails.
                 dicionary_ClientId_ProviderId_Route_RequestReserveStatusTypeId_Count
-                    .TryGetValue($"{temp1}{((int)RequestStatusTypes.ReservationExpired)}", out var ReserveCancel);
+                    .TryGetValue($"{temp1}{((int)RequestStatusTypes.ReservationExpired)}", out var ReservationExpired);
 
                 dicionary_ClientId_ProviderId_Route_RequestReserveStatusTypeId_Count
                     .TryGetValue($"{temp1}{((int)RequestStatusTypes.ReservationFailed)}", out var ReserveFailed);
@@ -122,16 +122,16 @@ namespace Application.UseCases.Panel.Bookings.SearchAndReservationStatistics.Han
                     .TryGetValue($"{temp1}{((int)RequestStatusTypes.IssuanceFailed)}", out var IssueFailed);
 
                 dicionary_ClientId_ProviderId_Route_RequestReserveStatusTypeId_Count
-                    .TryGetValue($"{temp1}{((int)RequestStatusTypes.FullRefundNoPenalty)}", out var ChangeChoiceCancelRequest);
+                    .TryGetValue($"{temp1}{((int)RequestStatusTypes.FullRefundNoPenalty)}", out var FullRefundNoPenalty);
 
                 dicionary_ClientId_ProviderId_Route_RequestReserveStatusTypeId_Count
-                    .TryGetValue($"{temp1}{((int)RequestStatusTypes.FullRefundWithPenalty)}", out var RequestReserveInquiry);
+                    .TryGetValue($"{temp1}{((int)RequestStatusTypes.FullRefundWithPenalty)}", out var FullRefundWithPenalty);
 
                 dicionary_ClientId_ProviderId_Route_RequestReserveStatusTypeId_Count
-                    .TryGetValue($"{temp1}{((int)RequestStatusTypes.PartialRefund)}", out var CancelRefund);
+                    .TryGetValue($"{temp1}{((int)RequestStatusTypes.PartialRefund)}", out var PartialRefund);
 
                 dicionary_ClientId_ProviderId_Route_RequestReserveStatusTypeId_Count
-                    .TryGetValue($"{temp1}{((int)RequestStatusTypes.FlightCanceled)}", out var Refunded);
+                    .TryGetValue($"{temp1}{((int)RequestStatusTypes.FlightCanceled)}", out var FlightCanceled);
 
                 dicionary_ClientId_ProviderId_Route_RequestReserveStatusTypeId_Count
                    .TryGetValue($"{temp1}{((int)RequestStatusTypes.Issued)}", out var IssueSuccess_ReservationConfirmed);
@@ -143,11 +143,11 @@ namespace Application.UseCases.Panel.Bookings.SearchAndReservationStatistics.Han
                     ProviderId = ProviderId,
                     Route = Route,
                     ClientId = ClientId,
-                    ReserveCancelCount = ReserveCancel,
+                    ReserveCancelCount = ReservationExpired,
                     IssueFailedCount = IssueFailed,
                     ReserveFailedCount = ReserveFailed,
 
-                    RefundedCount = ChangeChoiceCancelRequest + RequestReserveInquiry + CancelRefund + Refunded,
+                    RefundedCount = FullRefundNoPenalty + FullRefundWithPenalty + PartialRefund + FlightCanceled,
                     IssueSuccessCount = IssueSuccess_ReservationConfirmed
                 };
 
