@@ -98,47 +98,47 @@ namespace Application.UseCases.Panel.Bookings.SearchAndReservationStatistics.Han
 
 
 
-            var out1 = new List<ClientProviderReservationStatusWithRoutesCountDTOModel>();
-            foreach (var temp in distinctList)
+            var rows = new List<ClientProviderReservationStatusWithRoutesCountDTOModel>();
+            foreach (var key in distinctList)
             {
                 // The key is split back into parts on "_", which relies on the route text
                 // containing no underscore.
-                var mySplit = temp.Split("_");
-                var ClientId = int.Parse(mySplit[0]);
-                var ProviderId = int.Parse(mySplit[1]);
-                var Route = mySplit[2];
+                var keyParts = key.Split("_");
+                var ClientId = int.Parse(keyParts[0]);
+                var ProviderId = int.Parse(keyParts[1]);
+                var Route = keyParts[2];
 
-                var temp1 = $"{ClientId}_{ProviderId}_{Route}_";
+                var keyPrefix = $"{ClientId}_{ProviderId}_{Route}_";
 
                 // A status with no rows for this key leaves its count at 0 because TryGetValue
                 // fails.
                 dicionary_ClientId_ProviderId_Route_RequestReserveStatusTypeId_Count
-                    .TryGetValue($"{temp1}{((int)RequestStatusTypes.ReservationExpired)}", out var ReservationExpired);
+                    .TryGetValue($"{keyPrefix}{((int)RequestStatusTypes.ReservationExpired)}", out var ReservationExpired);
 
                 dicionary_ClientId_ProviderId_Route_RequestReserveStatusTypeId_Count
-                    .TryGetValue($"{temp1}{((int)RequestStatusTypes.ReservationFailed)}", out var ReserveFailed);
+                    .TryGetValue($"{keyPrefix}{((int)RequestStatusTypes.ReservationFailed)}", out var ReserveFailed);
 
                 dicionary_ClientId_ProviderId_Route_RequestReserveStatusTypeId_Count
-                    .TryGetValue($"{temp1}{((int)RequestStatusTypes.IssuanceFailed)}", out var IssueFailed);
+                    .TryGetValue($"{keyPrefix}{((int)RequestStatusTypes.IssuanceFailed)}", out var IssueFailed);
 
                 dicionary_ClientId_ProviderId_Route_RequestReserveStatusTypeId_Count
-                    .TryGetValue($"{temp1}{((int)RequestStatusTypes.FullRefundNoPenalty)}", out var FullRefundNoPenalty);
+                    .TryGetValue($"{keyPrefix}{((int)RequestStatusTypes.FullRefundNoPenalty)}", out var FullRefundNoPenalty);
 
                 dicionary_ClientId_ProviderId_Route_RequestReserveStatusTypeId_Count
-                    .TryGetValue($"{temp1}{((int)RequestStatusTypes.FullRefundWithPenalty)}", out var FullRefundWithPenalty);
+                    .TryGetValue($"{keyPrefix}{((int)RequestStatusTypes.FullRefundWithPenalty)}", out var FullRefundWithPenalty);
 
                 dicionary_ClientId_ProviderId_Route_RequestReserveStatusTypeId_Count
-                    .TryGetValue($"{temp1}{((int)RequestStatusTypes.PartialRefund)}", out var PartialRefund);
+                    .TryGetValue($"{keyPrefix}{((int)RequestStatusTypes.PartialRefund)}", out var PartialRefund);
 
                 dicionary_ClientId_ProviderId_Route_RequestReserveStatusTypeId_Count
-                    .TryGetValue($"{temp1}{((int)RequestStatusTypes.FlightCanceled)}", out var FlightCanceled);
+                    .TryGetValue($"{keyPrefix}{((int)RequestStatusTypes.FlightCanceled)}", out var FlightCanceled);
 
                 dicionary_ClientId_ProviderId_Route_RequestReserveStatusTypeId_Count
-                   .TryGetValue($"{temp1}{((int)RequestStatusTypes.Issued)}", out var IssueSuccess_ReservationConfirmed);
+                   .TryGetValue($"{keyPrefix}{((int)RequestStatusTypes.Issued)}", out var IssueSuccess_ReservationConfirmed);
 
 
 
-                var OBJ = new ClientProviderReservationStatusWithRoutesCountDTOModel
+                var row = new ClientProviderReservationStatusWithRoutesCountDTOModel
                 {
                     ProviderId = ProviderId,
                     Route = Route,
@@ -151,14 +151,14 @@ namespace Application.UseCases.Panel.Bookings.SearchAndReservationStatistics.Han
                     IssueSuccessCount = IssueSuccess_ReservationConfirmed
                 };
 
-                out1.Add(OBJ);
+                rows.Add(row);
             }
 
             return new SysResult<List<ClientProviderReservationStatusWithRoutesCountDTOModel>>()
             {
                 IsSuccess = true,
                 Message = SharedResources.InformationFetchedSuccessfully,
-                Value = out1
+                Value = rows
             };
         }
     }
