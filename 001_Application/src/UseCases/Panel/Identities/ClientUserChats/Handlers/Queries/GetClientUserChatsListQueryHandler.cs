@@ -32,7 +32,7 @@ namespace Application.UseCases.Panel.Identities.ClientUserChats.Handlers.Queries
             // handler keeps that rule by reusing the existing row.
             var clientUserChat = await _clientUserChatsRepository.SingleOrDefaultAsync(c=> c.ClientUserId== _currentUserContext.GetUserId());
 
-            var QSData = new ClientUserChatsDTOModel
+            var supportChat = new ClientUserChatsDTOModel
             {
                 ClientUserId = _currentUserContext.GetUserId(),
                 HasUnanwerdChat = clientUserChat!=null && clientUserChat.ClientUserHasUnanwerdChat,
@@ -43,7 +43,7 @@ namespace Application.UseCases.Panel.Identities.ClientUserChats.Handlers.Queries
                 LastChatRegDateTime = clientUserChat==null ? string.Empty : clientUserChat.LastChatRegDateTime.ToLocalDateTimeShortFormatString(_currentUserContext.GetCalendarType(), _currentUserContext.GetTimeZone(), "/"),
             };
 
-            var data = new List<ClientUserChatsDTOModel> { QSData };
+            var data = new List<ClientUserChatsDTOModel> { supportChat };
 
             return new SysResult<List<ClientUserChatsDTOModel>>() { IsSuccess = true, Message = SharedResources.InformationFetchedSuccessfully, Value = data };
         }
