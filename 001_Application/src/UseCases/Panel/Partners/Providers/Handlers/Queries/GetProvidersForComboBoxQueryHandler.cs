@@ -34,7 +34,7 @@ namespace Application.UseCases.Panel.Partners.Providers.Handlers.Queries
 
             // Grouping by IsActive with a descending key puts the active group (true) first and
             // the inactive group second. A group with no providers is simply absent.
-            var final = result
+            var providerGroupsQuery = result
                 .GroupBy(c => c.IsActive)
                 .OrderByDescending(c => c.Key)
                 .Select(c => new ComboBoxItemGroups
@@ -50,12 +50,12 @@ namespace Application.UseCases.Panel.Partners.Providers.Handlers.Queries
                 }
                 );
 
-            var final1 = await _providersRepository.ExecuteQuery(final);
+            var providerGroups = await _providersRepository.ExecuteQuery(providerGroupsQuery);
             return new SysResult<List<ComboBoxItemGroups>>()
             {
                 IsSuccess = true,
                 Message = SharedResources.InformationFetchedSuccessfully,
-                Value = final1
+                Value = providerGroups
             };
         }
     }
