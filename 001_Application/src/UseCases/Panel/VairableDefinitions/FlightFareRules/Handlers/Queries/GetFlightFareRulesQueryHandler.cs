@@ -51,7 +51,7 @@ public class GetFlightFareRulesQueryHandler : IRequestHandler<GetFlightFareRules
                                                                                                             c => c.OriginCountry,
                                                                                                             c => c.DestinationCountry);
 
-        var result2 = new FlightFareRulesDTOModel
+        var flightFareRuleDTO = new FlightFareRulesDTOModel
         {
             Id = result.Id,
             IsActive = result.IsActive.ToActiveStatus(),
@@ -109,7 +109,7 @@ public class GetFlightFareRulesQueryHandler : IRequestHandler<GetFlightFareRules
         {
             IsSuccess = true,
             Message = SharedResources.InformationFetchedSuccessfully,
-            Value = result2
+            Value = flightFareRuleDTO
         };
     }
 }
