@@ -129,17 +129,17 @@ namespace Application.Utilities
                 // The ExpandoObject is keyed by property name, so each row serializes as a JSON
                 // object with those keys.
                 dynamic propertyvalue = new ExpandoObject();
-                foreach (var item2 in ListPropertyInfo)
+                foreach (var property in ListPropertyInfo)
                 {
                     // Null values become empty strings, so every row carries every selected
                     // column.
-                    if (item2.GetValue(item) != null)
+                    if (property.GetValue(item) != null)
                     {
-                        ((IDictionary<string, object>)propertyvalue)[item2.Name] = item2.GetValue(item);
+                        ((IDictionary<string, object>)propertyvalue)[property.Name] = property.GetValue(item);
                     }
                     else
                     {
-                        ((IDictionary<string, object>)propertyvalue)[item2.Name] = string.Empty;
+                        ((IDictionary<string, object>)propertyvalue)[property.Name] = string.Empty;
                     }
                 }
                 rows.Add(propertyvalue);
