@@ -24,8 +24,7 @@ namespace Application.UseCases.Panel.Identities.Users.Handlers.Queries
                  .Where(c => c.Id == request.UserId)
                  .Select(c => c.IsActive);
 
-            var result = (await _repository.ExecuteQuery(getActiveStatusQuery)).First();
-            return result;
+            return (await _repository.ExecuteQuery(getActiveStatusQuery)).First();
         }
     }
 }
