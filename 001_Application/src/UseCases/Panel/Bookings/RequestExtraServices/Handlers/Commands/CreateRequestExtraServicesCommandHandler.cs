@@ -1,4 +1,5 @@
 using Application.Contracts.Persistence.Shared;
+using Application.Enums.Shared;
 using Application.Exceptions.Panel;
 using Application.Extentions.Shared;
 using Application.Objects.Panel;
@@ -33,7 +34,7 @@ public class CreateRequestExtraServicesCommandHandler(IRepository<RequestFlightP
 
         requestFlightProposal.MustNotNull(SharedResources.DataWasNotFound);
 
-        if (requestFlightProposal.Request.RequestStatusTypeId != 5)
+        if (requestFlightProposal.Request.RequestStatusTypeId != (int)RequestStatusTypes.Issued)
             throw new BusinessLogicErrorException(SharedResources.InvalidRequestStatus);
 
         requestFlightProposal.ExtraServicesAmount = request.ViewModel.ExtraServicesAmount.Value;

@@ -1,4 +1,5 @@
 using Application.Contracts.Persistence.Shared;
+using Application.Enums.Shared;
 using Application.Exceptions.Panel;
 using Application.Extentions.Shared;
 using Application.Objects.Panel;
@@ -33,7 +34,7 @@ public class UpdateRequestExtraServicesCommandHandler(IRepository<RequestFlightP
 
         result.MustNotNull(SharedResources.DataWasNotFound);
 
-        if (result.Request.RequestStatusTypeId != 5)
+        if (result.Request.RequestStatusTypeId != (int)RequestStatusTypes.Issued)
             throw new BusinessLogicErrorException(SharedResources.InvalidRequestStatus);
 
 

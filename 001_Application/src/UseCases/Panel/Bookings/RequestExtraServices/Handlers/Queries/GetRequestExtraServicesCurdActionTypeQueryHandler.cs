@@ -1,5 +1,6 @@
 using Application.Contracts.Persistence.Shared;
 using Application.Enums.Panel;
+using Application.Enums.Shared;
 using Application.Exceptions.Panel;
 using Application.Resources.Panel;
 using Application.UseCases.Panel.Bookings.RequestExtraServices.Queries;
@@ -30,7 +31,7 @@ internal class GetRequestExtraServicesCurdActionTypeQueryHandler : IRequestHandl
             throw new BusinessLogicErrorException(SharedResources.DataWasNotFound);
 
         // Extra services may only change while the booking status is 5.
-        if (requestFlightProposal.RequestStatusTypeId != 5)
+        if (requestFlightProposal.RequestStatusTypeId != (int)RequestStatusTypes.Issued)
             throw new BusinessLogicErrorException(SharedResources.InvalidRequestStatus);
 
         // Order matters: zero with no existing amount is None; zero with an existing amount is

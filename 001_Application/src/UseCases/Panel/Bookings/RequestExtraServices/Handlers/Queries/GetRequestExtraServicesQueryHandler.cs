@@ -2,6 +2,7 @@ using Application.Contracts.Application.Identities.Panel;
 using Application.Contracts.Persistence.Shared;
 using Application.DTOs.Panel.Bookings;
 using Application.Enums.Panel;
+using Application.Enums.Shared;
 using Application.Exceptions.Panel;
 using Application.Extentions.Shared;
 using Application.Objects.Panel;
@@ -35,7 +36,7 @@ public class GetRequestExtraServicesQueryHandler(IRepository<RequestsModel> requ
 
         // Only requests whose status id is 5 may be viewed here; the create, update and delete
         // handlers apply the same check, so every extra-service screen is gated by one status.
-        if (result.RequestStatusTypeId !=5)
+        if (result.RequestStatusTypeId !=(int)RequestStatusTypes.Issued)
             throw new BusinessLogicErrorException(SharedResources.InvalidRequestStatus);
 
         var data = new RequestExtraServicesDTOModel
