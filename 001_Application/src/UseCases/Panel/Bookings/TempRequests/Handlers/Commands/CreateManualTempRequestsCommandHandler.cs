@@ -1,5 +1,6 @@
 using Application.Contracts.Persistence.Shared;
 using Application.DTOs.Panel.Bookings.TempRequests;
+using Application.Enums.Shared;
 using Application.Exceptions.Panel;
 using Application.Extentions.Shared;
 using Application.Objects.Panel;
@@ -60,7 +61,7 @@ public class CreateManualTempRequestsCommandHandler : IRequestHandler<CreateManu
             ProviderCurrencyId = provider.IsMultiCurrency ? request.Request.ProviderCurrencyId : provider.CurrencyId,
             TripTypeId = request.Request.TripTypeId,
             OutboundStopCount = request.Request.OutboundStopCount,
-            InboundStopCount = request.Request.TripTypeId == 1 ? null : request.Request.InboundStopCount,
+            InboundStopCount = request.Request.TripTypeId == (int)TripType.OneWay ? null : request.Request.InboundStopCount,
         };
 
         await _tempRequestsRepository.AddAsync(model);

@@ -1,5 +1,6 @@
 using Application.Exceptions.Panel;
 using Application.Contracts.Persistence.Shared;
+using Application.Enums.Shared;
 using Application.Extentions.Shared;
 using Application.Objects.Panel;
 using Application.Resources.Panel;
@@ -31,14 +32,14 @@ public class UpdateTempRequestPassengersInformationCommandHandler : IRequestHand
         foreach (var item in inputParams.Request)
         {
             //if NationalCardNumber is Selected
-            if (item.DocumentTypeId == 1)  // NationalCardNumber
+            if (item.DocumentTypeId == (int)RequestPassengerDocumentType.NationalID)  // NationalCardNumber
             {
                 item.PlaceOfIssue = string.Empty;
                 item.PassportExpiryDate = string.Empty;
             }
 
             // If PassportNumber is selected
-            if (item.DocumentTypeId == 2)  // PassportNumber
+            if (item.DocumentTypeId == (int)RequestPassengerDocumentType.Passport)  // PassportNumber
             {
                 // The first passenger missing a required passport field aborts the whole update;
                 // nothing is saved.
