@@ -1,5 +1,6 @@
 using Application.Contracts.Application.Identities.Panel;
 using Application.Contracts.Persistence.Shared;
+using Application.Enums.Panel;
 using Application.Exceptions.Panel;
 using Application.Extentions.Shared;
 using Application.Objects.Panel;
@@ -85,7 +86,7 @@ namespace Application.UseCases.Panel.Partners.Clients.Handlers.Commands
                        Website = inputParams.Request.User.Website,
                        Username = inputParams.Request.User.UserName,
                        TimeZone = inputParams.Request.User.TimeZone,
-                       UserGroupId = 4,
+                       UserGroupId = (int)UserGroup.ClientUser,
                        RegDateTime=DateTime.UtcNow
                     }
                 }
