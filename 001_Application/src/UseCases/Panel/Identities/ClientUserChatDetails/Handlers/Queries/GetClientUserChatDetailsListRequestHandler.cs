@@ -44,7 +44,7 @@ namespace Application.UseCases.Panel.Identities.ClientUserChatDetails.Handlers.Q
                                 RegDateTime=c.RegDateTime.ToLocalDateTimeShortFormatString(_currentUserContext.GetCalendarType(),_currentUserContext.GetTimeZone(),"/"),
                                 UserId=_currentUserContext.GetUserId(),
                                 IsMyMessage=c.MessageOwnerUserId==_currentUserContext.GetUserId(),
-                                IsAdminMessage=c.MessageOwnerUser.UserGroupId!=4,
+                                IsAdminMessage=c.MessageOwnerUser.UserGroupId!=(int)UserGroup.ClientUser,
                                 IsFileMessage=c.IsFileMessage,
                                 IsCurrentUserAsAdmin= _currentUserContext.GetUserGroup() != UserGroup.ClientUser,                                
                                 UserFullName=c.MessageOwnerUser.Name,

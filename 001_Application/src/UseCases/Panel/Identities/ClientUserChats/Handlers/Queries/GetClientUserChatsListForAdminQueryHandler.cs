@@ -7,6 +7,7 @@ using MediatR;
 using Application.Resources.Panel;
 using Application.UseCases.Panel.Identities.ClientUserChats.Queries;
 using Application.Contracts.Application.Identities.Panel;
+using Application.Enums.Panel;
 
 namespace Application.UseCases.Panel.Identities.ClientUserChats.Handlers.Queries
 {
@@ -31,7 +32,7 @@ namespace Application.UseCases.Panel.Identities.ClientUserChats.Handlers.Queries
         {
             // Only users with UserGroupId 4 are listed. The detail handler uses the same test to
             // tell client messages from admin messages.
-            var users = await _usersRepository.GetWhereAsync(c => c.UserGroupId == 4);
+            var users = await _usersRepository.GetWhereAsync(c => c.UserGroupId == (int)UserGroup.ClientUser);
             var ClientUserChats = await _clientUserChatsRepository.GetAllAsync();
 
             // GroupJoin plus DefaultIfEmpty is a left join. A user with no chat row still appears

@@ -1,4 +1,5 @@
 using Application.Contracts.Persistence.Shared;
+using Application.Enums.Panel;
 using Application.Extentions.Shared;
 using Application.Objects.Panel;
 using Application.Resources.Panel;
@@ -19,7 +20,7 @@ namespace Application.UseCases.Panel.Identities.ClientUsers.Handlers.Commands
 
         public async Task<SysResult> Handle(ChangeClientUserPasswordCommand request, CancellationToken cancellationToken)
         {
-            var data = await _usersRepository.SingleOrDefaultAsync(c => c.Id == request.viewModel.UserOrClientId && c.UserGroupId==4);
+            var data = await _usersRepository.SingleOrDefaultAsync(c => c.Id == request.viewModel.UserOrClientId && c.UserGroupId==(int)UserGroup.ClientUser);
             data.MustNotNull(SharedResources.ThisUserWasNotFoundInTheDatabase);
 
             data.PasswordHash = MD5Encryption.HashMD5(request.viewModel.Password);

@@ -1,5 +1,6 @@
 using Application.Contracts.Application.Identities.Panel;
 using Application.Contracts.Persistence.Shared;
+using Application.Enums.Panel;
 using Application.Exceptions.Panel;
 using Application.Extentions.Shared;
 using Application.Objects.Panel;
@@ -42,7 +43,7 @@ namespace Application.UseCases.Panel.Identities.ClientUsers.Handlers.Commands
                 Name = request.viewModel.User.UserFullName,
                 ModUserId = _currentUserContext.GetUserId(),
                 IsActive = request.viewModel.User.IsActive.ToBoolean(),
-                UserGroupId = 4,
+                UserGroupId = (int)UserGroup.ClientUser,
                 RegDateTime = DateTime.UtcNow,
                 PasswordHash = MD5Encryption.HashMD5(request.viewModel.Password),
                 LanguageId = request.viewModel.User.LanguageId,

@@ -1,5 +1,6 @@
 using Application.Contracts.Persistence.Shared;
 using Application.DTOs.Panel.Identities;
+using Application.Enums.Panel;
 using Application.Objects.Panel;
 using Application.Resources.Panel;
 using Application.UseCases.Panel.Identities.ClientUsers.Commands;
@@ -20,7 +21,7 @@ namespace Application.UseCases.Panel.Identities.ClientUsers.Handlers.Commands
         public async Task<SysResult> Handle(DeleteClientUsersCommand request, CancellationToken cancellationToken)
         {
             List<int> UserIds = request.Request.Select(r => r.Id.Value).ToList();
-            _userRepository.Delete(c => UserIds.Contains(c.Id) &&  c.UserGroupId == 4);
+            _userRepository.Delete(c => UserIds.Contains(c.Id) &&  c.UserGroupId == (int)UserGroup.ClientUser);
             await _userRepository.SaveChangesAsync();
 
             return new SysResult

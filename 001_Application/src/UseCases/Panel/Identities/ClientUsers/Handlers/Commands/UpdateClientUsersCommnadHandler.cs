@@ -1,5 +1,6 @@
 using Application.Contracts.Application.Identities.Panel;
 using Application.Contracts.Persistence.Shared;
+using Application.Enums.Panel;
 using Application.Exceptions.Panel;
 using Application.Resources.Panel;
 using Application.UseCases.Panel.Identities.ClientUsers.Commands;
@@ -31,7 +32,7 @@ public class UpdateClientUsersCommnadHandler : IRequestHandler<UpdateClientUsers
     {
         // Only users in group 4 match, so ids of other groups are reported as not found rather
         // than edited.
-        var data = await _usersRepository.SingleOrDefaultAsync(c => c.Id == request.viewModel.Id && c.UserGroupId == 4);
+        var data = await _usersRepository.SingleOrDefaultAsync(c => c.Id == request.viewModel.Id && c.UserGroupId == (int)UserGroup.ClientUser);
         if (data == null)
         {
             throw new Exception(SharedResources.DataWasNotFound);

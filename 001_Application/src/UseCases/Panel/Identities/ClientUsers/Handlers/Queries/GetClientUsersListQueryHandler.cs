@@ -1,6 +1,7 @@
 using Application.Contracts.Application.Identities.Panel;
 using Application.Contracts.Persistence.Shared;
 using Application.DTOs.Panel.Identities;
+using Application.Enums.Panel;
 using Application.Enums.Shared;
 using Application.Exceptions.Panel;
 using Application.Extentions.Shared;
@@ -28,7 +29,7 @@ namespace Application.UseCases.Panel.Identities.ClientUsers.Handlers.Queries
 
         public async Task<SysResult> Handle(GetClientUsersListQuery request, CancellationToken cancellationToken)
         {
-            var query = _usersRepository.Where(c => request.ClientIds.Contains(c.ClientId.Value) && c.UserGroupId == 4);
+            var query = _usersRepository.Where(c => request.ClientIds.Contains(c.ClientId.Value) && c.UserGroupId == (int)UserGroup.ClientUser);
 
           
             if(request.ClientUsersReadMode == ClientUsersReadMode.Actived)

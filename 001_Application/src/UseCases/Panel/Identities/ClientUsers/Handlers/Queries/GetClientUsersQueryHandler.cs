@@ -1,6 +1,7 @@
 using Application.Contracts.Application.Identities.Panel;
 using Application.Contracts.Persistence.Shared;
 using Application.DTOs.Panel.Identities;
+using Application.Enums.Panel;
 using Application.Exceptions.Panel;
 using Application.Objects.Panel;
 using Application.Resources.Panel;
@@ -24,7 +25,7 @@ namespace Application.UseCases.Panel.Identities.ClientUsers.Handlers.Queries
         public async Task<SysResult<UsersDTOModel>> Handle(GetClientUsersQuery request, CancellationToken cancellationToken)
         {
            
-            var data = await _usersRepository.SingleOrDefaultAsync(u => u.Id == request.UserId && u.UserGroupId == 4, c => c.UserGroup);
+            var data = await _usersRepository.SingleOrDefaultAsync(u => u.Id == request.UserId && u.UserGroupId == (int)UserGroup.ClientUser, c => c.UserGroup);
 
             if (data is null)
             {

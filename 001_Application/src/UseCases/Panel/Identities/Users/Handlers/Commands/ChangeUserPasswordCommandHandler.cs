@@ -3,6 +3,7 @@ using Application.Extentions.Shared;
 using Application.Objects.Panel;
 using MediatR;
 using Application.Contracts.Persistence.Shared;
+using Application.Enums.Panel;
 using Domain.Models.Identities;
 
 namespace Application.UseCases.Panel.Identities.Users.Handlers.Commands
@@ -25,7 +26,7 @@ namespace Application.UseCases.Panel.Identities.Users.Handlers.Commands
 
             var user = await _usersRepository.SingleOrDefaultAsync(c =>
               c.Id == request.viewModel.UserOrClientId &&
-              c.UserGroupId != 4);
+              c.UserGroupId != (int)UserGroup.ClientUser);
             user.MustNotNull(Resources.Panel.SharedResources.ThisUserWasNotFoundInTheDatabase);
 
             #endregion

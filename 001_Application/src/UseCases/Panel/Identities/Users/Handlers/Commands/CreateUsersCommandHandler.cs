@@ -23,12 +23,12 @@ namespace Application.UseCases.Panel.Identities.Users.Handlers.Commands
         public async Task<SysResult> Handle(CreateUsersCommand request, CancellationToken cancellationToken)
         {
 
-            if (_currentUserContext.GetUserGroup() == UserGroup.Supporter && request.viewModel.UserGroupId == 1)
+            if (_currentUserContext.GetUserGroup() == UserGroup.Supporter && request.viewModel.UserGroupId == (int)UserGroup.Admin)
             {
                 throw new BusinessLogicErrorException(SharedResources.NotAllowedToPerformThisOperation);
             }
 
-            if (request.viewModel.UserGroupId == 4)
+            if (request.viewModel.UserGroupId == (int)UserGroup.ClientUser)
             {
                 throw new BusinessLogicErrorException(SharedResources.NotAllowedToPerformThisOperation);
             }
@@ -55,7 +55,7 @@ namespace Application.UseCases.Panel.Identities.Users.Handlers.Commands
                 TelNo = request.viewModel.User.TelNo,
                 Website = request.viewModel.User.Website,
                 TimeZone = request.viewModel.User.TimeZone,
-                ClientId = request.viewModel.User.UserGroupId == 4 ? request.viewModel.User.ClientId : null,
+                ClientId = request.viewModel.User.UserGroupId == (int)UserGroup.ClientUser ? request.viewModel.User.ClientId : null,
                 CalendarTypeId = request.viewModel.User.CalendarTypeId,
             };
 

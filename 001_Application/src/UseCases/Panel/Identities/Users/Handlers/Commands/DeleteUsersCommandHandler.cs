@@ -1,4 +1,5 @@
 using Application.Contracts.Persistence.Shared;
+using Application.Enums.Panel;
 using Application.UseCases.Panel.Identities.Users.Commands;
 using Application.Objects.Panel;
 using Application.Resources.Panel;
@@ -20,7 +21,7 @@ namespace Application.UseCases.Panel.Identities.Users.Handlers.Commands
         {
             var UserIds = request.Request.Select(r => r.Id.Value).ToList();
 
-            _userRepository.Delete(c => UserIds.Contains(c.Id) && c.UserGroupId != 4);
+            _userRepository.Delete(c => UserIds.Contains(c.Id) && c.UserGroupId != (int)UserGroup.ClientUser);
             await _userRepository.SaveChangesAsync();
 
             return new SysResult()

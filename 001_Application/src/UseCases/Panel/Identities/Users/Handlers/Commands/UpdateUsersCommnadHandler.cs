@@ -25,11 +25,11 @@ namespace Application.UseCases.Panel.Identities.Users.Handlers.Commands
 
         public async Task<SysResult> Handle(UpdateUsersCommnad request, CancellationToken cancellationToken)
         {
-            var data = await _usersRepository.SingleOrDefaultAsync(c => c.Id == request.viewModel.Id && c.UserGroupId != 4);
+            var data = await _usersRepository.SingleOrDefaultAsync(c => c.Id == request.viewModel.Id && c.UserGroupId != (int)UserGroup.ClientUser);
 
             if (data == null) { throw new Exception(SharedResources.DataWasNotFound); }
 
-            if (_currentUserContext.GetUserGroup() == UserGroup.Supporter && data.UserGroupId == 1)
+            if (_currentUserContext.GetUserGroup() == UserGroup.Supporter && data.UserGroupId == (int)UserGroup.Admin)
             {
                 throw new BusinessLogicErrorException(SharedResources.NotAllowedToPerformThisOperation);
             }

@@ -26,10 +26,10 @@ namespace Application.UseCases.Panel.Identities.Users.Handlers.Queries
         public async Task<SysResult> Handle(GetUsersListQuery request, CancellationToken cancellationToken)
         {
 
-            var query = _usersRepository.Where(c => c.UserGroupId != 4);
+            var query = _usersRepository.Where(c => c.UserGroupId != (int)UserGroup.ClientUser);
 
             if (_currentUserContext.GetUserGroup() == UserGroup.Supporter)
-                query = query.Where(c => c.UserGroupId != 1);
+                query = query.Where(c => c.UserGroupId != (int)UserGroup.Admin);
 
 
             var usersQuery = query

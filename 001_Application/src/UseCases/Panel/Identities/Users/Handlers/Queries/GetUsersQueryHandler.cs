@@ -36,7 +36,7 @@ namespace Application.UseCases.Panel.Identities.Users.Handlers.Queries
             if (user == null)
                 throw new BusinessLogicErrorException(Resources.Panel.SharedResources.ThisUserWasNotFoundInTheDatabase);
 
-            if (request.FindBy == GetUserRequestFindBy.Id && _currentUserContext.GetUserGroup() == UserGroup.Supporter && user.UserGroupId == 1)
+            if (request.FindBy == GetUserRequestFindBy.Id && _currentUserContext.GetUserGroup() == UserGroup.Supporter && user.UserGroupId == (int)UserGroup.Admin)
                 throw new BusinessLogicErrorException(Resources.Panel.SharedResources.NotAllowedToPerformThisOperation);
 
             var userModel = new UsersDTOModel()
