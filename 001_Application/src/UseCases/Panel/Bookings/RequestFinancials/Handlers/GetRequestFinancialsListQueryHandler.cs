@@ -9,6 +9,7 @@ using Application.Enums.Panel;
 using Application.UseCases.Panel.Bookings.RequestFinancials.Queries;
 using Domain.Models.Bookings;
 using Application.DTOs.Panel.Bookings;
+using Application.Enums.Shared;
 using Domain.Models.Partners;
 
 namespace Application.UseCases.Panel.Bookings.RequestFinancials.Handlers;
@@ -39,11 +40,11 @@ internal class GetRequestFinancialsListQueryHandler : IRequestHandler<GetRequest
         // Only the booking statuses 5, 7, 8, 9 and 10 are listed, always limited to the given
         // client.
         var requests = _requestsRepository.Where(x => x.ClientId == request.clientId
-        && (x.RequestStatusTypeId == 5
-          || x.RequestStatusTypeId == 7
-          || x.RequestStatusTypeId == 8
-          || x.RequestStatusTypeId == 9
-          || x.RequestStatusTypeId == 10
+        && (x.RequestStatusTypeId == (int)RequestStatusTypes.Issued
+          || x.RequestStatusTypeId == (int)RequestStatusTypes.FullRefundNoPenalty
+          || x.RequestStatusTypeId == (int)RequestStatusTypes.FullRefundWithPenalty
+          || x.RequestStatusTypeId == (int)RequestStatusTypes.PartialRefund
+          || x.RequestStatusTypeId == (int)RequestStatusTypes.FlightCanceled
         ));
 
         if (!string.IsNullOrWhiteSpace(request.strFromDate))

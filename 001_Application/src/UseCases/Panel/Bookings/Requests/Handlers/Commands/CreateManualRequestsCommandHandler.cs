@@ -1,4 +1,5 @@
 using Application.Contracts.Persistence.Shared;
+using Application.Enums.Shared;
 using Application.Objects.Panel;
 using Application.Resources.Panel;
 using Application.UseCases.Panel.Bookings.Requests.Commands;
@@ -34,7 +35,7 @@ namespace Application.UseCases.Panel.Bookings.Requests.Handlers.Commands
                 ChildCount = inputParams.TempRequest.ChildCount,
                 InfantCount = inputParams.TempRequest.InfantCount,
                 RequestTypeId = 1,
-                RequestStatusTypeId = 5, // Issued Enum
+                RequestStatusTypeId = (int)RequestStatusTypes.Issued, // Issued Enum
                 ReservationID = null,
                 ReservationIDEx = null,
                 Reference = inputParams.TempRequest.GeneralInformation.ReserveReference,

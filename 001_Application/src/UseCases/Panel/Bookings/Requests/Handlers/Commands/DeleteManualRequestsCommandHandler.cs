@@ -1,4 +1,5 @@
 using Application.Contracts.Persistence.Shared;
+using Application.Enums.Shared;
 using Application.Extentions.Shared;
 using Application.Objects.Panel;
 using Application.Resources.Panel;
@@ -52,7 +53,7 @@ namespace Application.UseCases.Panel.Bookings.Requests.Handlers.Commands
             var request = await _requestsRepository.SingleOrDefaultAsync(c =>
                 c.Id == inputParams.RequestId &&
                 c.RequestCreationMethodTypeId == 2 &&
-                c.RequestStatusTypeId == 5 &&
+                c.RequestStatusTypeId == (int)RequestStatusTypes.Issued &&
                 c.RequestFlightProposal.ExtraServicesAmount == 0);
             // Stops the handler with a not-found message when no request matches, so the deletions
             // never run for an ineligible request.

@@ -1,4 +1,5 @@
 using Application.Contracts.Persistence.Shared;
+using Application.Enums.Shared;
 using Application.Extentions.Shared;
 using Application.Objects.Panel;
 using Application.Resources.Panel;
@@ -39,7 +40,7 @@ public class UpdateManualRequestsCommandHandler :
             &&
             c.RequestCreationMethodTypeId == 2
             &&
-            c.RequestStatusTypeId == 5
+            c.RequestStatusTypeId == (int)RequestStatusTypes.Issued
             &&
             c.RequestFlightProposal.ExtraServicesAmount == 0)
         );

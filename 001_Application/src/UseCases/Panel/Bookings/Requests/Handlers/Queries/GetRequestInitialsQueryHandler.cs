@@ -1,6 +1,7 @@
 using Application.Contracts.Application.Identities.Panel;
 using Application.Contracts.Persistence.Shared;
 using Application.DTOs.Panel.Bookings.TempRequests;
+using Application.Enums.Shared;
 using Application.Exceptions.Panel;
 using Application.Extentions.Api;
 using Application.Extentions.Shared;
@@ -54,14 +55,14 @@ public class GetRequestInitialsQueryHandler : IRequestHandler<GetRequestInitials
         // Adding by system is allowed only from status 2, 3 or 6; any other status is rejected as
         // incorrect input.
         if (request.RequestFindType == Enums.Panel.RequestFindType.ForAddBySystem)
-            if (RequestModel.RequestStatusTypeId != 2 && RequestModel.RequestStatusTypeId != 3 && RequestModel.RequestStatusTypeId != 6)
+            if (RequestModel.RequestStatusTypeId != (int)RequestStatusTypes.ReservationExpired && RequestModel.RequestStatusTypeId != (int)RequestStatusTypes.ReservationFailed && RequestModel.RequestStatusTypeId != (int)RequestStatusTypes.IssuanceFailed)
                 throw new BusinessLogicErrorException(SharedResources.InputDataIsIncorrect);
         // An extra service needs creation method 2, status 5 and no extra-service amount yet, so a
         // second extra service on the same proposal is refused.
         if (request.RequestFindType == Enums.Panel.RequestFindType.ForExtraService)
         {
             if (RequestModel.RequestCreationMethodTypeId != 2 ||
-                RequestModel.RequestStatusTypeId != 5 ||
+                RequestModel.RequestStatusTypeId != (int)RequestStatusTypes.Issued ||
                 RequestModel.RequestFlightProposal.ExtraServicesAmount != 0)
                 throw new BusinessLogicErrorException(SharedResources.InputDataIsIncorrect);
         }

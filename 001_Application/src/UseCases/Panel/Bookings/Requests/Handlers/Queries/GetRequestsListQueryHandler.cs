@@ -3,6 +3,7 @@ using Application.Contracts.Application.Utilities.Panel;
 using Application.Contracts.Persistence.Shared;
 using Application.DTOs.Panel.Bookings;
 using Application.Enums.Panel;
+using Application.Enums.Shared;
 using Application.Extentions.Shared;
 using Application.Objects.Panel;
 using Application.Resources.Panel;
@@ -149,15 +150,15 @@ internal class GetRequestsListQueryHandler : IRequestHandler<GetRequestsListQuer
                 : "",
 
             #region================= Refund Information ================
-            IsAddableRefund = c.RequestStatusTypeId == 5,
-            IsEditableRefund = c.RequestStatusTypeId == 7 || c.RequestStatusTypeId == 8 || c.RequestStatusTypeId == 9 || c.RequestStatusTypeId == 10,
+            IsAddableRefund = c.RequestStatusTypeId == (int)RequestStatusTypes.Issued,
+            IsEditableRefund = c.RequestStatusTypeId == (int)RequestStatusTypes.FullRefundNoPenalty || c.RequestStatusTypeId == (int)RequestStatusTypes.FullRefundWithPenalty || c.RequestStatusTypeId == (int)RequestStatusTypes.PartialRefund || c.RequestStatusTypeId == (int)RequestStatusTypes.FlightCanceled,
 			#endregion================= Refund Information ================
 
 
 			#region================= Manual Issuing Information ================
-			IsAbleToEditManualRequest = c.RequestCreationMethodTypeId == 2 && c.RequestStatusTypeId == 5 && c.RequestFlightProposal.ExtraServicesAmount == 0,
-            IsAbleToEditSystematicRequest = c.RequestCreationMethodTypeId == 1 && c.RequestStatusTypeId == 5,
-            IsAbleToManualIssuing = c.RequestStatusTypeId == 2 || c.RequestStatusTypeId == 3 || c.RequestStatusTypeId == 6
+			IsAbleToEditManualRequest = c.RequestCreationMethodTypeId == 2 && c.RequestStatusTypeId == (int)RequestStatusTypes.Issued && c.RequestFlightProposal.ExtraServicesAmount == 0,
+            IsAbleToEditSystematicRequest = c.RequestCreationMethodTypeId == 1 && c.RequestStatusTypeId == (int)RequestStatusTypes.Issued,
+            IsAbleToManualIssuing = c.RequestStatusTypeId == (int)RequestStatusTypes.ReservationExpired || c.RequestStatusTypeId == (int)RequestStatusTypes.ReservationFailed || c.RequestStatusTypeId == (int)RequestStatusTypes.IssuanceFailed
 			#endregion================= Manual Issuing Information ================
 		});
         #endregion

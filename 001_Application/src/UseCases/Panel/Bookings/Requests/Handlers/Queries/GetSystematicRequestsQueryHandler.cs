@@ -1,6 +1,7 @@
 using Application.Contracts.Persistence.Shared;
 using Application.DTOs.Panel.Bookings;
 using Application.DTOs.Panel.Bookings.TempRequests;
+using Application.Enums.Shared;
 using Application.Extentions.Shared;
 using Application.Objects.Panel;
 using Application.Resources.Panel;
@@ -33,7 +34,7 @@ public class GetSystematicRequestsQueryHandler
         // Matches only requests with creation method 1 and status 5; any other id, even one that
         // exists, ends up in the not-found result.
         var request = await _requestsRepository.SingleOrDefaultAsync(c =>
-            c.Id == inputParams.RequestId && c.RequestCreationMethodTypeId == 1 && c.RequestStatusTypeId == 5
+            c.Id == inputParams.RequestId && c.RequestCreationMethodTypeId == 1 && c.RequestStatusTypeId == (int)RequestStatusTypes.Issued
         );
         // Stops here when no request matched, so the code below can read EMail and TelNo without a
         // null check.
