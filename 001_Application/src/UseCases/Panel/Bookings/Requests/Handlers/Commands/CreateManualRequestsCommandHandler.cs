@@ -27,7 +27,7 @@ namespace Application.UseCases.Panel.Bookings.Requests.Handlers.Commands
                 ClientId = inputParams.TempRequest.ClientId,
                 TripTypeId = inputParams.TempRequest.TripTypeId,
                 ClientCreditId = inputParams.ClientCreditId,
-                ReqRouteCount = inputParams.TempRequest.TripTypeId == 1 ? 1 : 2, // 1:One-Way,2:Return,3:MultiCity
+                ReqRouteCount = inputParams.TempRequest.TripTypeId == (int)TripType.OneWay ? 1 : 2, // 1:One-Way,2:Return,3:MultiCity
                 MobNo = inputParams.TempRequest.GeneralInformation.MobNo,
                 TelNo = inputParams.TempRequest.GeneralInformation.MobNo,
                 EMail = inputParams.TempRequest.GeneralInformation.EMail,

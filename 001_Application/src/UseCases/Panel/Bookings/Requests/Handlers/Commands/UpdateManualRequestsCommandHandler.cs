@@ -50,7 +50,7 @@ public class UpdateManualRequestsCommandHandler :
 
         result.TripTypeId = inputParams.TempRequest.TripTypeId;
         // Trip type 1 means one route; every other trip type is stored as two routes.
-        result.ReqRouteCount = inputParams.TempRequest.TripTypeId == 1 ? 1 : 2;
+        result.ReqRouteCount = inputParams.TempRequest.TripTypeId == (int)TripType.OneWay ? 1 : 2;
         result.MobNo = inputParams.TempRequest.GeneralInformation.MobNo;
         // TelNo gets the mobile number as well, so both phone fields end up equal.
         result.TelNo = inputParams.TempRequest.GeneralInformation.MobNo;

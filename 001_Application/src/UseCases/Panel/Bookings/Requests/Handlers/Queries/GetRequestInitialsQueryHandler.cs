@@ -86,7 +86,7 @@ public class GetRequestInitialsQueryHandler : IRequestHandler<GetRequestInitials
                               Environment.NewLine +
                            (request.RequestFindType == Enums.Panel.RequestFindType.ForView ? RequestMessageAnalizor.AnalizeEndUserMessage(_currentUserContext.GetUserGroup(), RequestModel.EndUserMessage, RequestModel.EndUserMessageCode) : RequestModel.EndUserMessage)).Trim(),
             OutboundStopCount = RequestModel.RequestFlightProposal.RequestFlightProposalGroups.First().NumberOfStops,
-            InboundStopCount = RequestModel.TripTypeId != 1 ? RequestModel.RequestFlightProposal.RequestFlightProposalGroups.Last().NumberOfStops : 0,
+            InboundStopCount = RequestModel.TripTypeId != (int)TripType.OneWay ? RequestModel.RequestFlightProposal.RequestFlightProposalGroups.Last().NumberOfStops : 0,
             ClientName = RequestModel.Client.Name,
             ExtraServiceComment = RequestModel.RequestFlightProposal.RequestExtraService != null ? RequestModel.RequestFlightProposal.RequestExtraService.Comment : "",
             RefundComment = RequestModel.RequestFlightProposal.RequestRefund != null ? RequestModel.RequestFlightProposal.RequestRefund.Comment : "",

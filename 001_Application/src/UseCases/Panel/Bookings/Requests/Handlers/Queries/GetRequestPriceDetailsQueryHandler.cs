@@ -3,6 +3,7 @@ using Application.Contracts.Application.Utilities.Shared;
 using Application.Contracts.Persistence.Shared;
 using Application.DTOs.Panel.Bookings.TempRequests;
 using Application.Enums.Panel;
+using Application.Enums.Shared;
 using Application.UseCases.Panel.Bookings.Requests.Queries;
 using Application.Utilities;
 using Domain.Enums;
@@ -73,7 +74,7 @@ namespace Application.UseCases.Panel.Bookings.Requests.Handlers.Queries
                     TotalFareRulesAmount = 0
                 },
                 TotalAmount = result.TotalAmount,
-                FlightGroups = (result.Request.TripTypeId == 2) ? new List<TempRequestPriceDetailFlightGroupsDTOModel>()
+                FlightGroups = (result.Request.TripTypeId == (int)TripType.RoundTripBundled) ? new List<TempRequestPriceDetailFlightGroupsDTOModel>()
                 {
                     new TempRequestPriceDetailFlightGroupsDTOModel
                     {
