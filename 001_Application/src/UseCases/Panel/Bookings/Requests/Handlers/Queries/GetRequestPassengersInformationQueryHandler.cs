@@ -38,7 +38,7 @@ public class GetRequestPassengersInformationQueryHandler : IRequestHandler<GetRe
                                         PlaceOfBirth = c.PlaceOfBirth,
                                         DocumentTypeId = c.RequestPassengerDocumentTypeId!.Value,
                                         DocumentNumber = c.DocumentNumber,
-                                        PassportExpiryDate = c.RequestPassengerDocumentTypeId.Value == 2 ? c.PassportExpiryDate!.Value.ToDateShortFormatString(CalendarType.Gregorian) : null,
+                                        PassportExpiryDate = c.RequestPassengerDocumentTypeId.Value == (int)RequestPassengerDocumentType.Passport ? c.PassportExpiryDate!.Value.ToDateShortFormatString(CalendarType.Gregorian) : null,
                                         Gender = c.Gender,
                                         LastName = c.LastName_EN,
                                         PlaceOfIssue = c.PlaceOfIssue,

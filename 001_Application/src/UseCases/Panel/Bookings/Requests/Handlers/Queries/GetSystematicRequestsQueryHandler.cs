@@ -56,7 +56,7 @@ public class GetSystematicRequestsQueryHandler
                 PlaceOfIssue = c.PlaceOfIssue,
                 Gender = c.Gender,
                 PlaceOfBirth = c.PlaceOfBirth,
-                PassportExpiryDate = c.RequestPassengerDocumentTypeId == 2
+                PassportExpiryDate = c.RequestPassengerDocumentTypeId == (int)RequestPassengerDocumentType.Passport
                     ? c.PassportExpiryDate.Value.ToDateShortFormatString(Enums.Shared.CalendarType.Gregorian, "/")
                     : null,
                 PassengerTicketCoupons = c.RequestPassengerCoupons.Select(d => new TempRequestPassengerTicketCouponsDTOModel
