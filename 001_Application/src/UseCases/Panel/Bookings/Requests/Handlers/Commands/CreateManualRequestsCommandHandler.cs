@@ -1,4 +1,5 @@
 using Application.Contracts.Persistence.Shared;
+using Application.Enums.Shared;
 using Application.Objects.Panel;
 using Application.Resources.Panel;
 using Application.UseCases.Panel.Bookings.Requests.Commands;
@@ -26,7 +27,7 @@ namespace Application.UseCases.Panel.Bookings.Requests.Handlers.Commands
                 ClientId = inputParams.TempRequest.ClientId,
                 TripTypeId = inputParams.TempRequest.TripTypeId,
                 ClientCreditId = inputParams.ClientCreditId,
-                ReqRouteCount = inputParams.TempRequest.TripTypeId == 1 ? 1 : 2, // 1:One-Way,2:Return,3:MultiCity
+                ReqRouteCount = inputParams.TempRequest.TripTypeId == (int)TripType.OneWay ? 1 : 2, // 1:One-Way,2:Return,3:MultiCity
                 MobNo = inputParams.TempRequest.GeneralInformation.MobNo,
                 TelNo = inputParams.TempRequest.GeneralInformation.MobNo,
                 EMail = inputParams.TempRequest.GeneralInformation.EMail,
@@ -34,7 +35,7 @@ namespace Application.UseCases.Panel.Bookings.Requests.Handlers.Commands
                 ChildCount = inputParams.TempRequest.ChildCount,
                 InfantCount = inputParams.TempRequest.InfantCount,
                 RequestTypeId = 1,
-                RequestStatusTypeId = 5, // Issued Enum
+                RequestStatusTypeId = (int)RequestStatusTypes.Issued, // Issued Enum
                 ReservationID = null,
                 ReservationIDEx = null,
                 Reference = inputParams.TempRequest.GeneralInformation.ReserveReference,
