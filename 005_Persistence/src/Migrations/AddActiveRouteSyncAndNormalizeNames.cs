@@ -1,3 +1,5 @@
+#pragma warning disable CA1814 // Prefer jagged arrays over multidimensional
+
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Persistence.ApplicationDbContexts;

@@ -6,6 +6,7 @@ using Persistence.ApplicationDbContexts;
 
 namespace Persistence.Migrations
 {
+    /// <inheritdoc />
     [DbContext(typeof(MainDBContext))]
     [Migration("20260429100547_14050209-1335")]
     public partial class AddDeferredIssuanceColumns : Migration
