@@ -77,7 +77,7 @@ namespace Application.UseCases.Api.Flights.System.Requests.Handlers.Commands
                                 pnrs += (string.IsNullOrWhiteSpace(pnrs) ? "" : " - ") + ticket.PNR;
                             }
 
-                            if (!ticketNumbers.Contains(ticket.TicketNumber))
+                            if (ticket.TicketNumber != null && !ticketNumbers.Contains(ticket.TicketNumber))
                             {
                                 ticketNumbers += (string.IsNullOrWhiteSpace(ticketNumbers) ? "" : " - ") + ticket.TicketNumber;
                             }
