@@ -31,17 +31,10 @@ namespace Application.UseCases.Panel.Partners.Providers.Handlers.Queries
         {
             // Currency and ProviderType are included because the DTO reads Currency.Code and
             // ProviderType.IsSupportActiveRouteSync. When no row matches Id, provider is null and
-            // an unsuccessful result is returned.
+            // a not-found error is raised.
             var provider = await _providersRepository.SingleOrDefaultAsync(c => c.Id == request.Id, c => c.Currency, c => c.ProviderType);
 
-            if (provider == null)
-            {
-                return new SysResult<ProvidersDTOModel>()
-                {
-                    IsSuccess = false,
-                    Message = SharedResources.DataWasNotFound
-                };
-            }
+            provider.MustNotNull(SharedResources.DataWasNotFound);
 
             var dtoProvider = new ProvidersDTOModel
             {

@@ -17,16 +17,9 @@ public class GetCurrenciesQueryHandler(IRepository<CurrenciesModel> currencyRepo
 
     public async Task<SysResult<CurrenciesDTOModel>> Handle(GetCurrenciesQuery request, CancellationToken cancellationToken)
     {
-        // Returns null when no currency has this Id.
+        // Returns null when no currency has this Id, which answers "not found".
         var record = await _currencyRepository.SingleOrDefaultAsync(c => c.Id == request.Id);
-        if (record == null)
-        {
-            return new SysResult<CurrenciesDTOModel>
-            {
-                IsSuccess = false,
-                Message = SharedResources.DataWasNotFound
-            };
-        }
+        record.MustNotNull(SharedResources.DataWasNotFound);
 
         var dataModel = new CurrenciesDTOModel
         {
