@@ -51,10 +51,10 @@ namespace Infrastructure.WebServices.Api.FlightServices.Charter
                 hasError = true;
                 return;
             });
-            if (hasError)
+            if (hasError && !string.IsNullOrWhiteSpace(response.Content))
             {
-                try { response.Response = response.Content == null ? null : JsonConvert.DeserializeObject<CharterBaseResonseDTOModel<CharterLoginResponseResultDTOModel>>(response.Content); }
-                catch (JsonException) { response.Response = null; }
+                try { response.Response = JsonConvert.DeserializeObject<CharterBaseResonseDTOModel<CharterLoginResponseResultDTOModel>>(response.Content); }
+                catch (JsonException) { }
             }
 
             _flightAuthenticationLog.Write(apiRequest, response, provider);

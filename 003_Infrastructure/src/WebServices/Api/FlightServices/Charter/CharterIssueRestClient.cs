@@ -50,15 +50,10 @@ namespace Infrastructure.WebServices.Api.FlightServices.Charter
             // passes in, not through a flag.
             ApiResponse<CharterBaseResonseDTOModel<CharterTicketIssueResponseResultDTOModel>> response = await _httpRestClient.Send<CharterBaseResonseDTOModel<CharterTicketIssueResponseResultDTOModel>>(apiRequest, (response) =>
             {
-                if (string.IsNullOrEmpty(response.Content))
-                    return;
-                try
+                if (!string.IsNullOrWhiteSpace(response.Content))
                 {
-                    response.Response = JsonConvert.DeserializeObject<CharterBaseResonseDTOModel<CharterTicketIssueResponseResultDTOModel>>(response.Content);
-                }
-                catch (JsonException)
-                {
-                    response.Response = null;
+                    try { response.Response = JsonConvert.DeserializeObject<CharterBaseResonseDTOModel<CharterTicketIssueResponseResultDTOModel>>(response.Content); }
+                    catch (JsonException) { }
                 }
                 return;
             });
