@@ -1,7 +1,10 @@
 using System.Net;
 using Application.DTOs.Api.Flights.System.Authentication;
 using Application.DTOs.Api.Flights.System.Search.Request;
+using Application.Contracts.Persistence.Shared;
 using Application.Extentions.Shared;
+using Domain.Models.Partners;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace Api.Tests;
 
@@ -41,9 +44,38 @@ public class AuthenticationTests(ApiFactory factory)
     }
 
     [Fact]
+    public async Task A_deactivated_client_gets_no_token_by_password_or_access_key()
+    {
+        await SetDemoClientActive(false);
+        try
+        {
+            var byPassword = await factory.SignIn();
+            Assert.Equal((false, "FM401", null), (byPassword.Successful, byPassword.ErrorCode, byPassword.Token));
+
+            var key = $"1_{DateTime.UtcNow.AddHours(2).ToUnixDateTime()}".EncriptWithDESAlgoritm(false);
+            var (response, _) = await ApiFactory.Post<object>(factory.CreateClient(), "/AuthenticationWithAccessKey", new AuthenticationWithAccessKeyRequestDTOModel { AccessKey = key });
+            Assert.Equal(HttpStatusCode.Unauthorized, response.StatusCode);
+        }
+        finally
+        {
+            await SetDemoClientActive(true);
+        }
+    }
+
+    [Fact]
     public async Task A_call_without_a_token_is_refused()
     {
         var (response, _) = await ApiFactory.Post<object>(factory.CreateClient(), "/FlightSearch", new FlightSearchRequestDTOModel { Adult = 1 });
         Assert.Equal(HttpStatusCode.Unauthorized, response.StatusCode);
+    }
+
+    private async Task SetDemoClientActive(bool isActive)
+    {
+        using var scope = factory.Services.CreateScope();
+        var clients = scope.ServiceProvider.GetRequiredService<IRepository<ClientsModel>>();
+        var client = (await clients.Find(1))!;
+        client.IsActive = isActive;
+        clients.Update(client);
+        await clients.SaveChangesAsync();
     }
 }

@@ -22,7 +22,7 @@ public class GetClientUserLoginInfoQueryHandler : IRequestHandler<GetClientUserL
     public async Task<AuthenticationResponseDTOModel> Handle(GetClientUserLoginInfoQuery request, CancellationToken cancellationToken)
     {
         var client = await _clientRepository
-            .SingleOrDefaultAsync(c => c.APIUsername == request.AuthenticationRequest.Username && c.APIPasswordHash == MD5Encryption.HashMD5(request.AuthenticationRequest.Password));
+            .SingleOrDefaultAsync(c => c.APIUsername == request.AuthenticationRequest.Username && c.APIPasswordHash == MD5Encryption.HashMD5(request.AuthenticationRequest.Password) && c.IsActive);
 
         var authenticationResponse = new AuthenticationResponseDTOModel
         {

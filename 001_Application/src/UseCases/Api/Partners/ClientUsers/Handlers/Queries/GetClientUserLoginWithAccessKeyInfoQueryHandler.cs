@@ -30,7 +30,7 @@ public class GetClientUserLoginWithAccessKeyInfoQueryHandler : IRequestHandler<G
 
             var client = await _clientRepository.SingleOrDefaultAsync(c => c.Id == clientId);
 
-            if (client == null || DateTime.UtcNow > generateTime)
+            if (client == null || !client.IsActive || DateTime.UtcNow > generateTime)
             {
                 throw new Exception("");
             }
