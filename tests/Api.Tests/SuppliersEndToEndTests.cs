@@ -9,6 +9,7 @@ using Application.DTOs.Api.Flights.System.Issue.Response;
 using Application.DTOs.Api.Flights.System.Retrieve.Request;
 using Application.DTOs.Api.Flights.System.Retrieve.Response;
 using Domain.Enums;
+using Domain.Models.Bookings;
 using Domain.Models.Partners;
 using Microsoft.Extensions.DependencyInjection;
 using Newtonsoft.Json.Linq;
@@ -56,6 +57,36 @@ public class SuppliersEndToEndTests(ApiFactory factory)
             var ticket = Assert.Single(retrieve.Tickets);
             Assert.Equal((retrieve.Reference, "SMITH"), (ticket.PNR, ticket.PaxFamily.ToUpper()));
             Assert.False(string.IsNullOrEmpty(ticket.TicketNumber));
+        }
+        finally
+        {
+            await UseOnly(null);
+        }
+    }
+
+    [Fact]
+    public async Task Turna_answers_a_payment_refused_for_an_unknown_basket_with_FM500()
+    {
+        await UseOnly(ProviderType.Turna);
+        try
+        {
+            var http = await factory.SignedInClient();
+            var offer = Assert.Single((await Flights.Search(http)).FlightProposals, p => p.FlightGroups[0].FlightDetails[0].FlightNumber.EndsWith("879"));
+            var reserve = await Flights.Reserve(http, offer.Id);
+            Assert.True(reserve.Successful, reserve.ErrorCode + " " + reserve.ErrorMessage);
+
+            // Basket 0 is unknown to stubs/Suppliers: makebalancepayment answers its failure body (BasketId 0, Name "PaymentFailed"), with no Products.
+            using (var scope = factory.Services.CreateScope())
+            {
+                var requests = scope.ServiceProvider.GetRequiredService<IRepository<RequestsModel>>();
+                var request = await requests.SingleOrDefaultAsync(r => r.ReservationID == reserve.ReservationID);
+                request.Reference = "0";
+                requests.Update(request);
+                await requests.SaveChangesAsync();
+            }
+
+            var (_, issue) = await ApiFactory.Post<IssueTicketResponseDTOModel>(http, "/IssueTicket", new { reserve.ReservationID, FlightProposalID = offer.Id });
+            Assert.Equal((false, "FM500", "PaymentFailed"), (issue.Successful, issue.ErrorCode, issue.ErrorMessage));
         }
         finally
         {

@@ -21,7 +21,7 @@ internal class TurnaCreateSystemIssueFailedResponseCommandHandler : IRequestHand
     }
     public Task<IssueTicketResponseDTOModel> Handle(TurnaCreateSystemIssueFailedResponseCommand inputParams, CancellationToken cancellationToken)
     {
-        if (inputParams.turnaPaymentResponse != null)
+        if (inputParams.turnaPaymentResponse?.Products?.Count > 0)
         {
             // A price change is flagged when any product reports one or the summed fares differ
             // from the reference total by more than the limit. Example: fares 120 + 85 = 205
@@ -47,7 +47,7 @@ internal class TurnaCreateSystemIssueFailedResponseCommandHandler : IRequestHand
                 return Task.FromResult(response);
             }
         }
-        // Reached when there is no payment response or the price is unchanged. Every payment field
+        // Reached with no payment response, no listed products, or an unchanged price. Every payment field
         // is read null-aware, so a missing response leaves Reference, ReservationNo and
         // ErrorMessage null.
         return Task.FromResult(new IssueTicketResponseDTOModel
