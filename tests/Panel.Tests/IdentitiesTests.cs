@@ -1,4 +1,5 @@
 using System.Net;
+using Application.Extentions.Shared;
 using Newtonsoft.Json.Linq;
 using static Panel.Tests.PanelFactory;
 
@@ -217,7 +218,9 @@ public class IdentitiesTests(PanelFactory factory)
         var admin = await factory.SignIn();
         await SetPermissions(admin, await AddSystemUser(admin, "noperms", 2), _ => false);
         var supporter = await factory.SignIn("noperms", "secret1");
-        Refused(await Post(supporter, "/Partners/Providers/Find", new { Id = 1 }));
+        var noAccess = await Post(supporter, "/Partners/Providers/Find", new { Id = 1 });
+        Refused(noAccess);
+        Assert.Equal(noAccess.ToString(), (await Post(supporter, "/Bookings/Requests/AddOrUpdate", new { Id = "1".EncriptWithDESAlgoritm(false) })).ToString());
         Refused(await Post(supporter, "/Identities/SystemUsers/Add", NewUser("sneaky", 1)));
 
         var clientUser = await factory.SignIn("clientuser", "admin123");

@@ -95,6 +95,7 @@ namespace Panel.Areas.Bookings.Controllers
         [HttpPost]
         public async Task<JsonResult> Find([FromBody] IntegerIdentifierDTOModel viewModel) => Json(await _findRequestsService.Handle(viewModel.Id.Value, RequestFindType.ForView));
         [UserGroupsPermission(UserGroups = new UserGroup[] { UserGroup.Admin, UserGroup.Supporter })]
+        [SystemUserPermissions(Permission = SystemUserPermission.Requests)]
         public async Task<JsonResult> AddOrUpdate([FromBody] StringIdentifierDTOModel viewModel)
         {
             var tempRequestId = Convert.ToInt32(viewModel.Id.DecriptWithDESAlgoritm(false));
