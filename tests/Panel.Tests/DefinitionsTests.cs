@@ -98,9 +98,9 @@ public class DefinitionsTests(PanelFactory factory)
         Refused(await Post(admin, Url + "FlightFareRules/Add", tooHigh));
 
         var updated = await RuleRoundTrip("FlightFareRules", rule, new { Title = "", ClientId = -1, ProviderId = -1, AirlineId = -1, Status = -1, FlightFareRuleTypeId = -1 },
-            r => { r["AdultValue"] = 6; r["IsActive"] = 0; r["AirlineIds"] = new JArray("1"); },
+            r => { r["AdultValue"] = 6; r["IsActive"] = 0; r["AirlineIds"] = new JArray("1"); r["FlightFareRuleTypeId"] = 3; },
             ["Title", "FlightFareRuleTypeName", "FlightFareRuleCalculationMethodName", "CurrencyName", "IsActiveName", "ModDateTime"]);
-        Assert.Equal((6m, 0, "1"), ((decimal)updated["AdultValue"], (int)updated["IsActive"], (string)updated["AirlineIds"].Single()));
+        Assert.Equal((6m, 0, "1", 3), ((decimal)updated["AdultValue"], (int)updated["IsActive"], (string)updated["AirlineIds"].Single(), (int)updated["FlightFareRuleTypeId"]));
         Assert.Equal("THR, Tehran", (string)updated["FlightFareRuleOriginDestinations"].Single()["OriginLocationText"]);
     }
 

@@ -151,6 +151,7 @@ public class UpdateFlightFareRulesCommandHandler : IRequestHandler<UpdateFlightF
             data.InfantValue = request.viewModel.InfantValue;
             data.FlightFareRuleCalculationMethodTypeId = request.viewModel.FlightFareRuleCalculationMethodId;
             data.FlightFareRuleCalculationTypeId = request.viewModel.FlightFareRuleCalculationTypeId;
+            data.FlightFareRuleTypeId = request.viewModel.FlightFareRuleTypeId;
             // Blank or whitespace date strings clear the date; others are parsed in the current
             // user's calendar type.
             data.RequestDateFrom =string.IsNullOrWhiteSpace(request.viewModel.RequestDateFrom)
