@@ -20,6 +20,8 @@ public class PanelFactory : WebApplicationFactory<Program>
     private const string Pg = "Host=127.0.0.1;Username=postgres;Password=postgres;";
     private readonly HttpListener _webService = new();
     public readonly List<string> WebServiceCalls = [];
+    /// <summary>Awaited as a call comes in; what it returns is appended to the recorded call (what the DB holds at that moment).</summary>
+    public Func<Task<string>> OnWebServiceCall = () => Task.FromResult("");
 
     /// <summary>Today as the seeded users (Gregorian, UTC) enter dates.</summary>
     public static string Today => DateTime.UtcNow.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
@@ -48,7 +50,7 @@ public class PanelFactory : WebApplicationFactory<Program>
             while (_webService.IsListening)
             {
                 var context = await _webService.GetContextAsync();
-                var body = await new StreamReader(context.Request.InputStream).ReadToEndAsync();
+                var body = await new StreamReader(context.Request.InputStream).ReadToEndAsync() + await OnWebServiceCall();
                 lock (WebServiceCalls) WebServiceCalls.Add($"{context.Request.HttpMethod} {context.Request.Url!.AbsolutePath} {body}");
                 await context.Response.OutputStream.WriteAsync("{}"u8.ToArray());
                 context.Response.Close();

@@ -70,7 +70,16 @@ public class PartnersTests(PanelFactory factory)
         var link = await Link();
         Assert.True((bool)link["IsActive"] && (bool)link["IsAllowedToReserve"]);
 
+        // the Api reloads the client parameters from the DB when told, so the new status must be saved by then
+        factory.OnWebServiceCall = async () =>
+        {
+            var isActive = true;
+            await factory.InScope(async sp => isActive = (await sp.GetRequiredService<MainDBContext>().Set<ClientProvidersModel>().SingleAsync(c => c.Id == (int)link["Id"])).IsActive);
+            return $" IsActive {isActive}";
+        };
         Ok(await Post(admin, "/Partners/ClientProviders/UpdateIsActive", new { Id = (int)link["Id"] }));
+        factory.OnWebServiceCall = () => Task.FromResult("");
+        lock (factory.WebServiceCalls) Assert.EndsWith(" IsActive False", factory.WebServiceCalls.Single());
         Ok(await Post(admin, "/Partners/ClientProviders/UpdateAllowedToReserve", new { Id = (int)link["Id"] }));
         var byProvider = ((JArray)Ok(await Get(admin, "/Partners/ClientProviders/ReadByProvider/11"))).Single(c => (int)c["ClientId"] == 1);
         Assert.False((bool)byProvider["IsActive"] || (bool)byProvider["IsAllowedToReserve"]);

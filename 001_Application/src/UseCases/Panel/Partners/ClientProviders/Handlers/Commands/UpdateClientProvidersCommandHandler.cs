@@ -39,6 +39,12 @@ public class UpdateClientProvidersCommandHandler : IRequestHandler<UpdateClientP
         if (request.IsUpdateIsActive == true)
         {
             data.IsActive = !data.IsActive;
+        }
+        _repository.Update(data);
+        await _repository.SaveChangesAsync();
+
+        if (request.IsUpdateIsActive == true)
+        {
             await _mediator.Publish(new ClientProviderUpdatedEvent()
             {
                 ProviderId = data.ProviderId,
@@ -46,8 +52,6 @@ public class UpdateClientProvidersCommandHandler : IRequestHandler<UpdateClientP
                 IsExecuteUpdateClientParameters = true
             });
         }
-        _repository.Update(data);
-        await _repository.SaveChangesAsync();
 
         return new SysResult() { IsSuccess = true, Message = Resources.Panel.SharedResources.InformationWasSuccessfullyEdited };
     }
