@@ -8,10 +8,13 @@ using Application.DTOs.Api.Flights.System.Issue.Request;
 using Application.DTOs.Api.Flights.System.Issue.Response;
 using Application.DTOs.Api.Flights.System.Retrieve.Request;
 using Application.DTOs.Api.Flights.System.Retrieve.Response;
+using Application.Objects.Shared;
 using Domain.Enums;
 using Domain.Models.Bookings;
 using Domain.Models.Partners;
+using Domain.MongoModels.Logs;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Options;
 using Newtonsoft.Json.Linq;
 
 namespace Api.Tests;
@@ -137,6 +140,20 @@ public class SuppliersEndToEndTests(ApiFactory factory)
             Assert.Equal(["879", "878"], roundTrip.FlightGroups.Select(g => g.FlightDetails[0].FlightNumber));
             var legs = JObject.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "schedule.json")))["flights"].Where(f => (string)f["number"] is "879" or "878");
             Assert.Equal(legs.Sum(f => (decimal)f["fare"] + (decimal)f["tax"]), roundTrip.Total);
+
+            // With a wrong key stored, stubs/Suppliers answers the search 401; the error log records it as the JSON call it is.
+            using var scope = factory.Services.CreateScope();
+            var providers = scope.ServiceProvider.GetRequiredService<IRepository<ProvidersModel>>();
+            var provider = await providers.SingleOrDefaultAsync(p => p.ProviderTypeId == (int)ProviderType.Charter118);
+            provider.APIKey = "wrong";
+            providers.Update(provider);
+            await providers.SaveChangesAsync();
+            await scope.ServiceProvider.GetRequiredService<IClientsMemoryCache>().Update();
+            await Flights.Search(http);
+            await UseOnly(ProviderType.Charter118);
+            var errorLogs = scope.ServiceProvider.GetRequiredService<IMongoRepository<ProviderSearchErrorLogModel>>();
+            errorLogs.SetManualCollection(scope.ServiceProvider.GetRequiredService<IOptions<AppConfig>>().Value.flightErrorLogCollectionName);
+            Assert.Equal([ApiType.REST_JSON], (await errorLogs.Find(l => l.message.ProviderId == provider.Id)).Select(l => l.message.ApiRequestLog.ApiType).Distinct());
         }
         finally
         {

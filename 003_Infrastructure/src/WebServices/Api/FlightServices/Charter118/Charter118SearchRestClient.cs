@@ -31,7 +31,7 @@ namespace Infrastructure.WebServices.Api.FlightServices.Charter118
         {
             var apiRequest = new ApiRequest
             {
-                ApiType = ApiType.Hotel,
+                ApiType = ApiType.REST_JSON,
                 Data = request,
                 Url = clientProvider.Provider.URL + "/api/api/Flights/SerachAvail",
                 HttpRequestDataType = HttpRequestDataType.Json,
